@@ -1,0 +1,54 @@
+using System.IO;
+
+namespace DocumentExport
+{
+	internal class PdfExporter : NscjvAkA6Zx84q5kCkD.ElementBase
+	{
+
+		/// <summary>
+		/// Document info and layout key names, each read from the string table at its own index
+		/// when the class is first used.
+		/// </summary>
+		public static Codes.SymbolCode AuthorKey = new Codes.SymbolCode(Resources.StringTable.Get(90072)),
+		TitleKey = new Codes.SymbolCode(Resources.StringTable.Get(90088)),
+		SubjectKey = new Codes.SymbolCode(Resources.StringTable.Get(90112)),
+		KeywordsKey = new Codes.SymbolCode(Resources.StringTable.Get(90132)),
+		CreatorKey = new Codes.SymbolCode(Resources.StringTable.Get(90148)),
+		ProducerKey = new Codes.SymbolCode(Resources.StringTable.Get(90166)),
+		CreationDateKey = new Codes.SymbolCode(Resources.StringTable.Get(90182)),
+		ModificationDateKey = new Codes.SymbolCode(Resources.StringTable.Get(90200)),
+		PageSizeKey = new Codes.SymbolCode(Resources.StringTable.Get(90224)),
+		MarginKey = new Codes.SymbolCode(Resources.StringTable.Get(90246)),
+		OrientationKey = new Codes.SymbolCode(Resources.StringTable.Get(90268)),
+		CompressionKey = new Codes.SymbolCode(Resources.StringTable.Get(90290)),
+		EmbedFontsKey = new Codes.SymbolCode(Resources.StringTable.Get(90314));
+
+		/// <summary>
+		/// Each boolean switch stores one of the two shared BooleanToken values rather than a new
+		/// token.
+		/// </summary>
+		public virtual void EmbedFonts(bool b) { SetEntry(Codes.SymbolCode.EmbedFonts, b ? aLAnNL3J5BJRN0ir2Op.BooleanToken.True : aLAnNL3J5BJRN0ir2Op.BooleanToken.False); }
+		public virtual void CompressStreams(bool b) { SetEntry(Codes.SymbolCode.CompressStreams, b ? aLAnNL3J5BJRN0ir2Op.BooleanToken.True : aLAnNL3J5BJRN0ir2Op.BooleanToken.False); }
+		/// <summary>
+		/// Any nonzero value is stored as 1, so orientation only ever holds 0 or 1; for example 2
+		/// and -1 both become 1.
+		/// </summary>
+		public virtual void Orientation(int b) { SetEntry(Codes.SymbolCode.Orientation, new Metrics.IntegerToken(b == 0 ? 0 : 1)); }
+		/// <summary>
+		/// The float margin is wrapped in an IntegerToken, as Scale is below.
+		/// </summary>
+		public virtual void Margin(float b) { SetEntry(Codes.SymbolCode.Margin, new Metrics.IntegerToken(b)); }
+		public virtual void Scale(float b) { SetEntry(Codes.SymbolCode.Scale, new Metrics.IntegerToken(b)); }
+		public virtual void Grayscale(bool b) { SetEntry(Codes.SymbolCode.Grayscale, b ? aLAnNL3J5BJRN0ir2Op.BooleanToken.True : aLAnNL3J5BJRN0ir2Op.BooleanToken.False); }
+		public virtual void Bookmarks(bool b) { SetEntry(Codes.SymbolCode.Bookmarks, b ? aLAnNL3J5BJRN0ir2Op.BooleanToken.True : aLAnNL3J5BJRN0ir2Op.BooleanToken.False); }
+		public virtual void Font(Codes.SymbolCode b) { SetEntry(Codes.SymbolCode.Font, b); }
+		public virtual void Watermark(Codes.SymbolCode b) { SetEntry(Codes.SymbolCode.Watermark, b); }
+
+		/// <summary>
+		/// Attaches this exporter to the archive reader with tag 6 before the base class writes, so
+		/// the base ToPdf runs with the reader already linked to these settings.
+		/// </summary>
+		public override void ToPdf(App.Archive.ArchiveReader b, Stream h) { App.Archive.ArchiveReader.Attach(b, 6, this); base.ToPdf(b, h); }
+	}
+
+}

@@ -1,0 +1,27 @@
+using System.Runtime.CompilerServices;
+using qqwdLpko25AAfin8Mgf;
+using OJ1srGeA1DkjGD6oT4l;
+
+namespace Filters2
+{
+	/// <summary>
+	/// Filter whose acceptance test is delegated to the visitor, which receives the stored
+	/// threshold unchanged.
+	/// </summary>
+	internal class ThresholdFilter : ValueFilter
+	{
+		private int threshold;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ThresholdFilter(int threshold)
+		{
+			this.threshold = threshold;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override bool Accept(ValueVisitor visitor)
+		{
+			return visitor.L5RpzeNOpS9(threshold);
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using HZMCyDXdC91Om5yKbA0;
+
+namespace Hashing
+{
+    /// <summary>
+    /// Produces a hash from a source route, a target route and a name.
+    /// </summary>
+    internal interface IHasher
+    {
+        byte[] ComputeHash(ImageRoute source, ImageRoute target, string name);
+    }
+}

@@ -1,0 +1,74 @@
+using Graphics2;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Imaging;
+
+internal class EncryptedImage : ImageBase
+{
+	private byte[] encryptedKey;
+
+	private byte[] decryptedKey;
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private EncryptedImage(ImageBase source)
+		: base(source)
+	{
+		Bootstrap.Bootstrapper.Initialize();
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public EncryptedImage()
+		: base((ImageBase)null)
+	{
+		Bootstrap.Bootstrapper.Initialize();
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public EncryptedImage(int width, int height, byte[] data, byte[] key)
+		: base((Uri)null)
+	{
+		Bootstrap.Bootstrapper.Initialize();
+		TgHFjJb145 = 36;
+		hVSFgt039O = 9;
+		jTOFu4WauY = height;
+		sbDwCrD1Qo7(jTOFu4WauY);
+		SjvF2m7NV5 = width;
+		t0XwC43n04H(SjvF2m7NV5);
+		hYHFBj3xCx = 1;
+		O6ZF7GMp47 = 1;
+		OMnF83mUFh = data;
+		// Copies the Width and Height properties, so the width and height must already be set
+		// above.
+		WttFCAAK8v = Width;
+		hcfFEWQH2l = Height;
+		// With a null key both key fields stay null. If decryption throws, the exception is
+		// swallowed and only the decrypted key stays null.
+		if (key != null)
+		{
+			encryptedKey = key;
+			try
+			{
+				decryptedKey = Security2.Cipher2.I1F3tmEKycI(Resources.StringTable.wLbyw4JLRxD(22648), encryptedKey);
+			}
+			catch
+			{
+			}
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	[SpecialName]
+	public virtual byte[] GetEncryptedKey()
+	{
+		// Returns the same array that was passed in, so changes by the caller show up here.
+		return encryptedKey;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	[SpecialName]
+	public virtual byte[] GetDecryptedKey()
+	{
+		return decryptedKey;
+	}
+}

@@ -1,0 +1,15 @@
+using AgreementResult = e8Ax9cv7YjohDXCaAqV.oReiZPvgfIALgLNfaXg;
+using ObjectIdentifier = zVXaduEDdklXONGvtQc.qfE7jbE3kqd2yiWJaaE;
+using AlgorithmIdentifier = YSKDEVv1G0Bty5eJVds.sf6OGIvPe9OrILsgsSc;
+
+namespace Keys
+{
+    /// <summary>
+    /// Derives a shared result from an identifier, an algorithm and input data; all three go into
+    /// the outcome.
+    /// </summary>
+    internal interface IKeyAgreement
+    {
+        AgreementResult CalculateAgreement(ObjectIdentifier identifier, AlgorithmIdentifier algorithm, byte[] data);
+    }
+}

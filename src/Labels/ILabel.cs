@@ -1,0 +1,10 @@
+namespace Labels
+{
+    /// <summary>
+    /// Supplies display text.
+    /// </summary>
+    internal interface ILabel
+    {
+        string GetText();
+    }
+}

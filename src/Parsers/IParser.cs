@@ -1,0 +1,18 @@
+using YEl0kCOrdN0Xg5JorE8;
+
+namespace Parsers
+{
+    /// <summary>
+    /// Initialize with a segment kind before reading; the Read methods return a byte count.
+    /// </summary>
+    internal interface IParser
+    {
+        void Initialize(SegmentKind kind);
+
+        string GetSource();
+
+        int ReadBytes(byte[] buffer, int offset);
+
+        int ReadAll(byte[] buffer);
+    }
+}

@@ -1,0 +1,376 @@
+using System.Collections;
+
+namespace PathTraversal {
+    internal class NavigationEnumerator : cCqk50ZuWwNSq7DYocx.XFDpR4ZThTG1ZpOgnRj, IEnumerator {
+        private static readonly IList EmptyList;
+
+        private readonly IEnumerator inner;
+
+        private readonly k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y options;
+
+        private string currentName;
+
+        private bool restartRequested;
+
+        protected internal bool Closed;
+
+        public NavigationEnumerator(yhs4qDKT8vXdx1ES2rm.Document document, string name, string path, k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y searchOptions) {
+            options = searchOptions ?? new k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y();
+            WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J startNode;
+            string parentPath = null;
+            bool hasName = !string.IsNullOrEmpty(name);
+            bool hasPath = !string.IsNullOrEmpty(path);
+            // With neither name nor path the walk starts at the document root.
+            if (!hasName && !hasPath) {
+                startNode = document.Root;
+            } else if (hasName && hasPath != false) {
+                // Both name and path: the keys are built from the pair, and every key except the
+                // last forms the parent path used as a prefix for result paths.
+                nV9GxIOIFmTQR394OhG.Vy4w4ROSsvK9f65Jvob keys = m4WwlYX1qTG6sNfQRsp.IbKTNFXP7RVF4hvXAGP.wQQ3YuHPOEb(name, path);
+                nV9GxIOIFmTQR394OhG.Vy4w4ROSsvK9f65Jvob parentKeys = new nV9GxIOIFmTQR394OhG.Vy4w4ROSsvK9f65Jvob();
+                // With one key the loop adds nothing, so the parent path is whatever an empty key
+                // list prints as.
+                for (int i = 0; i < keys.X7wweHExJ8A() - 1; i++) {
+                    parentKeys.Add(keys.oa9wemedrAc(i));
+                }
+                startNode = dBJFIZVgi3hsy9xcE3L.Q5RfrcVFeVCjkDnxXN3.Br2E8Q1Smk(document.Root, keys, false, null);
+                currentName = name;
+                parentPath = parentKeys.ToString();
+            } else if (hasName && !hasPath) {
+                startNode = dBJFIZVgi3hsy9xcE3L.Q5RfrcVFeVCjkDnxXN3.Hr4EReVuNf(document.Root, name, false);
+            } else {
+                // Reached only when a path is given without a name.
+                throw new ErrorHandling.CodedException(Resources.StringTable.wLbyw4JLRxD(149022), 101);
+            }
+            if (startNode != null) {
+                // Options decide the walk: when the flag is set only the start node's direct
+                // children are visited, otherwise the whole subtree is walked with the start node
+                // counted as position 1.
+                inner = !options.Y9qyj8EBEUa() ? new AxisEnumerator(this, startNode, parentPath, 1) : new ChildAxisEnumerator(this, startNode, parentPath);
+                return;
+            }
+            // A missing start node yields an empty sequence rather than null, so MoveNext simply
+            // returns false.
+            inner = EmptyList.GetEnumerator();
+        }
+
+        protected internal virtual k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y GetOptions() {
+            return options;
+        }
+
+        protected internal virtual string GetCurrentName() {
+            return currentName;
+        }
+
+        protected internal virtual void SetCurrentName(string name) {
+            currentName = name;
+        }
+
+        public virtual void Close() {
+            Closed = true;
+        }
+
+        /// <summary>
+        /// Closing and flagging the restart makes every enumerator that checks the flag drop its
+        /// pending nested results on the next step.
+        /// </summary>
+        public virtual void RequestRestart() {
+            Close();
+            restartRequested = true;
+        }
+
+        public virtual bool MoveNext() {
+            return inner.MoveNext();
+        }
+
+        public virtual object Current {
+            get {
+                return inner.Current;
+            }
+        }
+
+        public virtual void Reset() {
+            inner.Reset();
+        }
+
+        static NavigationEnumerator() {
+            EmptyList = new System.Collections.ArrayList();
+        }
+
+        /// <summary>
+        /// Walks a node and then its subtree in document order. State 0 returns the node itself,
+        /// state 1 walks the children from xHxweju2PcK, and state 2 walks the sequence from
+        /// zAQwee4rffG.
+        /// </summary>
+        private class AxisEnumerator : IEnumerator {
+            private static readonly IList EmptyList;
+
+            private readonly NavigationEnumerator navigator;
+
+            private readonly string path;
+
+            private readonly WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J node;
+
+            private IEnumerator childEnumerator;
+
+            private int childCount;
+
+            private v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A currentResult;
+
+            private int state;
+
+            private IEnumerator subEnumerator;
+
+            public AxisEnumerator(NavigationEnumerator enumerator, WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string parentPath, int position) {
+                subEnumerator = EmptyList.GetEnumerator();
+                navigator = enumerator;
+                node = element;
+                state = 0;
+                // For nodes of this kind the node's name becomes the shared current name that
+                // later results carry.
+                if (element.VF8pJXYiDHt().tF73wJSZwMt()) {
+                    enumerator.SetCurrentName(element.Name);
+                }
+                path = BuildPath(element, parentPath, position);
+            }
+
+            protected internal virtual IEnumerator GetChildEnumerator() {
+                return childEnumerator;
+            }
+
+            protected internal virtual void SetChildEnumerator(IEnumerator enumerator) {
+                childEnumerator = enumerator;
+            }
+
+            protected internal virtual v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A GetCurrentResult() {
+                return currentResult;
+            }
+
+            protected internal virtual void SetCurrentResult(v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A result) {
+                currentResult = result;
+            }
+
+            public virtual object Current {
+                get {
+                    return currentResult;
+                }
+            }
+
+            public virtual bool MoveNext() {
+                if (state == 0) {
+                    return MoveToSelf();
+                }
+                if (state == 1) {
+                    if (childEnumerator == null) {
+                        childEnumerator = node.xHxweju2PcK();
+                    }
+                    bool moved = MoveNextFrom(childEnumerator);
+                    // Moves to state 2 only after state 1 is used up, and only when the node's
+                    // check and the option allow it; the second sequence then starts from a fresh
+                    // enumerator.
+                    if (!moved && node.aIiweFC7b9j() && !navigator.GetOptions().xcMyju05eYR()) {
+                        state = 2;
+                        childEnumerator = null;
+                        moved = MoveNext();
+                    }
+                    return moved;
+                }
+                if (childEnumerator == null) {
+                    childEnumerator = node.zAQwee4rffG();
+                }
+                return MoveNextFrom(childEnumerator);
+            }
+
+            public virtual void Reset() {
+                throw new System.NotSupportedException();
+            }
+
+            protected internal virtual bool MoveToSelf() {
+                state = 1;
+                // The root (no parent) is never yielded itself, and with option OJ7yjCWfkPV set
+                // neither is any node whose GvJweQ9T48E check holds; walking then goes straight on
+                // to the children.
+                if (node.Parent != null) {
+                    if (!navigator.GetOptions().OJ7yjCWfkPV() || !node.GvJweQ9T48E()) {
+                        currentResult = CreateResult(node, navigator.GetCurrentName(), path);
+                        return true;
+                    }
+                }
+                return MoveNext();
+            }
+
+            /// <summary>
+            /// Drains the current child's nested walk, then builds a nested enumerator for each
+            /// next child until one yields. Children that yield nothing are skipped, yet they still
+            /// take up a position number.
+            /// </summary>
+            private bool MoveNextFrom(IEnumerator children) {
+                // The restart flag is cleared by the first enumerator that sees it, so only that
+                // level drops its pending nested results.
+                if (navigator.restartRequested) {
+                    navigator.restartRequested = false;
+                    subEnumerator = EmptyList.GetEnumerator();
+                }
+                bool hasNext = subEnumerator.MoveNext();
+                while (!hasNext && children.MoveNext()) {
+                    WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J child = (WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J)children.Current;
+                    // Positions are 1-based and keep counting across states 1 and 2 because
+                    // childCount is never reset; the third child gets position 3.
+                    childCount++;
+                    subEnumerator = new NavigationEnumerator.AxisEnumerator(navigator, child, path, childCount);
+                    hasNext = subEnumerator.MoveNext();
+                }
+                if (hasNext) {
+                    currentResult = (v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A)subEnumerator.Current;
+                    return true;
+                }
+                return false;
+            }
+
+            protected internal virtual string BuildPath(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string parentPath, int position) {
+                // Root nodes, and nodes of the kind whose name is kept separately, get no path.
+                if (element.Parent == null || element.VF8pJXYiDHt().tF73wJSZwMt()) {
+                    return null;
+                }
+                string separator, step;
+                // Under a parent of this kind, a step is the position wrapped between two resource
+                // strings, so the 2nd child becomes prefix+"2"+suffix, joined with no separator.
+                // Elsewhere a step is the element name after a resource separator.
+                if (element.Parent.VF8pJXYiDHt().GHW3w1hm8c1()) {
+                    separator = "";
+                    step = Resources.StringTable.wLbyw4JLRxD(12672) + System.Convert.ToString(position) + Resources.StringTable.wLbyw4JLRxD(55872);
+                } else {
+                    separator = Resources.StringTable.wLbyw4JLRxD(2082);
+                    step = element.Name;
+                }
+                if (string.IsNullOrEmpty(parentPath)) {
+                    return step;
+                }
+                // With this option set, the parent path is dropped and only the step is kept, less
+                // its first character when it starts with the resource prefix.
+                if (navigator.GetOptions().pwtyjLCrO68()) {
+                    if (step.StartsWith(Resources.StringTable.wLbyw4JLRxD(149090))) {
+                        return step.Substring(1);
+                    }
+                    return step;
+                }
+                return parentPath + separator + step;
+            }
+
+            protected internal virtual v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A CreateResult(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string name, string resultPath) {
+                // Nodes of the name-carrying kind yield a null value.
+                string value = element.VF8pJXYiDHt().tF73wJSZwMt() ? null : element.Value;
+                return new ResultNode(element, name, resultPath, value);
+            }
+
+            static AxisEnumerator() {
+                EmptyList = new System.Collections.ArrayList();
+            }
+
+            private class ResultNode : v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A, Yf5OUJgDdB6JQ68gb39.pENusng3ObucsOkmvpe {
+                private readonly string name;
+
+                private readonly WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J node;
+
+                private readonly string path;
+
+                private readonly string value;
+
+                public ResultNode(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string name, string path, string value) {
+                    node = element;
+                    this.name = name;
+                    this.path = path;
+                    this.value = value;
+                }
+
+                /// <summary>
+                /// Nodes not of the name-carrying kind report a name built from their own qualified
+                /// name; the others report the name stored at creation.
+                /// </summary>
+                public virtual string EBAwmeACp7U() {
+                    if (!node.VF8pJXYiDHt().tF73wJSZwMt()) {
+                        d2G5bJ6NtjVXe4jD9Q6.ogO3XO6wvHrgdyWl5SI qualifiedName = new d2G5bJ6NtjVXe4jD9Q6.ogO3XO6wvHrgdyWl5SI(node.Name);
+                        return uN9sqFgybbNborbU89l.r3B7sOg7NTsedBOEvtw.jApIYgju2A8().YElwuTNsf8j(qualifiedName.AL9wwHg2aEV());
+                    }
+                    return name;
+                }
+
+                /// <summary>
+                /// Returns the result path, despite the member name.
+                /// </summary>
+                public virtual string GetNamespaceUri() {
+                    return path;
+                }
+
+                public virtual string Value {
+                    get {
+                        return value;
+                    }
+                }
+
+                public virtual nIeHUqMHZb27ARkgoYO.OutputOptions GetKind() {
+                    return node.VF8pJXYiDHt();
+                }
+
+                public virtual string Language {
+                    get {
+                        return null;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Yields only the start node's direct children and never the start node itself. Positions
+        /// count only non-null children, starting at 1.
+        /// </summary>
+        private class ChildAxisEnumerator : AxisEnumerator {
+            private readonly IEnumerator children;
+
+            private readonly NavigationEnumerator owner;
+
+            private readonly string basePath;
+
+            private int position;
+
+            public ChildAxisEnumerator(NavigationEnumerator enumerator, WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string parentPath) : base(enumerator, element, parentPath, 0) {
+                owner = enumerator;
+                if (element.VF8pJXYiDHt().tF73wJSZwMt()) {
+                    enumerator.SetCurrentName(element.Name);
+                }
+                basePath = BuildPath(element, parentPath, 1);
+                children = element.xHxweju2PcK();
+            }
+
+            public override bool MoveNext() {
+                // Once a restart is flagged this enumerator stops for good, because it never
+                // clears the flag.
+                if (owner.restartRequested) {
+                    return false;
+                }
+                if (children.MoveNext()) {
+                    WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J child = (WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J)children.Current;
+                    if (child != null) {
+                        position++;
+                        string childPath = null;
+                        // A child of the name-carrying kind changes the current name and keeps a
+                        // null path.
+                        if (child.VF8pJXYiDHt().tF73wJSZwMt()) {
+                            owner.SetCurrentName(child.Name);
+                        } else if (child.Parent != null) {
+                            childPath = BuildPath(child, basePath, position);
+                        }
+                        if (!owner.GetOptions().OJ7yjCWfkPV() || !child.GvJweQ9T48E()) {
+                            SetCurrentResult(CreateResult(child, owner.GetCurrentName(), childPath));
+                            return true;
+                        }
+                    }
+                    // Null or filtered children are skipped by recursion, one stack frame for each
+                    // skipped child.
+                    return MoveNext();
+                }
+                return false;
+            }
+        }
+    }
+}

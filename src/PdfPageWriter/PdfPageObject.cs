@@ -1,0 +1,68 @@
+using System.Runtime.CompilerServices;
+using AOfZvx3q0q3KJKBEqTX;
+using AUlwm9UFJfuUp9XnvMS;
+using Codes;
+using J7KHvXkdLEv20w8xuEK;
+using QCIacAkFemVRGPylCdU;
+using UDEYGIyrufFqaq8jYHC;
+
+namespace PdfPageWriter
+{
+    /// <summary>
+    /// Fills in the dictionary of a single PDF object for one picture, writes its content and
+    /// records its object number, all inside the constructor.
+    /// </summary>
+    internal class PdfPageObject : PageContentBase
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal PdfPageObject(BitmapInfo bitmap, int objectNumber)
+        {
+            HkBpUJKO4f0(SymbolCode.xHuyHWSMOyx, SymbolCode.FKsyTwlfHdR);
+            HkBpUJKO4f0(SymbolCode.tv9ytqRWKSc, SymbolCode.dody7zDhcWo);
+            HkBpUJKO4f0(SymbolCode.QPgyxuKgbxa, bitmap.Resources);
+            HkBpUJKO4f0(SymbolCode.AgVyuCPodaL, new PdfResourceDictionary(bitmap.vSBwI3CmsiH()));
+            HkBpUJKO4f0(SymbolCode.jf3y1N0yJT9, OneValue);
+            LZdi65k5IZKZCCAdog8 matrix = bitmap.Matrix;
+            if (bitmap.Qhawpeni2ca() != null)
+            {
+                HkBpUJKO4f0(SymbolCode.Buwy0JC9Jfu, bitmap.Qhawpeni2ca().qsEwH8Ellum());
+            }
+            if (bitmap.Group != null)
+            {
+                HkBpUJKO4f0(SymbolCode.qQLy1RHqEDg, bitmap.Group);
+            }
+            // When the picture carries no matrix the shared DefaultMatrix is written, so the
+            // transform entry is always present.
+            if (matrix == null)
+            {
+                HkBpUJKO4f0(SymbolCode.jOQyBn1fgu9, DefaultMatrix);
+            }
+            else
+            {
+                HkBpUJKO4f0(SymbolCode.jOQyBn1fgu9, matrix);
+            }
+            // The content must be produced before the length entry below, since that entry is
+            // taken from the length of this data.
+            OESmCXviej = bitmap.ToPdf(null);
+            HkBpUJKO4f0(SymbolCode.GEdyB0hNE8k, new Metrics.IntegerToken(OESmCXviej.Length));
+            if (bitmap.P0kwpDeeWK2() != null)
+            {
+                ApZpzhCxk7t(bitmap.P0kwpDeeWK2());
+            }
+            // The object number is recorded last, after every entry and the content are set.
+            Tf8pzmMUBtu(objectNumber);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static PdfPageObject()
+        {
+            // Shared by every instance; changing these values changes every object written
+            // afterwards.
+            ZeroValue = new Metrics.IntegerToken(0);
+            OneValue = new Metrics.IntegerToken(1);
+            DefaultMatrix = new PdfTransformMatrix(Resources.StringTable.wLbyw4JLRxD(99454));
+        }
+        public static Metrics.IntegerToken ZeroValue;
+        public static Metrics.IntegerToken OneValue;
+        public static PdfTransformMatrix DefaultMatrix;
+    }
+}

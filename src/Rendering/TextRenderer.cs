@@ -1,0 +1,28 @@
+using System.Runtime.CompilerServices;
+using Rendering;
+using DmsgaCn5ZXgyDTmvcVh;
+using mJh7xXUnATapxZcHIfb;
+using omn9Mudg63wA28ft10a;
+using v4FSV4euNoYqPejgd0r;
+
+namespace Rendering
+{
+	/// <summary>
+	/// Page text is produced by a fresh extractor on every call, so no state carries over between
+	/// pages.
+	/// </summary>
+	internal static class TextRenderer
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string Render(PdfReader reader, int pageIndex, TextStrategy strategy)
+		{
+			return new PageTextExtractor(reader).Extract(pageIndex, strategy).GetText();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string RenderDefault(PdfReader reader, int pageIndex)
+		{
+			return TextRenderer.Render(reader, pageIndex, new DefaultTextStrategy());
+		}
+	}
+}

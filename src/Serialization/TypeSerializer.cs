@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+namespace Serialization
+{
+    internal class TypeSerializer : En5KtwhsVWasab0UYAI.SerializerBase
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal TypeSerializer(Stream stream) : base(stream)
+        {
+            Bootstrap.Bootstrapper.Initialize();
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void RegisterType(omn9Mudg63wA28ft10a.PdfReader reader)
+        {
+            if (!reader.oMJI9NtCkcd())
+            {
+                throw new EvwhOkcia9RdP6W56h1.InvalidDescriptorException(Formatting.MessageFormatter.AV7a5hWCZB(Resources.StringTable.wLbyw4JLRxD(29568), new object[0]));
+            }
+            // A reader already in the map is wrapped in a new PdfReader, so each registration gets
+            // its own key with its own field maps.
+            if (mGE4mkfI8b.ContainsKey(reader))
+            {
+                reader = new omn9Mudg63wA28ft10a.PdfReader(reader);
+            }
+            else
+            {
+                // Only a reader registered for the first time is checked here and then prepared; a
+                // copy skips these steps.
+                if (reader.HFhwY8IOs7B())
+                {
+                    throw new Exceptions.InvalidSegmentException(Formatting.MessageFormatter.AV7a5hWCZB(Resources.StringTable.wLbyw4JLRxD(29518), new object[0]));
+                }
+                reader.PqDwYUD5CMJ();
+                reader.KDfwYQQ77lh(true);
+            }
+            reader.a6gwYRS1woO();
+            // Both field maps start empty for this reader, replacing any earlier entries under the
+            // same key.
+            mGE4mkfI8b[reader] = new OE9ZZoAJC9vnXcoYpK8.FieldMap();
+            QpX4lrGpvU[reader] = new OE9ZZoAJC9vnXcoYpK8.FieldMap();
+            gHg4FGQZLy.Add(reader.ElOwgCuot4H());
+            jmbwqtYsm34(reader);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		internal override void InitializeFields()
+        {
+            // Fields are passed on in the order the readers were registered, one document at a
+            // time.
+            for (int i = 0; i < gHg4FGQZLy.Count; i++)
+            {
+                IDictionary<string, Y3ocQJerqXGVN3GqM7w.Hd8FjMeWm2FGDwqpRkt.FieldDescriptor> fields = gHg4FGQZLy[i].Fields;
+                NaS4c6BEBB(fields);
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace SessionState {
+  internal class SessionStateStore : NscjvAkA6Zx84q5kCkD.ElementBase {
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public SessionStateStore() {
+      Bootstrap.Bootstrapper.Initialize();
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    [System.Runtime.CompilerServices.SpecialName]
+    public virtual void ScopeName(string b) {
+      // Records the scope name in the shared bag, creating the bag first when absent.
+      GetStateBag().ScopeName(b);
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    private uKE1WPMSTofKJCwlNMw.StateBag GetStateBag() {
+      // Looks up the shared bag under one fixed key; a missing entry yields null here, which
+      // triggers lazy creation below.
+      uKE1WPMSTofKJCwlNMw.StateBag bag = (uKE1WPMSTofKJCwlNMw.StateBag) GetAsDict(Codes.SymbolCode.dUcyuebjXNh);
+      if (bag == null) {
+        bag = new uKE1WPMSTofKJCwlNMw.StateBag();
+        // Stores the new bag under the same key so later calls reuse this instance instead of
+        // creating another.
+        HkBpUJKO4f0(Codes.SymbolCode.dUcyuebjXNh, bag);
+      }
+      return bag;
+    }
+  }
+}

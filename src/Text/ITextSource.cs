@@ -1,0 +1,10 @@
+namespace Text
+{
+    /// <summary>
+    /// Supplies the whole text as a char array.
+    /// </summary>
+    internal interface ITextSource
+    {
+        char[] ReadChars();
+    }
+}

@@ -1,0 +1,16 @@
+using nIeHUqMHZb27ARkgoYO;
+
+namespace Yf5OUJgDdB6JQ68gb39
+{
+    /// <summary>
+    /// One stored value with its kind and optional language tag.
+    /// </summary>
+    internal interface IAttributeValue
+    {
+        string Value { get; }
+
+        OutputOptions GetKind();
+
+        string Language { get; }
+    }
+}
