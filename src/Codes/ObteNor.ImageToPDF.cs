@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using aiNgXtkCa6YPjFSog44;
-using BV7VYCz6HYOhnTFc4B5;
+using Resources;
 using Bootstrap;
 namespace Codes {
     internal partial class SymbolCode : Token, IComparable<SymbolCode> {

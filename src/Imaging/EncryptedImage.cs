@@ -29,19 +29,19 @@ internal class EncryptedImage : ImageBase
 		: base((Uri)null)
 	{
 		Bootstrap.Bootstrapper.Initialize();
-		TgHFjJb145 = 36;
+		imageType = 36;
 		hVSFgt039O = 9;
-		jTOFu4WauY = height;
-		sbDwCrD1Qo7(jTOFu4WauY);
-		SjvF2m7NV5 = width;
-		t0XwC43n04H(SjvF2m7NV5);
+		rawHeight = height;
+		ApplyHeight(rawHeight);
+		rawWidth = width;
+		ApplyWidth(rawWidth);
 		hYHFBj3xCx = 1;
 		O6ZF7GMp47 = 1;
 		OMnF83mUFh = data;
 		// Copies the Width and Height properties, so the width and height must already be set
 		// above.
-		WttFCAAK8v = Width;
-		hcfFEWQH2l = Height;
+		scaledWidth = Width;
+		scaledHeight = Height;
 		// With a null key both key fields stay null. If decryption throws, the exception is
 		// swallowed and only the decrypted key stays null.
 		if (key != null)

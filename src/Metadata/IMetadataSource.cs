@@ -1,4 +1,4 @@
-using DocumentInfo = sCJ8AqKU2dmocFtXgRX.lTKQ9gKEJ7yYLpj2qaf;
+using DocumentInfo = Documents.DocumentInfo;
 
 namespace Metadata
 {
@@ -7,7 +7,7 @@ namespace Metadata
     /// </summary>
     internal interface IMetadataSource
     {
-        string GetAuthor();
+        string GetTargetType();
 
         string GetTitle();
 

@@ -17,7 +17,7 @@ namespace Serialization2
 				// With Sort set, the caller's document is cleared before it is written.
 				document.Clear();
 			}
-			new Writer().Write(document, stream, options);
+			new Writer().Serialize(document, stream, options);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -119,6 +119,7 @@ namespace Presets
     [System.Obsolete]
     class PresetCollection : TaggedValues.TaggedValueBase
     {
+        public PresetCollection(string label) : base(label) { }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public virtual void SetPrimaryValue(string value)
         {

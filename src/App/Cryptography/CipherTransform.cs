@@ -83,7 +83,7 @@ namespace App.Cryptography
             if (this.useAes)
             {
                 // If the IV was never completed, the decryptor is still null here.
-                return this.decryptor.dHipKl1dfow();
+                return this.decryptor.Finish();
             }
             return null;
         }

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using Codes;
-using Elements;
+using NscjvAkA6Zx84q5kCkD;
 using Serialization.Tokens;
 
 namespace Networking.Requests

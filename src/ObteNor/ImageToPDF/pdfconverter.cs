@@ -6,6 +6,8 @@ using Configuration;
 using App.Archive;
 using Shapes;
 using Graphics2;
+using A7Z7rH6sNTewGHuwQTa;
+using omn9Mudg63wA28ft10a;
 
 namespace ObteNor.ImageToPDF
 {

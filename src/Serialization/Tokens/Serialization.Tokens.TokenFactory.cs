@@ -2,13 +2,13 @@ using System;
 using System.Runtime.CompilerServices;
 using Binary;
 using Codes;
-using Elements;
+using NscjvAkA6Zx84q5kCkD;
 using Formatting;
 using Metrics;
-using Names;
-using Primitives;
+using o8CrCqU7BZl1Jo7g7G4;
+using aLAnNL3J5BJRN0ir2Op;
 using Resources;
-using Tokens;
+using aiNgXtkCa6YPjFSog44;
 
 namespace Serialization.Tokens
 {

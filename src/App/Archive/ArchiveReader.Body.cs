@@ -1,0 +1,226 @@
+using System.Collections.Generic;
+using System.IO;
+using A7Z7rH6sNTewGHuwQTa;
+using aiNgXtkCa6YPjFSog44;
+using aOWB5HeElW1b8PhcoHZ;
+using Codes;
+using Graphics2;
+using h37xL1N1ML8VkuqBvZB;
+using J7KHvXkdLEv20w8xuEK;
+using Metrics;
+using NscjvAkA6Zx84q5kCkD;
+using QCIacAkFemVRGPylCdU;
+
+namespace App.Archive {
+	/// <summary>
+	/// The writing half: the body that numbers and writes the objects, the pages in Items, the
+	/// images each written once, and the page tree, catalog, cross-reference table and trailer on
+	/// Close.
+	/// </summary>
+	internal partial class ArchiveReader {
+		private TextStyle pageTreeRoot;
+		private readonly Dictionary<ImageBase, TextStyle> images = new Dictionary<ImageBase, TextStyle>();
+
+		/// <summary>
+		/// A writer that adds objects to a file that already holds <paramref name="offset"/>
+		/// bytes and object numbers below <paramref name="firstNumber"/>, as an update does.
+		/// </summary>
+		internal static ArchiveReader ForUpdate(Stream stream, long offset, int firstNumber) {
+			ArchiveReader writer = new ArchiveReader();
+			writer.os = stream;
+			writer.HAGSXNepnX = true;
+			writer.Writer = new RCngyMvzbIU29W9LaG9(writer, stream, offset, firstNumber);
+			return writer;
+		}
+
+		/// <summary>Writes the file header and creates the body.</summary>
+		public override void Open() {
+			base.Open();
+			byte[] header = x4jSvhiE7v("%PDF-1.4\n%\u00e2\u00e3\u00cf\u00d3\n");
+			os.Write(header, 0, header.Length);
+			Writer = new RCngyMvzbIU29W9LaG9(this, os, header.Length, 1);
+			pageTreeRoot = CreateToken();
+		}
+
+		/// <summary>Writes what the body reader holds as the next page, of the given size.</summary>
+		internal virtual void AddPage(IndexOptions size) {
+			TextStyle page = CreateToken();
+			WritePage(page, pageTreeRoot, size, BodyReader);
+			Items.Add(page);
+			CurrentIndex = Items.Count - 1;
+			ResetReaders();
+		}
+
+		/// <summary>Writes a page whose content and resources are what was drawn on the context.</summary>
+		internal virtual void WritePage(TextStyle page, TextStyle parent, IndexOptions size, Shapes.DrawingContext content) {
+			ElementBase dictionary = new ElementBase();
+			dictionary.HkBpUJKO4f0(new SymbolCode("Type"), new SymbolCode("Page"));
+			dictionary.HkBpUJKO4f0(new SymbolCode("Parent"), parent);
+			LZdi65k5IZKZCCAdog8 box = new LZdi65k5IZKZCCAdog8();
+			box.Add(new IntegerToken(0));
+			box.Add(new IntegerToken(0));
+			box.Add(new IntegerToken(size.Width));
+			box.Add(new IntegerToken(size.Height));
+			dictionary.HkBpUJKO4f0(new SymbolCode("MediaBox"), box);
+			dictionary.HkBpUJKO4f0(new SymbolCode("Resources"), content.GetResources());
+			PageContentBase stream = new PageContentBase(content.Ityw1zg2WjA().ToByteArray());
+			dictionary.HkBpUJKO4f0(new SymbolCode("Contents"), WriteValue(stream).GetIndirectReference());
+			WriteValue(dictionary, page);
+		}
+
+		/// <summary>The reference of the image's XObject, written the first time it is asked for.</summary>
+		internal virtual TextStyle AddImage(ImageBase image) {
+			TextStyle reference;
+			if (!images.TryGetValue(image, out reference)) {
+				PageContentBase xObject = image.ToXObject();
+				reference = WriteValue(xObject).GetIndirectReference();
+				KeyMap[xObject] = reference;
+				images[image] = reference;
+			}
+			return reference;
+		}
+
+		/// <summary>Writes the page tree, the catalog, the information, the cross-reference table and the trailer, and closes the output.</summary>
+		public override void Close() {
+			ElementBase pages = new ElementBase();
+			pages.HkBpUJKO4f0(new SymbolCode("Type"), new SymbolCode("Pages"));
+			LZdi65k5IZKZCCAdog8 kids = new LZdi65k5IZKZCCAdog8();
+			foreach (TextStyle page in Items) {
+				kids.Add(page);
+			}
+			pages.HkBpUJKO4f0(new SymbolCode("Kids"), kids);
+			pages.HkBpUJKO4f0(new SymbolCode("Count"), new IntegerToken(Items.Count));
+			WriteValue(pages, pageTreeRoot);
+			ElementBase catalog = new ElementBase();
+			catalog.HkBpUJKO4f0(new SymbolCode("Type"), new SymbolCode("Catalog"));
+			catalog.HkBpUJKO4f0(new SymbolCode("Pages"), pageTreeRoot);
+			ElementBase trailer = new ElementBase();
+			trailer.HkBpUJKO4f0(new SymbolCode("Root"), WriteValue(catalog).GetIndirectReference());
+			trailer.HkBpUJKO4f0(new SymbolCode("Info"), WriteValue(Info).GetIndirectReference());
+			Writer.WriteCrossReference(trailer, true);
+			base.Close();
+		}
+
+		protected virtual Counters.ICounterBase yHYwGoTxxRc() {
+			return this;
+		}
+
+		/// <summary>The compression level of content streams: -1 is the deflater's default.</summary>
+		public virtual int Q0cwCXpKB5J() {
+			return -1;
+		}
+
+		internal virtual void Register(AUlwm9UFJfuUp9XnvMS.BitmapInfo template, SymbolCode forcedName) { throw new System.NotSupportedException(); }
+		public static void Attach(ArchiveReader writer, int key, object obj) { throw new System.NotSupportedException(); }
+		public virtual int JsTw34BXin4() { throw new System.NotSupportedException(); }
+		public virtual void SetSeparator(char separator) { throw new System.NotSupportedException(); }
+		public virtual void WriteChar(char value) { throw new System.NotSupportedException(); }
+		public virtual void WriteSymbol(SymbolCode symbol) { throw new System.NotSupportedException(); }
+		public virtual void WriteNode(AykRli412Cka8ixFlhN.NOuCdG4PaeTB1xu96JW node) { throw new System.NotSupportedException(); }
+		public virtual bool IsComplete() { throw new System.NotSupportedException(); }
+		public virtual void Advance(int amount, object state) { throw new System.NotSupportedException(); }
+
+		/// <summary>
+		/// The body: hands out object numbers, writes each object at once and keeps its offset for
+		/// the cross-reference table.
+		/// </summary>
+		internal class RCngyMvzbIU29W9LaG9 {
+			private readonly ArchiveReader writer;
+			private readonly Stream os;
+			private readonly SortedDictionary<int, long[]> offsets = new SortedDictionary<int, long[]>();
+			private long position;
+			private int nextNumber;
+
+			internal RCngyMvzbIU29W9LaG9(ArchiveReader writer, Stream os, long position, int firstNumber) {
+				this.writer = writer;
+				this.os = os;
+				this.position = position;
+				nextNumber = firstNumber;
+			}
+
+			public LsXcWqeppHh24B5Dweo KtKM0uL7V8(Token token) {
+				return fxvMx99KEy(token, eTIw3FmyXZd());
+			}
+
+			public LsXcWqeppHh24B5Dweo c9yMDKTyJQ(Token token, bool flag) {
+				return KtKM0uL7V8(token);
+			}
+
+			public LsXcWqeppHh24B5Dweo fxvMx99KEy(Token token, TextStyle style) {
+				return Add(token, style.Number, style.Generation, true);
+			}
+
+			public LsXcWqeppHh24B5Dweo YQhMtEpfnO(Token token, TextStyle style, bool flag) {
+				return fxvMx99KEy(token, style);
+			}
+
+			public LsXcWqeppHh24B5Dweo YcpMHr1dy0(Token token, int value) {
+				return Add(token, value, 0, true);
+			}
+
+			/// <summary>Writes the token as object <paramref name="value"/>, generation <paramref name="extra"/>.</summary>
+			public LsXcWqeppHh24B5Dweo Add(Token token, int value, int extra, bool flag) {
+				LsXcWqeppHh24B5Dweo result = new LsXcWqeppHh24B5Dweo(new TextStyle(value, extra), token);
+				MemoryStream bytes = new MemoryStream();
+				result.WriteTo(writer, bytes);
+				offsets[value] = new long[] { position, extra };
+				bytes.WriteTo(os);
+				position += bytes.Length;
+				if (value >= nextNumber) {
+					nextNumber = value + 1;
+				}
+				return result;
+			}
+
+			/// <summary>A new object number, for an object written later.</summary>
+			public TextStyle eTIw3FmyXZd() {
+				return new TextStyle(nextNumber++, 0);
+			}
+
+			/// <summary>The size: one more than the highest object number handed out.</summary>
+			public int dlCw3e1HUra() {
+				return nextNumber;
+			}
+
+			/// <summary>
+			/// Writes the cross-reference section of the objects written, then the trailer with
+			/// its /Size, startxref and the end-of-file mark; <paramref name="whole"/> adds the
+			/// free head entry, object 0, of a file written from its start.
+			/// </summary>
+			internal void WriteCrossReference(ElementBase trailer, bool whole) {
+				long start = position;
+				List<int> numbers = new List<int>(offsets.Keys);
+				if (whole) {
+					numbers.Insert(0, 0);
+				}
+				System.Text.StringBuilder text = new System.Text.StringBuilder("xref\n");
+				for (int i = 0; i < numbers.Count; ) {
+					int run = 1;
+					while (i + run < numbers.Count && numbers[i + run] == numbers[i] + run) {
+						run++;
+					}
+					text.Append(numbers[i]).Append(' ').Append(run).Append('\n');
+					for (int j = i; j < i + run; j++) {
+						if (numbers[j] == 0) {
+							text.Append("0000000000 65535 f \n");
+						} else {
+							long[] entry = offsets[numbers[j]];
+							text.Append(entry[0].ToString("D10")).Append(' ').Append(entry[1].ToString("D5")).Append(" n \n");
+						}
+					}
+					i += run;
+				}
+				text.Append("trailer\n");
+				byte[] head = x4jSvhiE7v(text.ToString());
+				os.Write(head, 0, head.Length);
+				trailer.HkBpUJKO4f0(new SymbolCode("Size"), new IntegerToken(nextNumber));
+				MemoryStream bytes = new MemoryStream();
+				trailer.ToPdf(writer, bytes);
+				bytes.WriteTo(os);
+				byte[] tail = x4jSvhiE7v("\nstartxref\n" + start + "\n%%EOF\n");
+				os.Write(tail, 0, tail.Length);
+				position += head.Length + bytes.Length + tail.Length;
+			}
+		}
+	}
+}

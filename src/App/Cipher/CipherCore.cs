@@ -1,0 +1,7 @@
+namespace App.Cipher
+{
+    internal class CipherCore : App.Cipher.ICipher
+    {
+        public CipherCore() { }
+    }
+}

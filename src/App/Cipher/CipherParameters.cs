@@ -1,0 +1,7 @@
+namespace App.Cipher
+{
+    internal class CipherParameters
+    {
+        public CipherParameters(IKeySource key, byte[] iv) { }
+    }
+}

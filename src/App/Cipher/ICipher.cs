@@ -1,0 +1,6 @@
+namespace App.Cipher
+{
+    internal interface ICipher
+    {
+    }
+}

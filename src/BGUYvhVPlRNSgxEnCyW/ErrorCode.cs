@@ -1,0 +1,7 @@
+namespace BGUYvhVPlRNSgxEnCyW
+{
+    internal enum ErrorCode
+    {
+        InternalError = 0,
+    }
+}

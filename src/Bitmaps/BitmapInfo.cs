@@ -1,0 +1,9 @@
+namespace Bitmaps
+{
+    internal class BitmapInfo
+    {
+        public int Type { get; set; }
+        public float Width { get; set; }
+        public float Height { get; set; }
+    }
+}

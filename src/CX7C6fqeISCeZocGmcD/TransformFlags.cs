@@ -1,0 +1,7 @@
+namespace CX7C6fqeISCeZocGmcD
+{
+    internal enum TransformFlags
+    {
+        HmacSha1 = 0,
+    }
+}

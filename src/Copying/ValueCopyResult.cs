@@ -1,0 +1,7 @@
+namespace Copying
+{
+    internal class ValueCopyResult
+    {
+        public object GetResult() { throw new System.NotSupportedException(); }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Crypto
+{
+    internal class DataLengthException : System.Exception
+    {
+    }
+}

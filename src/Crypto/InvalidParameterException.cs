@@ -1,0 +1,6 @@
+namespace Crypto
+{
+    internal class InvalidParameterException : System.Exception
+    {
+    }
+}

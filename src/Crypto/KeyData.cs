@@ -1,0 +1,7 @@
+namespace Crypto
+{
+    internal class KeyData
+    {
+        public byte[] GetBytes() { throw new System.NotSupportedException(); }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Crypto
+{
+    internal class KeyDecryptionException : System.Exception
+    {
+        public KeyDecryptionException(string message, System.Exception inner) : base(message, inner) { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Crypto
+{
+    internal class UnsupportedAlgorithmException : System.Exception
+    {
+    }
+}

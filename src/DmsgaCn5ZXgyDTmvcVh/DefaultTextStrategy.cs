@@ -1,0 +1,7 @@
+namespace DmsgaCn5ZXgyDTmvcVh
+{
+    internal class DefaultTextStrategy : v4FSV4euNoYqPejgd0r.TextStrategy
+    {
+        public DefaultTextStrategy() { }
+    }
+}

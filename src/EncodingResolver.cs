@@ -1,0 +1,4 @@
+internal class EncodingResolver
+{
+    public static object Resolve(object encoding) { throw new System.NotSupportedException(); }
+}

@@ -1,0 +1,7 @@
+namespace Exceptions
+{
+    internal class InvalidSegmentException : System.Exception
+    {
+        public InvalidSegmentException(string message) : base(message) { }
+    }
+}

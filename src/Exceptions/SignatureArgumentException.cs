@@ -1,0 +1,7 @@
+namespace Exceptions
+{
+    internal class SignatureArgumentException : System.Exception
+    {
+        public SignatureArgumentException(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Expressions
+{
+    internal abstract class Node
+    {
+        public abstract Expressions.Term ToTerm();
+    }
+}

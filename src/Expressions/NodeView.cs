@@ -1,0 +1,7 @@
+namespace Expressions
+{
+    internal class NodeView : Expressions.Term
+    {
+        public NodeView(Expressions.ChildCollection items) { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Expressions
+{
+    internal class Term
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace FLcghCkmgyE06CT0AuR
+{
+    internal class cpuTnEkf5ytdxieXqaA
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Handlers
+{
+    internal class AlgorithmHolder
+    {
+        public Identifiers.ObjectIdentifier GetAlgorithm() { throw new System.NotSupportedException(); }
+    }
+}

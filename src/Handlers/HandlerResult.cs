@@ -1,0 +1,6 @@
+namespace Handlers
+{
+    internal class HandlerResult
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace INULmbcFRSbmVLEKZZw
+{
+    internal class Element2
+    {
+        public int Type;
+    }
+}

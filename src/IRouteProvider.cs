@@ -1,0 +1,4 @@
+internal interface IRouteProvider
+{
+    System.Collections.ICollection MLNIrYA0Jht();
+}

@@ -1,0 +1,5 @@
+internal interface IStringSet
+{
+    void Add(string s);
+    bool Contains(string s);
+}

@@ -1,0 +1,7 @@
+namespace Identifiers
+{
+    internal class KnownAlgorithms
+    {
+        public static Identifiers.ObjectIdentifier PaddedEncryption;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Identifiers
+{
+    internal class ObjectIdentifier
+    {
+        public string Id { get; set; }
+    }
+}

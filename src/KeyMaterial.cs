@@ -1,0 +1,4 @@
+internal class KeyMaterial : IKeySource
+{
+    public KeyMaterial(byte[] key) { }
+}

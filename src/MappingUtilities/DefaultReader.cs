@@ -1,0 +1,7 @@
+namespace MappingUtilities
+{
+    internal class DefaultReader
+    {
+        public DefaultReader() { }
+    }
+}

@@ -1,0 +1,4 @@
+internal class NodeUtils
+{
+    public static void NormalizeLangArray(XmpNode node) { throw new System.NotSupportedException(); }
+}

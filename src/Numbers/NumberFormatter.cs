@@ -1,0 +1,15 @@
+using System.Globalization;
+
+namespace Numbers
+{
+    internal class NumberFormatter
+    {
+        /// <summary>
+        /// A number as PDF writes it: no exponent, at most four decimals, no trailing zeros.
+        /// </summary>
+        public static string krkIJtBEiKR(float value)
+        {
+            return ((decimal)System.Math.Round((double)value, 4)).ToString("0.####", CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace OE9ZZoAJC9vnXcoYpK8
+{
+    internal class FieldMap
+    {
+        public FieldMap() { }
+    }
+}

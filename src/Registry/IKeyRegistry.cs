@@ -1,0 +1,6 @@
+namespace Registry
+{
+    internal interface IKeyRegistry
+    {
+    }
+}

@@ -1,0 +1,4 @@
+internal class RouteException : System.Exception
+{
+    public RouteException(string message) : base(message) { }
+}

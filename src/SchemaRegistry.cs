@@ -1,0 +1,4 @@
+internal class SchemaRegistry
+{
+    public string GetNamespaceUri(string prefix) { throw new System.NotSupportedException(); }
+}

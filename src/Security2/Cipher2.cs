@@ -1,0 +1,9 @@
+namespace Security2
+{
+    internal class Cipher2
+    {
+        public static byte[] I1F3tmEKycI(string name, byte[] data) { throw new System.NotSupportedException(); }
+        public static string Encode(byte[] data) { throw new System.NotSupportedException(); }
+        public static byte[] GetBytes(string text) { throw new System.NotSupportedException(); }
+    }
+}

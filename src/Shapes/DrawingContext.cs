@@ -1,0 +1,108 @@
+using App.Archive;
+using Codes;
+using Graphics2;
+using h37xL1N1ML8VkuqBvZB;
+using NscjvAkA6Zx84q5kCkD;
+
+namespace Shapes
+{
+    /// <summary>
+    /// The content of one page as it is drawn: its operators, and the images that it names in
+    /// its resources.
+    /// </summary>
+    internal class DrawingContext
+    {
+        protected ArchiveReader writer;
+        protected ElementBase xObjects = new ElementBase();
+
+        public DrawingContext(ArchiveReader writer)
+        {
+            this.writer = writer;
+            TextBuilder = new ContentBuffer();
+        }
+
+        /// <summary>A new, empty context on the same writer.</summary>
+        public virtual DrawingContext YdfwlW25S2N()
+        {
+            return new DrawingContext(writer);
+        }
+
+        public virtual void Reset()
+        {
+            TextBuilder.Reset();
+            xObjects = new ElementBase();
+        }
+
+        /// <summary>Draws the image at its absolute position with its scaled size.</summary>
+        public virtual void AddImage(ImageBase image)
+        {
+            Emit(image, image.GetScaledWidth(), 0f, 0f, image.GetScaledHeight(), image.GetAbsoluteX(), image.GetAbsoluteY(), false);
+        }
+
+        /// <summary>
+        /// Draws the image under the matrix [a b c d e f]; the writer adds the image once, and
+        /// this page names it in its resources.
+        /// </summary>
+        public virtual void Emit(ImageBase image, float a, float b, float c, float d, float e, float f, bool inline)
+        {
+            TextStyle reference = writer.AddImage(image);
+            SymbolCode name = new SymbolCode("Im" + reference.Number);
+            xObjects.HkBpUJKO4f0(name, reference);
+            TextBuilder.Append("q ").Append(a).Append(' ').Append(b).Append(' ').Append(c).Append(' ').Append(d).Append(' ')
+                .Append(e).Append(' ').Append(f).Append(" cm ").Append(name.GetBytes()).Append(" Do Q\n");
+        }
+
+        /// <summary>The page's resources: the images it draws.</summary>
+        internal virtual ElementBase GetResources()
+        {
+            ElementBase resources = new ElementBase();
+            if (xObjects.Keys.Count > 0)
+            {
+                resources.HkBpUJKO4f0(new SymbolCode("XObject"), xObjects);
+            }
+            return resources;
+        }
+
+        public virtual int Size
+        {
+            get { return TextBuilder.Size; }
+        }
+
+        public virtual ContentBuffer Ityw1zg2WjA()
+        {
+            return TextBuilder;
+        }
+
+        public virtual ArchiveReader xA1wlgG5emd()
+        {
+            return writer;
+        }
+        public virtual void HeswlHgCJpq(F4LwticuCRjZPSWyRGt.Brush brush) { throw new System.NotSupportedException(); }
+        public virtual void dJ2wlmIMWgx(F4LwticuCRjZPSWyRGt.Brush brush) { throw new System.NotSupportedException(); }
+        public virtual void qgCwtlemSnM(float width) { throw new System.NotSupportedException(); }
+        public virtual void ggbwt15PABT(float phase) { throw new System.NotSupportedException(); }
+        public virtual void ggbwt15PABT(float unitsOn, float phase) { throw new System.NotSupportedException(); }
+        public virtual void ggbwt15PABT(float unitsOn, float unitsOff, float phase) { throw new System.NotSupportedException(); }
+        public virtual void C44wlvlyUcU(string literal) { throw new System.NotSupportedException(); }
+        public virtual void B5EwtZX3WqQ() { throw new System.NotSupportedException(); }
+        public virtual void HWNwt5MyU36() { throw new System.NotSupportedException(); }
+        public virtual void XV6wttVYwfk(int value) { throw new System.NotSupportedException(); }
+        public virtual void iOvwtqaPyTL(int style) { throw new System.NotSupportedException(); }
+        public Shapes.ContentBuffer TextBuilder;
+        public object Source;
+        public object Context;
+        internal virtual Styling2.StrokeStyle GetStyle() { throw new System.NotSupportedException(); }
+        public virtual Shapes.DrawingContext Clone() { throw new System.NotSupportedException(); }
+        public virtual void ApplyStyle(nWfdxike5ZFTSoxF1bi.FontSource source, float size) { throw new System.NotSupportedException(); }
+        public virtual void EnsureState() { throw new System.NotSupportedException(); }
+        public Shapes.GraphicState State;
+        public Shapes.FontCache FontCache;
+        public object Position;
+        public object Brush;
+        public A7Z7rH6sNTewGHuwQTa.IndexOptions Options;
+        public object Angle;
+        public object Opacity;
+        public J7KHvXkdLEv20w8xuEK.ClipRegion Clip;
+        public int Separator;
+    }
+}

@@ -1,0 +1,8 @@
+namespace Shapes
+{
+    internal class GraphicState
+    {
+        public float Size;
+        public TYNVqdAfC9RKb0krClQ.FontResource Font;
+    }
+}

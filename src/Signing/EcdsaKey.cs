@@ -1,0 +1,6 @@
+namespace Signing
+{
+    internal class EcdsaKey : IKeySource
+    {
+    }
+}

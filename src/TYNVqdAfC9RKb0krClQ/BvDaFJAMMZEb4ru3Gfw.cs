@@ -1,0 +1,6 @@
+namespace TYNVqdAfC9RKb0krClQ
+{
+    internal class BvDaFJAMMZEb4ru3Gfw
+    {
+    }
+}

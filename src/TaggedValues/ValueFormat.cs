@@ -1,0 +1,6 @@
+namespace TaggedValues
+{
+    internal class ValueFormat
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Values
+{
+    internal class OutputOptions
+    {
+    }
+}

@@ -1,0 +1,4 @@
+internal class VersionInfo
+{
+    public string Message;
+}

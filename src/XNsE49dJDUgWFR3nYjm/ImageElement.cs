@@ -1,0 +1,7 @@
+namespace XNsE49dJDUgWFR3nYjm
+{
+    internal class ImageElement : INULmbcFRSbmVLEKZZw.Element2
+    {
+        public ImageElement() { }
+    }
+}

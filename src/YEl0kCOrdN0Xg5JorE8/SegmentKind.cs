@@ -1,0 +1,6 @@
+namespace YEl0kCOrdN0Xg5JorE8
+{
+    internal class SegmentKind
+    {
+    }
+}

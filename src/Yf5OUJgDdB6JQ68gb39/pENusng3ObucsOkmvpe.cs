@@ -1,0 +1,6 @@
+namespace Yf5OUJgDdB6JQ68gb39
+{
+    internal interface pENusng3ObucsOkmvpe
+    {
+    }
+}

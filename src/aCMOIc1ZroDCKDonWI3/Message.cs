@@ -1,0 +1,7 @@
+namespace aCMOIc1ZroDCKDonWI3
+{
+    internal class Message
+    {
+        public string Id;
+    }
+}

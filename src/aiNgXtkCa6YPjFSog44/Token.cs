@@ -1,0 +1,21 @@
+using System.IO;
+
+namespace aiNgXtkCa6YPjFSog44
+{
+    /// <summary>
+    /// A PDF object. Each kind writes its own PDF syntax: by default the bytes of GetBytes.
+    /// </summary>
+    internal class Token
+    {
+        public virtual byte[] GetBytes()
+        {
+            return Encoding2.TextEncoder.x4jSvhiE7v(ToString());
+        }
+
+        public virtual void ToPdf(App.Archive.ArchiveReader writer, Stream os)
+        {
+            byte[] bytes = GetBytes();
+            os.Write(bytes, 0, bytes.Length);
+        }
+    }
+}

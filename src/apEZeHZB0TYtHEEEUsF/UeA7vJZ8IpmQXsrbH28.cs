@@ -1,0 +1,6 @@
+namespace apEZeHZB0TYtHEEEUsF
+{
+    internal interface UeA7vJZ8IpmQXsrbH28
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace axVwQTT4QEnNhH3We1q
+{
+    internal interface VSIEiSTliue1HZNnAMl
+    {
+    }
+}

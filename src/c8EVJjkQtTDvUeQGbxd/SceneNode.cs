@@ -1,0 +1,6 @@
+namespace c8EVJjkQtTDvUeQGbxd
+{
+    internal class SceneNode
+    {
+    }
+}

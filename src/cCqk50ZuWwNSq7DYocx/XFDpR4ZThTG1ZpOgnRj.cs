@@ -1,0 +1,6 @@
+namespace cCqk50ZuWwNSq7DYocx
+{
+    internal interface XFDpR4ZThTG1ZpOgnRj
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace cJxv5UkNjYKjIwxCUs4
+{
+    internal interface zOdV8ukwCpgcbW4sBld
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace dHgV8HcoRgAO8W5Fw3j
+{
+    internal class rOsmmOcrTrOHbkXMYQo
+    {
+    }
+}

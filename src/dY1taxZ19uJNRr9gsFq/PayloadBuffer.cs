@@ -1,0 +1,6 @@
+namespace dY1taxZ19uJNRr9gsFq
+{
+    internal class PayloadBuffer
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace e4jmTZy2QZQNgc28uLO
+{
+    internal class fpavtdyol0gLtAloSk9
+    {
+    }
+}

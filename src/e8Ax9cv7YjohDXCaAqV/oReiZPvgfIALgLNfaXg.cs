@@ -1,0 +1,6 @@
+namespace e8Ax9cv7YjohDXCaAqV
+{
+    internal class oReiZPvgfIALgLNfaXg
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace gary0gr4OcLPO7sZpqJ
+{
+    internal class MdFW0grlcfT7b0Dv8f6
+    {
+    }
+}

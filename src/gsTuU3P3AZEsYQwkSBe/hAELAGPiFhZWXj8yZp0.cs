@@ -1,0 +1,6 @@
+namespace gsTuU3P3AZEsYQwkSBe
+{
+    internal class hAELAGPiFhZWXj8yZp0
+    {
+    }
+}

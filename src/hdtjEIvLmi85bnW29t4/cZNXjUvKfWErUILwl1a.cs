@@ -1,0 +1,6 @@
+namespace hdtjEIvLmi85bnW29t4
+{
+    internal interface cZNXjUvKfWErUILwl1a
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace i51YjXOaDIu0G2ytewB
+{
+    internal class CompressedStream : System.IO.Stream
+    {
+        public CompressedStream(System.IO.Stream inner, int level) { }
+        public virtual void z9EpUmWi5vH() { throw new System.NotSupportedException(); }
+        public override bool CanRead { get; }
+        public override bool CanSeek { get; }
+        public override bool CanWrite { get; }
+        public override long Length { get; }
+        public override long Position { get; set; }
+        public override void Flush() { throw new System.NotSupportedException(); }
+        public override int Read(byte[] b, int o, int c) { throw new System.NotSupportedException(); }
+        public override long Seek(long o, System.IO.SeekOrigin s) { throw new System.NotSupportedException(); }
+        public override void SetLength(long v) { throw new System.NotSupportedException(); }
+        public override void Write(byte[] b, int o, int c) { throw new System.NotSupportedException(); }
+    }
+}

@@ -1,0 +1,6 @@
+namespace itbQWAkEc5wFGNfZCEK
+{
+    internal class Ja2Q9FkpsJoKemAvjSH
+    {
+    }
+}

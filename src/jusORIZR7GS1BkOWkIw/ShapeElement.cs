@@ -1,0 +1,9 @@
+namespace jusORIZR7GS1BkOWkIw
+{
+    internal class ShapeElement : INULmbcFRSbmVLEKZZw.Element2
+    {
+        public ShapeElement() { }
+        public int Style;
+        public F4LwticuCRjZPSWyRGt.Brush Color;
+    }
+}

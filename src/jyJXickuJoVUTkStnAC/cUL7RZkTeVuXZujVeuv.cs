@@ -1,0 +1,6 @@
+namespace jyJXickuJoVUTkStnAC
+{
+    internal class cUL7RZkTeVuXZujVeuv
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace kfipiLT6wVk3SLu4e0H
+{
+    internal class ReadResult
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace mHkJiSKgU2d1M08xNbq
+{
+    internal class ParsedDocument
+    {
+    }
+}

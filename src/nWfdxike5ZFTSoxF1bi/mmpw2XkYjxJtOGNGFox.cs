@@ -1,0 +1,6 @@
+namespace nWfdxike5ZFTSoxF1bi
+{
+    internal class mmpw2XkYjxJtOGNGFox
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace nlOqT6vGxYK6jREsIIT
+{
+    internal interface oLhHcFvnUcdOc4jbfAI
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace oRjc5NCjREh2e7aWurX
+{
+    internal class Transform
+    {
+    }
+}

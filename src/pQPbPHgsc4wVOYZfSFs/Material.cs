@@ -1,0 +1,6 @@
+namespace pQPbPHgsc4wVOYZfSFs
+{
+    internal class Material
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace pj3HdjEhCncBrdG13wt
+{
+    internal class tsAKlXEv95jOgBpgXxy
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace qqwdLpko25AAfin8Mgf
+{
+    internal class ValueVisitor
+    {
+        public virtual bool L5RpzeNOpS9(int threshold) { throw new System.NotSupportedException(); }
+    }
+}

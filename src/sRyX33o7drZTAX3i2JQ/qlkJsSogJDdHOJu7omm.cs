@@ -1,0 +1,6 @@
+namespace sRyX33o7drZTAX3i2JQ
+{
+    internal class qlkJsSogJDdHOJu7omm
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace tD13FkTjuuf6aYZEi5G
+{
+    internal interface UZnFIQT04hILvXH7HxQ
+    {
+    }
+}

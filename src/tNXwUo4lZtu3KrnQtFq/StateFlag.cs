@@ -1,0 +1,7 @@
+namespace tNXwUo4lZtu3KrnQtFq
+{
+    internal enum StateFlag
+    {
+        None = 0,
+    }
+}

@@ -1,0 +1,6 @@
+namespace u0thwyxbLmiDnhHoJqs
+{
+    internal class CJ2L7BxCORTEYWusr63
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wHGwcVkiNQJOKlA54L7
+{
+    internal interface VHBVQrkBxahKsEI41nN
+    {
+    }
+}

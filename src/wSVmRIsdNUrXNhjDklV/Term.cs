@@ -1,0 +1,6 @@
+namespace wSVmRIsdNUrXNhjDklV
+{
+    internal class Term
+    {
+    }
+}
