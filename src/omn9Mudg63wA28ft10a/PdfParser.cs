@@ -1,0 +1,215 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using aiNgXtkCa6YPjFSog44;
+using Codes;
+using h37xL1N1ML8VkuqBvZB;
+using J7KHvXkdLEv20w8xuEK;
+using Metrics;
+using NscjvAkA6Zx84q5kCkD;
+
+namespace omn9Mudg63wA28ft10a
+{
+    /// <summary>Reads PDF objects from bytes, starting at <see cref="Position"/>.</summary>
+    internal class PdfParser
+    {
+        /// <summary>The PDF null object.</summary>
+        internal static readonly Token Null = new NullToken();
+
+        private readonly byte[] data;
+        internal int Position;
+
+        internal PdfParser(byte[] data, int position)
+        {
+            this.data = data;
+            Position = position;
+        }
+
+        /// <summary>Skips white space and comments.</summary>
+        internal void SkipSpace()
+        {
+            while (Position < data.Length)
+            {
+                byte b = data[Position];
+                if (b == '%')
+                {
+                    while (Position < data.Length && data[Position] != '\n' && data[Position] != '\r')
+                    {
+                        Position++;
+                    }
+                }
+                else if (IsSpace(b))
+                {
+                    Position++;
+                }
+                else
+                {
+                    return;
+                }
+            }
+        }
+
+        /// <summary>The next run of regular characters, after white space: a number or a keyword.</summary>
+        internal string ReadWord()
+        {
+            SkipSpace();
+            int start = Position;
+            while (Position < data.Length && !IsSpace(data[Position]) && "()<>[]{}/%".IndexOf((char)data[Position]) < 0)
+            {
+                Position++;
+            }
+            return Encoding.ASCII.GetString(data, start, Position - start);
+        }
+
+        internal int ReadInt()
+        {
+            return int.Parse(ReadWord());
+        }
+
+        /// <summary>The next object; "n g R" gives a reference.</summary>
+        internal Token ReadObject()
+        {
+            SkipSpace();
+            if (Position >= data.Length)
+            {
+                throw new EndOfStreamException();
+            }
+            byte b = data[Position];
+            if (b == '/')
+            {
+                Position++;
+                return new SymbolCode(ReadName());
+            }
+            if (b == '(')
+            {
+                return new Binary.BytesToken(ReadLiteral());
+            }
+            if (b == '[')
+            {
+                Position++;
+                LZdi65k5IZKZCCAdog8 array = new LZdi65k5IZKZCCAdog8();
+                for (SkipSpace(); data[Position] != ']'; SkipSpace())
+                {
+                    array.Add(ReadObject());
+                }
+                Position++;
+                return array;
+            }
+            if (b == '<' && data[Position + 1] == '<')
+            {
+                Position += 2;
+                ElementBase dictionary = new ElementBase();
+                for (SkipSpace(); data[Position] != '>'; SkipSpace())
+                {
+                    SymbolCode key = (SymbolCode)ReadObject();
+                    dictionary.HkBpUJKO4f0(key, ReadObject());
+                }
+                Position += 2;
+                return dictionary;
+            }
+            if (b == '<')
+            {
+                int end = System.Array.IndexOf(data, (byte)'>', Position);
+                string hex = Encoding.ASCII.GetString(data, Position + 1, end - Position - 1);
+                Position = end + 1;
+                return new Binary.BytesToken(Binary.BytesToken.Parse(hex));
+            }
+            string word = ReadWord();
+            switch (word)
+            {
+                case "true":
+                    return aLAnNL3J5BJRN0ir2Op.BooleanToken.True;
+                case "false":
+                    return aLAnNL3J5BJRN0ir2Op.BooleanToken.False;
+                case "null":
+                    return Null;
+            }
+            IntegerToken number = new IntegerToken(word);
+            int after = Position;
+            int generation;
+            if (word.IndexOf('.') < 0 && int.TryParse(ReadWord(), out generation) && ReadWord() == "R")
+            {
+                return new TextStyle(number.IntValue(), generation);
+            }
+            Position = after;
+            return number;
+        }
+
+        private string ReadName()
+        {
+            List<byte> bytes = new List<byte>();
+            foreach (char c in ReadWord())
+            {
+                bytes.Add((byte)c);
+            }
+            for (int i = 0; i < bytes.Count; i++)
+            {
+                if (bytes[i] == '#' && i + 2 < bytes.Count)
+                {
+                    bytes[i] = System.Convert.ToByte(((char)bytes[i + 1]).ToString() + (char)bytes[i + 2], 16);
+                    bytes.RemoveRange(i + 1, 2);
+                }
+            }
+            return Encoding.UTF8.GetString(bytes.ToArray());
+        }
+
+        /// <summary>The bytes of a literal string, escapes resolved.</summary>
+        private byte[] ReadLiteral()
+        {
+            MemoryStream bytes = new MemoryStream();
+            int depth = 0;
+            while (true)
+            {
+                byte b = data[Position++];
+                if (b == '(' && depth++ == 0)
+                {
+                    continue;
+                }
+                if (b == ')' && --depth == 0)
+                {
+                    return bytes.ToArray();
+                }
+                if (b == '\\')
+                {
+                    b = data[Position++];
+                    int at = "nrtbf".IndexOf((char)b);
+                    if (at >= 0)
+                    {
+                        b = (byte)"\n\r\t\b\f"[at];
+                    }
+                    else if (b >= '0' && b <= '7')
+                    {
+                        int value = b - '0';
+                        for (int i = 0; i < 2 && data[Position] >= '0' && data[Position] <= '7'; i++)
+                        {
+                            value = value * 8 + data[Position++] - '0';
+                        }
+                        b = (byte)value;
+                    }
+                    else if (b == '\r' || b == '\n')
+                    {
+                        if (b == '\r' && data[Position] == '\n')
+                        {
+                            Position++;
+                        }
+                        continue;
+                    }
+                }
+                bytes.WriteByte(b);
+            }
+        }
+
+        private static bool IsSpace(byte b)
+        {
+            return b == ' ' || b == '\n' || b == '\r' || b == '\t' || b == '\f' || b == 0;
+        }
+
+        private class NullToken : Token
+        {
+            public override string ToString()
+            {
+                return "null";
+            }
+        }
+    }
+}
