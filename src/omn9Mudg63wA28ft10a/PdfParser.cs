@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using aiNgXtkCa6YPjFSog44;
@@ -13,8 +12,7 @@ namespace omn9Mudg63wA28ft10a
     /// <summary>Reads PDF objects from bytes, starting at <see cref="Position"/>.</summary>
     internal class PdfParser
     {
-        /// <summary>The PDF null object.</summary>
-        internal static readonly Token Null = new NullToken();
+        internal static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
 
         private readonly byte[] data;
         internal int Position;
@@ -58,7 +56,7 @@ namespace omn9Mudg63wA28ft10a
             {
                 Position++;
             }
-            return Encoding.ASCII.GetString(data, start, Position - start);
+            return Latin1.GetString(data, start, Position - start);
         }
 
         internal int ReadInt()
@@ -122,7 +120,7 @@ namespace omn9Mudg63wA28ft10a
                 case "false":
                     return aLAnNL3J5BJRN0ir2Op.BooleanToken.False;
                 case "null":
-                    return Null;
+                    return new AOfZvx3q0q3KJKBEqTX.PdfTransformMatrix("null");
             }
             IntegerToken number = new IntegerToken(word);
             int after = Position;
@@ -137,18 +135,13 @@ namespace omn9Mudg63wA28ft10a
 
         private string ReadName()
         {
-            List<byte> bytes = new List<byte>();
-            foreach (char c in ReadWord())
+            string word = ReadWord();
+            MemoryStream bytes = new MemoryStream();
+            for (int i = 0; i < word.Length; i++)
             {
-                bytes.Add((byte)c);
-            }
-            for (int i = 0; i < bytes.Count; i++)
-            {
-                if (bytes[i] == '#' && i + 2 < bytes.Count)
-                {
-                    bytes[i] = System.Convert.ToByte(((char)bytes[i + 1]).ToString() + (char)bytes[i + 2], 16);
-                    bytes.RemoveRange(i + 1, 2);
-                }
+                bool escaped = word[i] == '#' && i + 2 < word.Length;
+                bytes.WriteByte(escaped ? System.Convert.ToByte(word.Substring(i + 1, 2), 16) : (byte)word[i]);
+                i += escaped ? 2 : 0;
             }
             return Encoding.UTF8.GetString(bytes.ToArray());
         }
@@ -202,14 +195,6 @@ namespace omn9Mudg63wA28ft10a
         private static bool IsSpace(byte b)
         {
             return b == ' ' || b == '\n' || b == '\r' || b == '\t' || b == '\f' || b == 0;
-        }
-
-        private class NullToken : Token
-        {
-            public override string ToString()
-            {
-                return "null";
-            }
         }
     }
 }
