@@ -1,7 +1,7 @@
 using System;
 using DistinguishedName = gsTuU3P3AZEsYQwkSBe.hAELAGPiFhZWXj8yZp0;
 using CertificateExtension = SXfoVbrrS3jtLrtZd41.DuEY55rWpLg1P0hCfg9;
-using ObjectIdentifier = zVXaduEDdklXONGvtQc.qfE7jbE3kqd2yiWJaaE;
+using ObjectIdentifier = Identifiers.ObjectIdentifier;
 
 namespace Certificates
 {

@@ -1,9 +1,9 @@
 namespace Eont4rDhkeauXXJrbSI
 {
+    /// <summary>The wrapper for the None state: it adds no layer, so both ways give the stream as is.</summary>
     internal class NullTerminator : Wrappers.IStreamWrapper
     {
-        public NullTerminator() { }
-        public System.IO.Stream Wrap(System.IO.Stream s) { throw new System.NotSupportedException(); }
-        public System.IO.Stream Unwrap(System.IO.Stream s) { throw new System.NotSupportedException(); }
+        public System.IO.Stream Wrap(System.IO.Stream s) { return s; }
+        public System.IO.Stream Unwrap(System.IO.Stream s) { return s; }
     }
 }

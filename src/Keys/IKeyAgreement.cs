@@ -1,5 +1,5 @@
 using AgreementResult = e8Ax9cv7YjohDXCaAqV.oReiZPvgfIALgLNfaXg;
-using ObjectIdentifier = zVXaduEDdklXONGvtQc.qfE7jbE3kqd2yiWJaaE;
+using ObjectIdentifier = Identifiers.ObjectIdentifier;
 using AlgorithmIdentifier = YSKDEVv1G0Bty5eJVds.sf6OGIvPe9OrILsgsSc;
 
 namespace Keys

@@ -2,7 +2,7 @@ namespace MessageKindRegistry
 {
     internal class KnownMessageKinds
     {
-        public static zVXaduEDdklXONGvtQc.qfE7jbE3kqd2yiWJaaE TextMessageKind;
-        public static zVXaduEDdklXONGvtQc.qfE7jbE3kqd2yiWJaaE BinaryMessageKind;
+        public static Identifiers.ObjectIdentifier TextMessageKind;
+        public static Identifiers.ObjectIdentifier BinaryMessageKind;
     }
 }

@@ -13,7 +13,7 @@ using KWVwGFap9McYHCck2wX;
 using RpLP471r4MWqje0We3r;
 using Wa222Dt7wH5h1iRuP03;
 using gMSSf92oVoeYDN382FN;
-using zVXaduEDdklXONGvtQc;
+using Identifiers;
 using MessageKindRegistry;
 using MappingUtilities;
 using Resources;

@@ -1,6 +1,6 @@
 namespace TaggedValues
 {
-    internal class ValueFormat
+    internal enum ValueFormat
     {
     }
 }

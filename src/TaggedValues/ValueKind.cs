@@ -1,6 +1,6 @@
 namespace TaggedValues
 {
-    internal class ValueKind
+    internal enum ValueKind
     {
     }
 }

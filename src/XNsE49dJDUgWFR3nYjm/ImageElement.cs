@@ -2,6 +2,6 @@ namespace XNsE49dJDUgWFR3nYjm
 {
     internal class ImageElement : INULmbcFRSbmVLEKZZw.Element2
     {
-        public ImageElement() { }
+        public ImageElement() { Type = 3; }
     }
 }

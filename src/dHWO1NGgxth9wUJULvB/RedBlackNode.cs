@@ -1,16 +1,19 @@
 namespace dHWO1NGgxth9wUJULvB
 {
+    /// <summary>A node of SortedTreeMap's red-black tree: links, key, value and colour (true is black).</summary>
     internal class RedBlackNode
     {
-        public RedBlackNode() { }
-        public dHWO1NGgxth9wUJULvB.RedBlackNode Parent;
+        private RedBlackNode left;
+        private RedBlackNode right;
+        public RedBlackNode Parent;
         public bool Color;
         public System.IComparable Key;
         public object Data;
-        public virtual dHWO1NGgxth9wUJULvB.RedBlackNode GetLeft() { throw new System.NotSupportedException(); }
-        public virtual dHWO1NGgxth9wUJULvB.RedBlackNode GetRight() { throw new System.NotSupportedException(); }
-        public virtual void SetLeft(dHWO1NGgxth9wUJULvB.RedBlackNode node) { throw new System.NotSupportedException(); }
-        public virtual void SetRight(dHWO1NGgxth9wUJULvB.RedBlackNode node) { throw new System.NotSupportedException(); }
-        public virtual void SetKey(System.IComparable key) { throw new System.NotSupportedException(); }
+
+        public virtual RedBlackNode GetLeft() { return left; }
+        public virtual RedBlackNode GetRight() { return right; }
+        public virtual void SetLeft(RedBlackNode node) { left = node; }
+        public virtual void SetRight(RedBlackNode node) { right = node; }
+        public virtual void SetKey(System.IComparable key) { Key = key; }
     }
 }

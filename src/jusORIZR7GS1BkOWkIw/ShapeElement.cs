@@ -2,7 +2,7 @@ namespace jusORIZR7GS1BkOWkIw
 {
     internal class ShapeElement : INULmbcFRSbmVLEKZZw.Element2
     {
-        public ShapeElement() { }
+        public ShapeElement() { Type = 2; }
         public int Style;
         public F4LwticuCRjZPSWyRGt.Brush Color;
     }

@@ -1,7 +1,7 @@
 namespace App.Rendering {
 	using System;
 	using System.Collections.Generic;
-	using e3d6nSU6i3E5mWXQGNS;
+	using Point = Geometry2.Point2D;
 	using jusORIZR7GS1BkOWkIw;
 	using F4LwticuCRjZPSWyRGt;
 	using INULmbcFRSbmVLEKZZw;
