@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -80,6 +81,38 @@ namespace ObteNor.ImageToPDF.Tests
                 sizes.Add(new SizeF(float.Parse(m.Groups[1].Value), float.Parse(m.Groups[2].Value)));
             }
             return sizes;
+        }
+
+        /// <summary>
+        /// A one-page PDF 1.5 whose catalog and page tree sit in an object stream, indexed by a
+        /// cross-reference stream.
+        /// </summary>
+        public static byte[] PdfWithObjectStream()
+        {
+            MemoryStream pdf = new MemoryStream();
+            long[] offsets = new long[6];
+            Action<string> write = text => pdf.Write(Encoding.ASCII.GetBytes(text), 0, text.Length);
+            write("%PDF-1.5\n");
+            string objects = "<</Type /Catalog /Pages 3 0 R>> <</Type /Pages /Kids [4 0 R] /Count 1>>";
+            string header = "2 0 3 32 ";
+            offsets[1] = pdf.Position;
+            write("1 0 obj\n<</Type /ObjStm /N 2 /First " + header.Length + " /Length " + (header.Length + objects.Length) + ">>\nstream\n" + header + objects + "\nendstream\nendobj\n");
+            offsets[4] = pdf.Position;
+            write("4 0 obj\n<</Type /Page /Parent 3 0 R /MediaBox [0 0 200 100]>>\nendobj\n");
+            offsets[5] = pdf.Position;
+            byte[] entries = new byte[6 * 4];
+            int[,] fields = { { 0, 0, 255 }, { 1, (int)offsets[1], 0 }, { 2, 1, 0 }, { 2, 1, 1 }, { 1, (int)offsets[4], 0 }, { 1, (int)offsets[5], 0 } };
+            for (int i = 0; i < 6; i++)
+            {
+                entries[i * 4] = (byte)fields[i, 0];
+                entries[i * 4 + 1] = (byte)(fields[i, 1] >> 8);
+                entries[i * 4 + 2] = (byte)fields[i, 1];
+                entries[i * 4 + 3] = (byte)fields[i, 2];
+            }
+            write("5 0 obj\n<</Type /XRef /Size 6 /W [1 2 1] /Root 2 0 R /Length 24>>\nstream\n");
+            pdf.Write(entries, 0, entries.Length);
+            write("\nendstream\nendobj\nstartxref\n" + offsets[5] + "\n%%EOF\n");
+            return pdf.ToArray();
         }
 
         public static string TempFolder()
