@@ -5,18 +5,20 @@ using Yf5OUJgDdB6JQ68gb39;
 using AttributeIterator = cCqk50ZuWwNSq7DYocx.XFDpR4ZThTG1ZpOgnRj;
 using IterationOptions = k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y;
 using SerializeOptions = A9i4228ROcLLQDVJrV4.vPaCiP82He8BIk6YpCY;
+using XmpNode = WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J;
 
 /// <summary>An XMP metadata document: the tree under Root, the container that Writer serializes.</summary>
 internal class Document : Attributes.IAttributeContainer
 {
-    public XmpNode Root;
+    public XmpNode Root = new XmpNode();
+    private string caption;
 
     /// <summary>Removes every attribute at once.</summary>
     public virtual void Clear() { Root = new XmpNode(); }
     public virtual bool HasAttribute(string schemaNs, string propName) { throw new NotSupportedException(); }
     public virtual object Clone() { throw new NotSupportedException(); }
-    public virtual string GetCaption() { throw new NotSupportedException(); }
-    public virtual void SetCaption(string value) { throw new NotSupportedException(); }
+    public virtual string GetCaption() { return caption; }
+    public virtual void SetCaption(string value) { caption = value; }
     public virtual string GetKeywords() { throw new NotSupportedException(); }
     public virtual IAttributeValue FindValue(string name, string locale) { throw new NotSupportedException(); }
     public virtual IAttributeValue FindValueAt(string name, string List, int index) { throw new NotSupportedException(); }

@@ -1,4 +1,8 @@
 internal class EncodingResolver
 {
-    public static object Resolve(object encoding) { throw new System.NotSupportedException(); }
+    /// <summary>The framework encoding of that name; UTF-8 when none is set.</summary>
+    public static System.Text.Encoding Resolve(string encoding)
+    {
+        return System.Text.Encoding.GetEncoding(encoding ?? "UTF-8");
+    }
 }

@@ -1,6 +1,19 @@
+/// <summary>The qualified name of a node, "prefix:localName"; the prefix is null when there is none.</summary>
 internal class QualifiedName
 {
-    public QualifiedName(string qname) { }
-    public virtual bool HasPrefix() { throw new System.NotSupportedException(); }
-    public virtual string GetPrefix() { throw new System.NotSupportedException(); }
+    private readonly string prefix;
+
+    public QualifiedName(string qname)
+    {
+        int colon = qname.IndexOf(':');
+        if (colon >= 0)
+        {
+            prefix = qname.Substring(0, colon);
+        }
+    }
+
+    public virtual bool HasPrefix() { return !string.IsNullOrEmpty(prefix); }
+    public virtual string GetPrefix() { return prefix; }
+    /// <summary>The prefix, as the namespace lookup takes it.</summary>
+    public virtual string AL9wwHg2aEV() { return GetPrefix(); }
 }

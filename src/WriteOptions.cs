@@ -3,7 +3,7 @@ internal class WriteOptions
     public WriteOptions() { }
     public bool Sort;
     public virtual void SetOption(bool value) { throw new System.NotSupportedException(); }
-    public object Encoding;
+    public string Encoding;
     public virtual int GetPadding() { throw new System.NotSupportedException(); }
     public virtual string GetNewline() { throw new System.NotSupportedException(); }
     public virtual string GetIndent() { throw new System.NotSupportedException(); }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Text;
+using XmpNode = WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J;
 
 internal class Writer
 {

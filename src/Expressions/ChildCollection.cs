@@ -1,8 +1,19 @@
 namespace Expressions
 {
-    internal class ChildCollection
+    /// <summary>The children of a term: the required ones, then the optional ones that are not null.</summary>
+    internal class ChildCollection : System.Collections.Generic.List<Expressions.Node>
     {
-        public ChildCollection(Expressions.Node[] items) { }
-        public virtual void AddOptional(Expressions.Node[] items) { throw new System.NotSupportedException(); }
+        public ChildCollection(Expressions.Node[] items) : base(items) { }
+
+        public virtual void AddOptional(Expressions.Node[] items)
+        {
+            foreach (Expressions.Node item in items)
+            {
+                if (item != null)
+                {
+                    Add(item);
+                }
+            }
+        }
     }
 }

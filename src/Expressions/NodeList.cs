@@ -4,6 +4,6 @@ namespace Expressions
     {
         public static Expressions.NodeList FromObject(object o) { throw new System.NotSupportedException(); }
         public object this[int i] { get { throw new System.NotSupportedException(); } }
-        public int Count { get; set; }
+        public int Count { get; }
     }
 }

@@ -2,7 +2,8 @@ namespace Formatting
 {
     internal class MessageFormatter
     {
-        public static string AV7a5hWCZB(string format, object[] args) { throw new System.NotSupportedException(); }
-        public static string Format(string format, object[] args) { throw new System.NotSupportedException(); }
+        /// <summary>Format under its other name.</summary>
+        public static string AV7a5hWCZB(string format, object[] args) { return Format(format, args); }
+        public static string Format(string format, object[] args) { return string.Format(format, args); }
     }
 }

@@ -14,7 +14,7 @@ namespace PathTraversal {
 
         protected internal bool Closed;
 
-        public NavigationEnumerator(yhs4qDKT8vXdx1ES2rm.Document document, string name, string path, k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y searchOptions) {
+        public NavigationEnumerator(Document document, string name, string path, k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y searchOptions) {
             options = searchOptions ?? new k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y();
             WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J startNode;
             string parentPath = null;
@@ -267,7 +267,7 @@ namespace PathTraversal {
                 EmptyList = new System.Collections.ArrayList();
             }
 
-            private class ResultNode : v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A, Yf5OUJgDdB6JQ68gb39.pENusng3ObucsOkmvpe {
+            private class ResultNode : v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A, Yf5OUJgDdB6JQ68gb39.IAttributeValue {
                 private readonly string name;
 
                 private readonly WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J node;
@@ -289,7 +289,7 @@ namespace PathTraversal {
                 /// </summary>
                 public virtual string EBAwmeACp7U() {
                     if (!node.VF8pJXYiDHt().tF73wJSZwMt()) {
-                        d2G5bJ6NtjVXe4jD9Q6.ogO3XO6wvHrgdyWl5SI qualifiedName = new d2G5bJ6NtjVXe4jD9Q6.ogO3XO6wvHrgdyWl5SI(node.Name);
+                        QualifiedName qualifiedName = new QualifiedName(node.Name);
                         return uN9sqFgybbNborbU89l.r3B7sOg7NTsedBOEvtw.jApIYgju2A8().YElwuTNsf8j(qualifiedName.AL9wwHg2aEV());
                     }
                     return name;

@@ -1,5 +1,7 @@
 using Attributes;
 using ErrorHandling;
+using mHkJiSKgU2d1M08xNbq;
+using nIeHUqMHZb27ARkgoYO;
 using System.Runtime.CompilerServices;
 using System.Runtime;
 using System;

@@ -1,14 +1,28 @@
+using System.Collections;
+
 namespace WZHKyEOhAMAnxc3ZCAe
 {
+    /// <summary>
+    /// A node of the XMP tree (Writer.cs calls it XmpNode): name, value, parent, children and
+    /// qualifiers. The obfuscated members are the readable ones under their other names.
+    /// </summary>
     internal class AcOfXWOvPQLBQ8a6e9J
     {
+        private readonly ArrayList children = new ArrayList();
+        private readonly ArrayList qualifiers = new ArrayList();
         public string Name;
         public string Value;
-        public WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J Parent;
-        public virtual nIeHUqMHZb27ARkgoYO.OutputOptions VF8pJXYiDHt() { throw new System.NotSupportedException(); }
-        public virtual System.Collections.IEnumerator xHxweju2PcK() { throw new System.NotSupportedException(); }
-        public virtual System.Collections.IEnumerator zAQwee4rffG() { throw new System.NotSupportedException(); }
-        public virtual bool aIiweFC7b9j() { throw new System.NotSupportedException(); }
-        public virtual bool GvJweQ9T48E() { throw new System.NotSupportedException(); }
+        public AcOfXWOvPQLBQ8a6e9J Parent;
+        public virtual nIeHUqMHZb27ARkgoYO.OutputOptions GetOptions() { throw new System.NotSupportedException(); }
+        public virtual nIeHUqMHZb27ARkgoYO.OutputOptions VF8pJXYiDHt() { return GetOptions(); }
+        public virtual int GetChildrenLength() { return children.Count; }
+        public virtual IEnumerator IterateChildren() { return children.GetEnumerator(); }
+        public virtual IEnumerator xHxweju2PcK() { return IterateChildren(); }
+        public virtual IEnumerator IterateQualifier() { return qualifiers.GetEnumerator(); }
+        public virtual IEnumerator zAQwee4rffG() { return IterateQualifier(); }
+        public virtual bool HasChildren() { return children.Count > 0; }
+        public virtual bool GvJweQ9T48E() { return HasChildren(); }
+        public virtual bool HasQualifier() { return qualifiers.Count > 0; }
+        public virtual bool aIiweFC7b9j() { return HasQualifier(); }
     }
 }

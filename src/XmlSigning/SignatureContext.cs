@@ -2,8 +2,11 @@ namespace XmlSigning
 {
     internal class SignatureContext
     {
-        public virtual System.Xml.XmlDocument dlEwuWm1e8n() { throw new System.NotSupportedException(); }
+        private System.Xml.XmlDocument document;
+        /// <summary>The document being signed.</summary>
+        public virtual System.Xml.XmlDocument dlEwuWm1e8n() { return document; }
         public virtual string QdIwu72kXZY() { throw new System.NotSupportedException(); }
-        public virtual void SSwwuaQUIkl(System.Xml.XmlDocument document) { throw new System.NotSupportedException(); }
+        /// <summary>Takes the signed document back (sets what dlEwuWm1e8n returns).</summary>
+        public virtual void SSwwuaQUIkl(System.Xml.XmlDocument document) { this.document = document; }
     }
 }

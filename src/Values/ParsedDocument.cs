@@ -1,6 +1,0 @@
-namespace Values
-{
-    internal class ParsedDocument
-    {
-    }
-}
