@@ -36,11 +36,6 @@ namespace Metrics
             return (int)value;
         }
 
-        public virtual float FloatValue()
-        {
-            return (float)value;
-        }
-
         public override string ToString()
         {
             return text;

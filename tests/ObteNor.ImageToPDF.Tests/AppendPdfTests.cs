@@ -6,7 +6,6 @@ using System.Text;
 using A7Z7rH6sNTewGHuwQTa;
 using Codes;
 using J7KHvXkdLEv20w8xuEK;
-using Metrics;
 using NscjvAkA6Zx84q5kCkD;
 using omn9Mudg63wA28ft10a;
 using Xunit;
@@ -27,7 +26,7 @@ namespace ObteNor.ImageToPDF.Tests
         private static SizeF PageSize(PdfReader reader, int page)
         {
             LZdi65k5IZKZCCAdog8 box = (LZdi65k5IZKZCCAdog8)((ElementBase)reader.Resolve(reader.GetPage(page))).GetEntry(new SymbolCode("MediaBox"));
-            return new SizeF(((IntegerToken)box[2]).FloatValue(), ((IntegerToken)box[3]).FloatValue());
+            return new SizeF(float.Parse(box[2].ToString()), float.Parse(box[3].ToString()));
         }
 
         [Fact]
