@@ -18,7 +18,6 @@ namespace Configuration
         protected float marginRight;
         protected float marginTop;
         protected float marginBottom;
-        protected bool open;
 
         public IndexContext()
             : this(PageSizes.A4, 0f, 0f, 0f, 0f)
@@ -42,10 +41,8 @@ namespace Configuration
 
         public virtual void Open()
         {
-            open = true;
             foreach (IndexContext listener in listeners)
             {
-                listener.SetPageSize(pageSize);
                 listener.Open();
             }
         }
@@ -74,7 +71,6 @@ namespace Configuration
 
         public virtual void Close()
         {
-            open = false;
             foreach (IndexContext listener in listeners)
             {
                 listener.Close();

@@ -32,10 +32,6 @@ namespace KSnW2Bc1dDGwWEdXJgh
 
         public override void Open()
         {
-            if (open)
-            {
-                return;
-            }
             base.Open();
             writer.Open();
             currentPageSize = pageSize;
@@ -52,10 +48,6 @@ namespace KSnW2Bc1dDGwWEdXJgh
 
         public override void Close()
         {
-            if (!open)
-            {
-                return;
-            }
             NewPage();
             base.Close();
             writer.Close();

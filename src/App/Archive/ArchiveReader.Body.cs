@@ -47,7 +47,6 @@ namespace App.Archive {
 			TextStyle page = CreateToken();
 			WritePage(page, pageTreeRoot, size, BodyReader);
 			Items.Add(page);
-			CurrentIndex = Items.Count - 1;
 			ResetReaders();
 		}
 
@@ -72,9 +71,7 @@ namespace App.Archive {
 		internal virtual TextStyle AddImage(ImageBase image) {
 			TextStyle reference;
 			if (!images.TryGetValue(image, out reference)) {
-				PageContentBase xObject = image.ToXObject();
-				reference = WriteValue(xObject).GetIndirectReference();
-				KeyMap[xObject] = reference;
+				reference = WriteValue(image.ToXObject()).GetIndirectReference();
 				images[image] = reference;
 			}
 			return reference;
