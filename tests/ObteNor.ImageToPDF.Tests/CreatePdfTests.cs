@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -13,13 +14,19 @@ namespace ObteNor.ImageToPDF.Tests
         [Fact]
         public void FilesToFileGiveOneA4PageEachWithTheImageOverIt()
         {
-            string[] images = { TestFiles.Png(folder, "a.png", 40, 30), TestFiles.Png(folder, "b.png", 20, 50) };
+            // A GIF loads with an indexed pixel format, on which no Graphics can draw the stamp.
+            string gif = Path.Combine(folder, "c.gif");
+            using (Image png = Image.FromFile(TestFiles.Png(folder, "c.png", 30, 30)))
+            {
+                png.Save(gif, ImageFormat.Gif);
+            }
+            string[] images = { TestFiles.Png(folder, "a.png", 40, 30), TestFiles.Png(folder, "b.png", 20, 50), gif };
             string output = Path.Combine(folder, "out.pdf");
 
             new PDFConverter().CreatePDF(images, output);
 
             byte[] pdf = File.ReadAllBytes(output);
-            Assert.Equal(new[] { new SizeF(595, 842), new SizeF(595, 842) }, TestFiles.PageSizes(pdf));
+            Assert.Equal(new[] { new SizeF(595, 842), new SizeF(595, 842), new SizeF(595, 842) }, TestFiles.PageSizes(pdf));
             Assert.Contains("q 595 0 0 842 0 0 cm /Im", System.Text.Encoding.ASCII.GetString(pdf));
         }
 

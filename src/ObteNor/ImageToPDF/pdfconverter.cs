@@ -32,7 +32,8 @@ namespace ObteNor.ImageToPDF
                 // All four margins are zero so that an image placed at (0,0) and scaled to the
                 // page size covers the whole page.
                 IndexContext doc = new IndexContext(GetPageSize(_pageSizeType), 0f, 0f, 0f, 0f);
-                ArchiveReader writer = ArchiveReader.Open(doc, new FileStream(outFile, FileMode.Create));
+                using FileStream output = new FileStream(outFile, FileMode.Create);
+                ArchiveReader writer = ArchiveReader.Open(doc, output);
                 // The writer is opened on the document before the document itself is opened, and
                 // the body context is taken only after that.
                 doc.Open();
@@ -42,7 +43,7 @@ namespace ObteNor.ImageToPDF
                 {
                     // Each input becomes one or more pages in array order; a file that cannot be
                     // loaded aborts the whole conversion.
-                    Bitmap img = new Bitmap(imageFiles[i]);
+                    using Bitmap img = new Bitmap(imageFiles[i]);
                     AppendImage(doc, writer, cb, img);
                 }
 
@@ -74,7 +75,7 @@ namespace ObteNor.ImageToPDF
                 DrawingContext cb = writer.GetBodyReader();
                 for (int i = 0; i  < imageFiles.Length; i++)
                 {
-                    Bitmap img = new Bitmap(imageFiles[i]);
+                    using Bitmap img = new Bitmap(imageFiles[i]);
                     AppendImage(doc, writer, cb, img);
                 }
                 doc.Close();
@@ -100,13 +101,14 @@ namespace ObteNor.ImageToPDF
             try
             {
                 IndexContext doc = new IndexContext(GetPageSize(_pageSizeType), 0f, 0f, 0f, 0f);
-                ArchiveReader writer = ArchiveReader.Open(doc, new FileStream(outFile, FileMode.Create));
+                using FileStream output = new FileStream(outFile, FileMode.Create);
+                ArchiveReader writer = ArchiveReader.Open(doc, output);
                 doc.Open();
                 DrawingContext cb = writer.GetBodyReader();
                 
                 for (int i = 0; i  < imageStreams.Length; i++)
                 {
-                    Bitmap img = new Bitmap(imageStreams[i]);
+                    using Bitmap img = new Bitmap(imageStreams[i]);
                     AppendImage(doc, writer, cb, img);
                 }
 
@@ -133,7 +135,7 @@ namespace ObteNor.ImageToPDF
                 DrawingContext cb = writer.GetBodyReader();
                 for (int i = 0; i  < imageStreams.Length; i++)
                 {
-                    Bitmap img = new Bitmap(imageStreams[i]);
+                    using Bitmap img = new Bitmap(imageStreams[i]);
                     AppendImage(doc, writer, cb, img);
                 }
 
@@ -242,10 +244,11 @@ namespace ObteNor.ImageToPDF
             {
                 FileStream fs = new FileStream(pdfFile, FileMode.Open, FileAccess.Read, FileShare.Read);
                 PdfReader reader = new PdfReader(fs);
-                PdfStamper ps = new PdfStamper(reader, new FileStream(pdfFile, FileMode.Append, FileAccess.Write, FileShare.Write));
+                using FileStream output = new FileStream(pdfFile, FileMode.Append, FileAccess.Write, FileShare.Write);
+                PdfStamper ps = new PdfStamper(reader, output);
                 for (int i = 0; i  < imageFiles.Length; i++)
                 {
-                    Bitmap img = new Bitmap(imageFiles[i]);
+                    using Bitmap img = new Bitmap(imageFiles[i]);
                     InsertImage(reader, ps, img);
                 }
 
@@ -268,10 +271,11 @@ namespace ObteNor.ImageToPDF
             {
                 FileStream fs = new FileStream(pdfFile, FileMode.Open, FileAccess.Read, FileShare.Read);
                 PdfReader reader = new PdfReader(fs);
-                PdfStamper ps = new PdfStamper(reader, new FileStream(pdfFile, FileMode.Append, FileAccess.Write, FileShare.Write));
+                using FileStream output = new FileStream(pdfFile, FileMode.Append, FileAccess.Write, FileShare.Write);
+                PdfStamper ps = new PdfStamper(reader, output);
                 for (int i = 0; i  < imageStreams.Length; i++)
                 {
-                    Bitmap img = new Bitmap(imageStreams[i]);
+                    using Bitmap img = new Bitmap(imageStreams[i]);
                     InsertImage(reader, ps, img);
                 }
 
@@ -369,9 +373,16 @@ namespace ObteNor.ImageToPDF
         private Stream AddNotAllowedText(Image img)
         {
             bool isEnd = true;
+            Image copy = null;
 
             if (isEnd)
             {
+                // An indexed image (a GIF, a palette PNG) gives no Graphics, so the stamp is drawn
+                // on a full-colour copy of its current frame, and that copy is what is saved.
+                if ((img.PixelFormat & PixelFormat.Indexed) != 0)
+                {
+                    img = copy = new Bitmap(img);
+                }
                 Graphics g = Graphics.FromImage(img);
                 try
                 {
@@ -385,6 +396,9 @@ namespace ObteNor.ImageToPDF
                     // The x offset of six font sizes roughly centres the text; at width 1000 that
                     // gives 500 - 300 = 200. The vertical position is the image midline.
                     g.DrawString("SAMPLEHOST.EXAMPLE", font, b, (img.Width / 2 - width * 6), img.Height / 2);
+                    font.Dispose();
+                    b.Dispose();
+                    stringFormat.Dispose();
                 }
                 finally
                 {
@@ -396,6 +410,10 @@ namespace ObteNor.ImageToPDF
             // Saving as JPEG makes every page lossy and drops transparency, whatever the source
             // format was.
             img.Save(fm, System.Drawing.Imaging.ImageFormat.Jpeg);
+            if (copy != null)
+            {
+                copy.Dispose();
+            }
 
             // The stream is rewound so that readers start at the first byte rather than at the end
             // left by Save.
