@@ -15,6 +15,8 @@ internal class Document : Attributes.IAttributeContainer
 
     /// <summary>Removes every attribute at once.</summary>
     public virtual void Clear() { Root = new XmpNode(); }
+    /// <summary>Orders the tree by name, in place.</summary>
+    public virtual void Sort() { Root.Sort(); }
     public virtual bool HasAttribute(string schemaNs, string propName) { throw new NotSupportedException(); }
     public virtual object Clone() { throw new NotSupportedException(); }
     public virtual string GetCaption() { return caption; }

@@ -42,8 +42,8 @@ internal class EncryptedImage : ImageBase
 		// above.
 		scaledWidth = Width;
 		scaledHeight = Height;
-		// With a null key both key fields stay null. If decryption throws, the exception is
-		// swallowed and only the decrypted key stays null.
+		// With a null key both key fields stay null. If decryption throws, the exception goes to
+		// the caller.
 		if (key != null)
 		{
 			encryptedKey = key;
@@ -53,6 +53,7 @@ internal class EncryptedImage : ImageBase
 			}
 			catch
 			{
+				throw;
 			}
 		}
 	}

@@ -242,8 +242,8 @@ namespace Indexing
 		}
 
 		/// <summary>
-		/// Rebuilds from all recorded occurrences on each call, but positions are added to the
-		/// stored objects, so calling twice repeats positions.
+		/// Rebuilds from all recorded occurrences on each call; the positions of an earlier call are
+		/// dropped first, so calling twice gives the same positions.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual List<Occurrence> GetMergedOccurrences()
@@ -264,6 +264,8 @@ namespace Indexing
 				{
 					// The first occurrence records its own position too, so every merged entry has
 					// at least one.
+					occurrence.GetPositions().Clear();
+					occurrence.GetLabels().Clear();
 					occurrence.AddPosition(occurrence.GetTagId(), occurrence.GetTag());
 					dictionary[key] = occurrence;
 				}

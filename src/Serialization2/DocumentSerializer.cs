@@ -14,8 +14,8 @@ namespace Serialization2
 			options = (options ?? new WriteOptions());
 			if (options.Sort)
 			{
-				// With Sort set, the caller's document is cleared before it is written.
-				document.Clear();
+				// With Sort set, the caller's document is sorted in place before it is written.
+				document.Sort();
 			}
 			new Writer().Serialize(document, stream, options);
 		}

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 
 namespace WZHKyEOhAMAnxc3ZCAe
 {
@@ -24,5 +25,20 @@ namespace WZHKyEOhAMAnxc3ZCAe
         public virtual bool GvJweQ9T48E() { return HasChildren(); }
         public virtual bool HasQualifier() { return qualifiers.Count > 0; }
         public virtual bool aIiweFC7b9j() { return HasQualifier(); }
+
+        /// <summary>
+        /// Orders the children by name at every level. The sort is stable, so array items, which
+        /// share one name, keep their order.
+        /// </summary>
+        public virtual void Sort()
+        {
+            AcOfXWOvPQLBQ8a6e9J[] sorted = children.Cast<AcOfXWOvPQLBQ8a6e9J>().OrderBy(child => child.Name, System.StringComparer.Ordinal).ToArray();
+            children.Clear();
+            children.AddRange(sorted);
+            foreach (AcOfXWOvPQLBQ8a6e9J child in sorted)
+            {
+                child.Sort();
+            }
+        }
     }
 }

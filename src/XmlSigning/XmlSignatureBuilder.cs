@@ -293,7 +293,7 @@ namespace XmlSigning {
 					digest = ComputeCanonicalHash(fragment, new SHA1Managed());
 					transform = document.CreateElement(StringTable.wLbyw4JLRxD(198436), StringTable.wLbyw4JLRxD(197076));
 					transform.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(198568));
-					xpath = document.CreateElement(StringTable.wLbyw4JLRxD(198654), StringTable.wLbyw4JLRxD(197076));
+					xpath = document.CreateElement(StringTable.wLbyw4JLRxD(198654), StringTable.wLbyw4JLRxD(198568));
 					xpath.SetAttribute(StringTable.wLbyw4JLRxD(161768), StringTable.wLbyw4JLRxD(198568));
 					xpath.SetAttribute(StringTable.wLbyw4JLRxD(198668), StringTable.wLbyw4JLRxD(198684));
 					xpathText = document.CreateTextNode(source.GetXmlText());

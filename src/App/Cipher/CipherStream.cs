@@ -64,7 +64,7 @@ namespace App.Cipher
             }
             catch
             {
-                return buffer;
+                throw;
             }
 
             byte[] result;

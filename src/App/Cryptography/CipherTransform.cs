@@ -80,9 +80,9 @@ namespace App.Cryptography
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual byte[] TransformFinal()
         {
-            if (this.useAes)
+            // Until the IV is complete there is no decryptor, and nothing to finish.
+            if (this.useAes && this.decryptor != null)
             {
-                // If the IV was never completed, the decryptor is still null here.
                 return this.decryptor.Finish();
             }
             return null;
