@@ -14,6 +14,4 @@ internal class QualifiedName
 
     public virtual bool HasPrefix() { return !string.IsNullOrEmpty(prefix); }
     public virtual string GetPrefix() { return prefix; }
-    /// <summary>The prefix, as the namespace lookup takes it.</summary>
-    public virtual string AL9wwHg2aEV() { return GetPrefix(); }
 }

@@ -6,19 +6,9 @@ namespace Resources
 {
     internal class StringTable
     {
-        public static string wLbyw4JLRxD(int index)
-        {
-            return index.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        }
-
         public static string GetString(int index)
         {
-            return wLbyw4JLRxD(index);
-        }
-
-        public static string Get(int index)
-        {
-            return wLbyw4JLRxD(index);
+            return index.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

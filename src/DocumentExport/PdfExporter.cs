@@ -9,19 +9,19 @@ namespace DocumentExport
 		/// Document info and layout key names, each read from the string table at its own index
 		/// when the class is first used.
 		/// </summary>
-		public static Codes.SymbolCode AuthorKey = new Codes.SymbolCode(Resources.StringTable.Get(90072)),
-		TitleKey = new Codes.SymbolCode(Resources.StringTable.Get(90088)),
-		SubjectKey = new Codes.SymbolCode(Resources.StringTable.Get(90112)),
-		KeywordsKey = new Codes.SymbolCode(Resources.StringTable.Get(90132)),
-		CreatorKey = new Codes.SymbolCode(Resources.StringTable.Get(90148)),
-		ProducerKey = new Codes.SymbolCode(Resources.StringTable.Get(90166)),
-		CreationDateKey = new Codes.SymbolCode(Resources.StringTable.Get(90182)),
-		ModificationDateKey = new Codes.SymbolCode(Resources.StringTable.Get(90200)),
-		PageSizeKey = new Codes.SymbolCode(Resources.StringTable.Get(90224)),
-		MarginKey = new Codes.SymbolCode(Resources.StringTable.Get(90246)),
-		OrientationKey = new Codes.SymbolCode(Resources.StringTable.Get(90268)),
-		CompressionKey = new Codes.SymbolCode(Resources.StringTable.Get(90290)),
-		EmbedFontsKey = new Codes.SymbolCode(Resources.StringTable.Get(90314));
+		public static Codes.SymbolCode AuthorKey = new Codes.SymbolCode(Resources.StringTable.GetString(90072)),
+		TitleKey = new Codes.SymbolCode(Resources.StringTable.GetString(90088)),
+		SubjectKey = new Codes.SymbolCode(Resources.StringTable.GetString(90112)),
+		KeywordsKey = new Codes.SymbolCode(Resources.StringTable.GetString(90132)),
+		CreatorKey = new Codes.SymbolCode(Resources.StringTable.GetString(90148)),
+		ProducerKey = new Codes.SymbolCode(Resources.StringTable.GetString(90166)),
+		CreationDateKey = new Codes.SymbolCode(Resources.StringTable.GetString(90182)),
+		ModificationDateKey = new Codes.SymbolCode(Resources.StringTable.GetString(90200)),
+		PageSizeKey = new Codes.SymbolCode(Resources.StringTable.GetString(90224)),
+		MarginKey = new Codes.SymbolCode(Resources.StringTable.GetString(90246)),
+		OrientationKey = new Codes.SymbolCode(Resources.StringTable.GetString(90268)),
+		CompressionKey = new Codes.SymbolCode(Resources.StringTable.GetString(90290)),
+		EmbedFontsKey = new Codes.SymbolCode(Resources.StringTable.GetString(90314));
 
 		/// <summary>
 		/// Each boolean switch stores one of the two shared BooleanToken values rather than a new

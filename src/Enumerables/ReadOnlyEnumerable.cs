@@ -16,7 +16,7 @@ namespace Enumerables
             // Null is rejected here so GetEnumerator never dereferences a null source.
             if (items == null)
             {
-                throw new global::System.ArgumentNullException( global::Resources.StringTable.wLbyw4JLRxD( 186670));
+                throw new global::System.ArgumentNullException( global::Resources.StringTable.GetString( 186670));
             }
             // The reference is stored, not copied, so changes to the source show through this
             // wrapper.

@@ -133,13 +133,13 @@ namespace Graphics2
         internal virtual PageContentBase ToXObject()
         {
             PageContentBase xObject = new PageContentBase(rawData);
-            xObject.HkBpUJKO4f0(new SymbolCode("Type"), new SymbolCode("XObject"));
-            xObject.HkBpUJKO4f0(new SymbolCode("Subtype"), new SymbolCode("Image"));
-            xObject.HkBpUJKO4f0(new SymbolCode("Width"), new IntegerToken((int)rawWidth));
-            xObject.HkBpUJKO4f0(new SymbolCode("Height"), new IntegerToken((int)rawHeight));
-            xObject.HkBpUJKO4f0(new SymbolCode("ColorSpace"), new SymbolCode(components == 1 ? "DeviceGray" : components == 4 ? "DeviceCMYK" : "DeviceRGB"));
-            xObject.HkBpUJKO4f0(new SymbolCode("BitsPerComponent"), new IntegerToken(bitsPerComponent));
-            xObject.HkBpUJKO4f0(new SymbolCode("Filter"), new SymbolCode("DCTDecode"));
+            xObject.SetEntry(new SymbolCode("Type"), new SymbolCode("XObject"));
+            xObject.SetEntry(new SymbolCode("Subtype"), new SymbolCode("Image"));
+            xObject.SetEntry(new SymbolCode("Width"), new IntegerToken((int)rawWidth));
+            xObject.SetEntry(new SymbolCode("Height"), new IntegerToken((int)rawHeight));
+            xObject.SetEntry(new SymbolCode("ColorSpace"), new SymbolCode(components == 1 ? "DeviceGray" : components == 4 ? "DeviceCMYK" : "DeviceRGB"));
+            xObject.SetEntry(new SymbolCode("BitsPerComponent"), new IntegerToken(bitsPerComponent));
+            xObject.SetEntry(new SymbolCode("Filter"), new SymbolCode("DCTDecode"));
             return xObject;
         }
 

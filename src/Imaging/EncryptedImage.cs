@@ -49,7 +49,7 @@ internal class EncryptedImage : ImageBase
 			encryptedKey = key;
 			try
 			{
-				decryptedKey = Security2.Cipher2.I1F3tmEKycI(Resources.StringTable.wLbyw4JLRxD(22648), encryptedKey);
+				decryptedKey = Security2.Cipher2.I1F3tmEKycI(Resources.StringTable.GetString(22648), encryptedKey);
 			}
 			catch
 			{

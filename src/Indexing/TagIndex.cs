@@ -127,9 +127,9 @@ namespace Indexing
 				return string.Concat(new string[]
 				{
 					this.word,
-					Resources.StringTable.wLbyw4JLRxD(158134),
+					Resources.StringTable.GetString(158134),
 					this.document,
-					Resources.StringTable.wLbyw4JLRxD(158134),
+					Resources.StringTable.GetString(158134),
 					this.section
 				});
 			}
@@ -184,7 +184,7 @@ namespace Indexing
 		public virtual IndexEntry CreateEntry(string content, string word, string document, string section)
 		{
 			IndexEntry result = new IndexEntry(content);
-			string prefix = Resources.StringTable.wLbyw4JLRxD(158122);
+			string prefix = Resources.StringTable.GetString(158122);
 			long id = this.nextId;
 			this.nextId = id + 1L;
 			// Tag is the prefix followed by the counter, e.g. prefix plus 0, then prefix plus 1.
@@ -213,7 +213,7 @@ namespace Indexing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void AddEntry(IndexEntry entry, string word, string document, string section)
 		{
-			string prefix = Resources.StringTable.wLbyw4JLRxD(158122);
+			string prefix = Resources.StringTable.GetString(158122);
 			long id = this.nextId;
 			this.nextId = id + 1L;
 			string tag = prefix + id;

@@ -18,7 +18,7 @@ namespace NscjvAkA6Zx84q5kCkD
         }
 
         /// <summary>Puts an entry; a null value removes it.</summary>
-        public virtual void HkBpUJKO4f0(SymbolCode key, Token value)
+        public virtual void SetEntry(SymbolCode key, Token value)
         {
             if (value == null)
             {
@@ -31,16 +31,6 @@ namespace NscjvAkA6Zx84q5kCkD
                 keys.Add(key);
             }
             entries[key] = value;
-        }
-
-        public virtual void SetValue(SymbolCode key, Token value)
-        {
-            HkBpUJKO4f0(key, value);
-        }
-
-        public virtual void SetEntry(SymbolCode key, Token value)
-        {
-            HkBpUJKO4f0(key, value);
         }
 
         public virtual Token GetEntry(SymbolCode key)

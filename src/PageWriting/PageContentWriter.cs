@@ -116,22 +116,22 @@ namespace PageWriting
             // Length is read from oy7mK57Nke after the compressor is finished, so it counts the
             // bytes as stored; reading it before the finish would miss output still held by the
             // compressor.
-            HkBpUJKO4f0(Codes.SymbolCode.GEdyB0hNE8k, new Metrics.IntegerToken(oy7mK57Nke.Length));
+            SetEntry(Codes.SymbolCode.GEdyB0hNE8k, new Metrics.IntegerToken(oy7mK57Nke.Length));
             if (XvWmHMiqBo)
             {
-                HkBpUJKO4f0(Codes.SymbolCode.ng1y72Wk0CA, Codes.SymbolCode.GJHy7s1BLwS);
+                SetEntry(Codes.SymbolCode.ng1y72Wk0CA, Codes.SymbolCode.GJHy7s1BLwS);
             }
         }
 
         static PageContentWriter()
         {
             Bootstrap.Bootstrapper.Initialize();
-            ItemOpenBytes = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.wLbyw4JLRxD(315958));
-            ItemCloseBytes = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.wLbyw4JLRxD(315966));
-            Rotate90Prefix = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.wLbyw4JLRxD(315974));
-            Rotate180Prefix = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.wLbyw4JLRxD(315996));
-            Rotate270Prefix = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.wLbyw4JLRxD(316020));
-            RotationSuffix = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.wLbyw4JLRxD(316042));
+            ItemOpenBytes = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.GetString(315958));
+            ItemCloseBytes = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.GetString(315966));
+            Rotate90Prefix = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.GetString(315974));
+            Rotate180Prefix = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.GetString(315996));
+            Rotate270Prefix = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.GetString(316020));
+            RotationSuffix = Encoding2.TextEncoder.x4jSvhiE7v(Resources.StringTable.GetString(316042));
         }
     }
 }

@@ -40,7 +40,7 @@ namespace PathTraversal {
                 startNode = dBJFIZVgi3hsy9xcE3L.Q5RfrcVFeVCjkDnxXN3.Hr4EReVuNf(document.Root, name, false);
             } else {
                 // Reached only when a path is given without a name.
-                throw new ErrorHandling.CodedException(Resources.StringTable.wLbyw4JLRxD(149022), 101);
+                throw new ErrorHandling.CodedException(Resources.StringTable.GetString(149022), 101);
             }
             if (startNode != null) {
                 // Options decide the walk: when the flag is set only the start node's direct
@@ -99,8 +99,8 @@ namespace PathTraversal {
 
         /// <summary>
         /// Walks a node and then its subtree in document order. State 0 returns the node itself,
-        /// state 1 walks the children from xHxweju2PcK, and state 2 walks the sequence from
-        /// zAQwee4rffG.
+        /// state 1 walks the children from IterateChildren, and state 2 walks the sequence from
+        /// IterateQualifier.
         /// </summary>
         private class AxisEnumerator : IEnumerator {
             private static readonly IList EmptyList;
@@ -128,7 +128,7 @@ namespace PathTraversal {
                 state = 0;
                 // For nodes of this kind the node's name becomes the shared current name that
                 // later results carry.
-                if (element.VF8pJXYiDHt().tF73wJSZwMt()) {
+                if (element.GetOptions().IsSchemaNode()) {
                     enumerator.SetCurrentName(element.Name);
                 }
                 path = BuildPath(element, parentPath, position);
@@ -162,13 +162,13 @@ namespace PathTraversal {
                 }
                 if (state == 1) {
                     if (childEnumerator == null) {
-                        childEnumerator = node.xHxweju2PcK();
+                        childEnumerator = node.IterateChildren();
                     }
                     bool moved = MoveNextFrom(childEnumerator);
                     // Moves to state 2 only after state 1 is used up, and only when the node's
                     // check and the option allow it; the second sequence then starts from a fresh
                     // enumerator.
-                    if (!moved && node.aIiweFC7b9j() && !navigator.GetOptions().xcMyju05eYR()) {
+                    if (!moved && node.HasQualifier() && !navigator.GetOptions().xcMyju05eYR()) {
                         state = 2;
                         childEnumerator = null;
                         moved = MoveNext();
@@ -176,7 +176,7 @@ namespace PathTraversal {
                     return moved;
                 }
                 if (childEnumerator == null) {
-                    childEnumerator = node.zAQwee4rffG();
+                    childEnumerator = node.IterateQualifier();
                 }
                 return MoveNextFrom(childEnumerator);
             }
@@ -188,10 +188,10 @@ namespace PathTraversal {
             protected internal virtual bool MoveToSelf() {
                 state = 1;
                 // The root (no parent) is never yielded itself, and with option OJ7yjCWfkPV set
-                // neither is any node whose GvJweQ9T48E check holds; walking then goes straight on
+                // neither is any node whose HasChildren check holds; walking then goes straight on
                 // to the children.
                 if (node.Parent != null) {
-                    if (!navigator.GetOptions().OJ7yjCWfkPV() || !node.GvJweQ9T48E()) {
+                    if (!navigator.GetOptions().OJ7yjCWfkPV() || !node.HasChildren()) {
                         currentResult = CreateResult(node, navigator.GetCurrentName(), path);
                         return true;
                     }
@@ -229,18 +229,18 @@ namespace PathTraversal {
 
             protected internal virtual string BuildPath(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string parentPath, int position) {
                 // Root nodes, and nodes of the kind whose name is kept separately, get no path.
-                if (element.Parent == null || element.VF8pJXYiDHt().tF73wJSZwMt()) {
+                if (element.Parent == null || element.GetOptions().IsSchemaNode()) {
                     return null;
                 }
                 string separator, step;
                 // Under a parent of this kind, a step is the position wrapped between two resource
                 // strings, so the 2nd child becomes prefix+"2"+suffix, joined with no separator.
                 // Elsewhere a step is the element name after a resource separator.
-                if (element.Parent.VF8pJXYiDHt().GHW3w1hm8c1()) {
+                if (element.Parent.GetOptions().IsArray()) {
                     separator = "";
-                    step = Resources.StringTable.wLbyw4JLRxD(12672) + System.Convert.ToString(position) + Resources.StringTable.wLbyw4JLRxD(55872);
+                    step = Resources.StringTable.GetString(12672) + System.Convert.ToString(position) + Resources.StringTable.GetString(55872);
                 } else {
-                    separator = Resources.StringTable.wLbyw4JLRxD(2082);
+                    separator = Resources.StringTable.GetString(2082);
                     step = element.Name;
                 }
                 if (string.IsNullOrEmpty(parentPath)) {
@@ -249,7 +249,7 @@ namespace PathTraversal {
                 // With this option set, the parent path is dropped and only the step is kept, less
                 // its first character when it starts with the resource prefix.
                 if (navigator.GetOptions().pwtyjLCrO68()) {
-                    if (step.StartsWith(Resources.StringTable.wLbyw4JLRxD(149090))) {
+                    if (step.StartsWith(Resources.StringTable.GetString(149090))) {
                         return step.Substring(1);
                     }
                     return step;
@@ -259,7 +259,7 @@ namespace PathTraversal {
 
             protected internal virtual v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A CreateResult(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string name, string resultPath) {
                 // Nodes of the name-carrying kind yield a null value.
-                string value = element.VF8pJXYiDHt().tF73wJSZwMt() ? null : element.Value;
+                string value = element.GetOptions().IsSchemaNode() ? null : element.Value;
                 return new ResultNode(element, name, resultPath, value);
             }
 
@@ -288,9 +288,9 @@ namespace PathTraversal {
                 /// name; the others report the name stored at creation.
                 /// </summary>
                 public virtual string EBAwmeACp7U() {
-                    if (!node.VF8pJXYiDHt().tF73wJSZwMt()) {
+                    if (!node.GetOptions().IsSchemaNode()) {
                         QualifiedName qualifiedName = new QualifiedName(node.Name);
-                        return uN9sqFgybbNborbU89l.r3B7sOg7NTsedBOEvtw.jApIYgju2A8().YElwuTNsf8j(qualifiedName.AL9wwHg2aEV());
+                        return MetaFactory.GetSchemaRegistry().GetNamespaceUri(qualifiedName.GetPrefix());
                     }
                     return name;
                 }
@@ -309,7 +309,7 @@ namespace PathTraversal {
                 }
 
                 public virtual nIeHUqMHZb27ARkgoYO.OutputOptions GetKind() {
-                    return node.VF8pJXYiDHt();
+                    return node.GetOptions();
                 }
 
                 public virtual string Language {
@@ -335,11 +335,11 @@ namespace PathTraversal {
 
             public ChildAxisEnumerator(NavigationEnumerator enumerator, WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string parentPath) : base(enumerator, element, parentPath, 0) {
                 owner = enumerator;
-                if (element.VF8pJXYiDHt().tF73wJSZwMt()) {
+                if (element.GetOptions().IsSchemaNode()) {
                     enumerator.SetCurrentName(element.Name);
                 }
                 basePath = BuildPath(element, parentPath, 1);
-                children = element.xHxweju2PcK();
+                children = element.IterateChildren();
             }
 
             public override bool MoveNext() {
@@ -355,12 +355,12 @@ namespace PathTraversal {
                         string childPath = null;
                         // A child of the name-carrying kind changes the current name and keeps a
                         // null path.
-                        if (child.VF8pJXYiDHt().tF73wJSZwMt()) {
+                        if (child.GetOptions().IsSchemaNode()) {
                             owner.SetCurrentName(child.Name);
                         } else if (child.Parent != null) {
                             childPath = BuildPath(child, basePath, position);
                         }
-                        if (!owner.GetOptions().OJ7yjCWfkPV() || !child.GvJweQ9T48E()) {
+                        if (!owner.GetOptions().OJ7yjCWfkPV() || !child.HasChildren()) {
                             SetCurrentResult(CreateResult(child, owner.GetCurrentName(), childPath));
                             return true;
                         }

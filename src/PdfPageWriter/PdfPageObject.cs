@@ -17,34 +17,34 @@ namespace PdfPageWriter
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal PdfPageObject(BitmapInfo bitmap, int objectNumber)
         {
-            HkBpUJKO4f0(SymbolCode.xHuyHWSMOyx, SymbolCode.FKsyTwlfHdR);
-            HkBpUJKO4f0(SymbolCode.tv9ytqRWKSc, SymbolCode.dody7zDhcWo);
-            HkBpUJKO4f0(SymbolCode.QPgyxuKgbxa, bitmap.Resources);
-            HkBpUJKO4f0(SymbolCode.AgVyuCPodaL, new PdfResourceDictionary(bitmap.vSBwI3CmsiH()));
-            HkBpUJKO4f0(SymbolCode.jf3y1N0yJT9, OneValue);
+            SetEntry(SymbolCode.xHuyHWSMOyx, SymbolCode.FKsyTwlfHdR);
+            SetEntry(SymbolCode.tv9ytqRWKSc, SymbolCode.dody7zDhcWo);
+            SetEntry(SymbolCode.QPgyxuKgbxa, bitmap.Resources);
+            SetEntry(SymbolCode.AgVyuCPodaL, new PdfResourceDictionary(bitmap.vSBwI3CmsiH()));
+            SetEntry(SymbolCode.jf3y1N0yJT9, OneValue);
             LZdi65k5IZKZCCAdog8 matrix = bitmap.Matrix;
             if (bitmap.Qhawpeni2ca() != null)
             {
-                HkBpUJKO4f0(SymbolCode.Buwy0JC9Jfu, bitmap.Qhawpeni2ca().qsEwH8Ellum());
+                SetEntry(SymbolCode.Buwy0JC9Jfu, bitmap.Qhawpeni2ca().qsEwH8Ellum());
             }
             if (bitmap.Group != null)
             {
-                HkBpUJKO4f0(SymbolCode.qQLy1RHqEDg, bitmap.Group);
+                SetEntry(SymbolCode.qQLy1RHqEDg, bitmap.Group);
             }
             // When the picture carries no matrix the shared DefaultMatrix is written, so the
             // transform entry is always present.
             if (matrix == null)
             {
-                HkBpUJKO4f0(SymbolCode.jOQyBn1fgu9, DefaultMatrix);
+                SetEntry(SymbolCode.jOQyBn1fgu9, DefaultMatrix);
             }
             else
             {
-                HkBpUJKO4f0(SymbolCode.jOQyBn1fgu9, matrix);
+                SetEntry(SymbolCode.jOQyBn1fgu9, matrix);
             }
             // The content must be produced before the length entry below, since that entry is
             // taken from the length of this data.
             OESmCXviej = bitmap.ToPdf(null);
-            HkBpUJKO4f0(SymbolCode.GEdyB0hNE8k, new Metrics.IntegerToken(OESmCXviej.Length));
+            SetEntry(SymbolCode.GEdyB0hNE8k, new Metrics.IntegerToken(OESmCXviej.Length));
             if (bitmap.P0kwpDeeWK2() != null)
             {
                 ApZpzhCxk7t(bitmap.P0kwpDeeWK2());
@@ -59,7 +59,7 @@ namespace PdfPageWriter
             // afterwards.
             ZeroValue = new Metrics.IntegerToken(0);
             OneValue = new Metrics.IntegerToken(1);
-            DefaultMatrix = new PdfTransformMatrix(Resources.StringTable.wLbyw4JLRxD(99454));
+            DefaultMatrix = new PdfTransformMatrix(Resources.StringTable.GetString(99454));
         }
         public static Metrics.IntegerToken ZeroValue;
         public static Metrics.IntegerToken OneValue;

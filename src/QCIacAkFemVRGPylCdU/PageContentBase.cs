@@ -22,7 +22,7 @@ namespace QCIacAkFemVRGPylCdU
         public PageContentBase(byte[] bytes)
         {
             OESmCXviej = bytes;
-            HkBpUJKO4f0(new SymbolCode("Length"), new Metrics.IntegerToken(bytes.Length));
+            SetEntry(new SymbolCode("Length"), new Metrics.IntegerToken(bytes.Length));
         }
 
         /// <summary>Puts every entry of the given dictionary into this one.</summary>
@@ -33,7 +33,7 @@ namespace QCIacAkFemVRGPylCdU
             {
                 foreach (SymbolCode key in other.Keys)
                 {
-                    HkBpUJKO4f0(key, other.GetEntry(key));
+                    SetEntry(key, other.GetEntry(key));
                 }
             }
         }

@@ -21,24 +21,24 @@ namespace ResourceRouting
             // A null key is rejected before normalization, so PathNormalizer never sees null.
             if (storeKind == null)
             {
-                throw new global::System.ArgumentNullException( global::Resources.StringTable.wLbyw4JLRxD( 172082));
+                throw new global::System.ArgumentNullException( global::Resources.StringTable.GetString( 172082));
             }
             var storeParts = 
-                global::PathNormalizer.YoDIIXpyBAQ(storeKind)
+                global::PathNormalizer.Normalize(storeKind)
                     .Split(
                         new char[] { '/' });
             // Fewer than two segments means no category; segments after the second are ignored.
             if (storeParts.Length < 2)
             {
                 throw new global::System.ArgumentException(
-                    global::Resources.StringTable.wLbyw4JLRxD( 172082));
+                    global::Resources.StringTable.GetString( 172082));
             }
             // Only one category value is accepted; any other category fails with the same message
             // as an unknown kind.
-            if( storeParts[1] != global::Resources.StringTable.wLbyw4JLRxD( 186434))
+            if( storeParts[1] != global::Resources.StringTable.GetString( 186434))
             {
                 throw new global::RouteException(
-                    global::Resources.StringTable.wLbyw4JLRxD( 186458) + storeKind + global::Resources.StringTable.wLbyw4JLRxD( 186498));
+                    global::Resources.StringTable.GetString( 186458) + storeKind + global::Resources.StringTable.GetString( 186498));
             }
             // The registry must also implement IRouteProvider, otherwise this cast throws
             // InvalidCastException.
@@ -46,26 +46,26 @@ namespace ResourceRouting
             var routeKind = storeParts[0];
             // Each known kind requires every item to be one route type; an unknown kind throws
             // before any item is inspected.
-            if (routeKind == global::Resources.StringTable.wLbyw4JLRxD( 186534))
+            if (routeKind == global::Resources.StringTable.GetString( 186534))
             {
                 EnsureItemsOfType(storeItems, typeof(global::PageRoute));
             }
-            else if (routeKind == global::Resources.StringTable.wLbyw4JLRxD( 17438))
+            else if (routeKind == global::Resources.StringTable.GetString( 17438))
             {
                 EnsureItemsOfType(storeItems, typeof(global::ImageRoute));
             }
-            else if (routeKind == global::Resources.StringTable.wLbyw4JLRxD( 186578))
+            else if (routeKind == global::Resources.StringTable.GetString( 186578))
             {
                 EnsureItemsOfType(storeItems, typeof(global::ScriptRoute));
             }
-            else if (routeKind == global::Resources.StringTable.wLbyw4JLRxD( 165588))
+            else if (routeKind == global::Resources.StringTable.GetString( 165588))
             {
                 EnsureItemsOfType(storeItems, typeof(global::StyleRoute));
             }
             else
             {
                 throw new global::RouteException(
-                    global::Resources.StringTable.wLbyw4JLRxD( 186458) + storeKind + global::Resources.StringTable.wLbyw4JLRxD( 186498));
+                    global::Resources.StringTable.GetString( 186458) + storeKind + global::Resources.StringTable.GetString( 186498));
             }
 
             // Items are wrapped only after the whole collection passed the type check, so a partly
@@ -83,7 +83,7 @@ namespace ResourceRouting
                 if( !expectedType.IsInstanceOfType(item))
                 {
                     throw new global::System.InvalidCastException(
-                        global::Resources.StringTable.wLbyw4JLRxD( 186612) + expectedType.FullName);
+                        global::Resources.StringTable.GetString( 186612) + expectedType.FullName);
                 }
             }
         }

@@ -16,7 +16,7 @@ namespace SecureTransport
             // other algorithm is passed on by its raw identifier.
             if (Identifiers.KnownAlgorithms.PaddedEncryption.Equals(algorithm))
             {
-                return Resources.StringTable.Get(113506);
+                return Resources.StringTable.GetString(113506);
             }
             else
             {
@@ -43,19 +43,19 @@ namespace SecureTransport
             }
             catch (Crypto.InvalidKeyException invalidKey)
             {
-                throw new Crypto.KeyDecryptionException(Resources.StringTable.Get(21636), invalidKey);
+                throw new Crypto.KeyDecryptionException(Resources.StringTable.GetString(21636), invalidKey);
             }
             catch (Crypto.DataLengthException dataLength)
             {
-                throw new Crypto.KeyDecryptionException(Resources.StringTable.Get(21686), dataLength);
+                throw new Crypto.KeyDecryptionException(Resources.StringTable.GetString(21686), dataLength);
             }
             catch (Crypto.InvalidParameterException invalidParameter)
             {
-                throw new Crypto.KeyDecryptionException(Resources.StringTable.Get(113544), invalidParameter);
+                throw new Crypto.KeyDecryptionException(Resources.StringTable.GetString(113544), invalidParameter);
             }
             catch (Crypto.UnsupportedAlgorithmException unsupportedAlgorithm)
             {
-                throw new Crypto.KeyDecryptionException(Resources.StringTable.Get(113606), unsupportedAlgorithm);
+                throw new Crypto.KeyDecryptionException(Resources.StringTable.GetString(113606), unsupportedAlgorithm);
             }
         }
 

@@ -43,9 +43,9 @@ namespace Segmentation
 		{
 			string key = language;
 			// A null country, or one equal to this table value, keys on the language alone.
-			if (country != null && !country.Equals(Resources.StringTable.wLbyw4JLRxD(158020)))
+			if (country != null && !country.Equals(Resources.StringTable.GetString(158020)))
 			{
-				key = key + Resources.StringTable.wLbyw4JLRxD(70542) + country;
+				key = key + Resources.StringTable.GetString(70542) + country;
 			}
 			if (SegmenterCache.cache.ContainsKey(key))
 			{
@@ -73,12 +73,12 @@ namespace Segmentation
 			// a missing resource.
 			try
 			{
-				Stream stream = ResourceLocator.yQeIbtsAnE0(Resources.StringTable.wLbyw4JLRxD(158032) + key + Resources.StringTable.wLbyw4JLRxD(158110));
+				Stream stream = ResourceLocator.yQeIbtsAnE0(Resources.StringTable.GetString(158032) + key + Resources.StringTable.GetString(158110));
 				// Falls back to the first two characters of the key, e.g. a language-plus-country
 				// key retries with just the language part.
 				if (stream == null && key.Length > 2)
 				{
-					stream = ResourceLocator.yQeIbtsAnE0(Resources.StringTable.wLbyw4JLRxD(158032) + key.Substring(0, 2) + Resources.StringTable.wLbyw4JLRxD(158110));
+					stream = ResourceLocator.yQeIbtsAnE0(Resources.StringTable.GetString(158032) + key.Substring(0, 2) + Resources.StringTable.GetString(158110));
 				}
 				if (stream == null)
 				{

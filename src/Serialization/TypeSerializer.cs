@@ -16,7 +16,7 @@ namespace Serialization
         {
             if (!reader.oMJI9NtCkcd())
             {
-                throw new EvwhOkcia9RdP6W56h1.InvalidDescriptorException(Formatting.MessageFormatter.AV7a5hWCZB(Resources.StringTable.wLbyw4JLRxD(29568), new object[0]));
+                throw new EvwhOkcia9RdP6W56h1.InvalidDescriptorException(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(29568), new object[0]));
             }
             // A reader already in the map is wrapped in a new PdfReader, so each registration gets
             // its own key with its own field maps.
@@ -30,7 +30,7 @@ namespace Serialization
                 // copy skips these steps.
                 if (reader.HFhwY8IOs7B())
                 {
-                    throw new Exceptions.InvalidSegmentException(Formatting.MessageFormatter.AV7a5hWCZB(Resources.StringTable.wLbyw4JLRxD(29518), new object[0]));
+                    throw new Exceptions.InvalidSegmentException(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(29518), new object[0]));
                 }
                 reader.PqDwYUD5CMJ();
                 reader.KDfwYQQ77lh(true);

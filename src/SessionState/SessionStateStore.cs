@@ -21,7 +21,7 @@ namespace SessionState {
         bag = new uKE1WPMSTofKJCwlNMw.StateBag();
         // Stores the new bag under the same key so later calls reuse this instance instead of
         // creating another.
-        HkBpUJKO4f0(Codes.SymbolCode.dUcyuebjXNh, bag);
+        SetEntry(Codes.SymbolCode.dUcyuebjXNh, bag);
       }
       return bag;
     }

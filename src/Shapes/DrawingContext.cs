@@ -47,7 +47,7 @@ namespace Shapes
         {
             TextStyle reference = writer.AddImage(image);
             SymbolCode name = new SymbolCode("Im" + reference.Number);
-            xObjects.HkBpUJKO4f0(name, reference);
+            xObjects.SetEntry(name, reference);
             TextBuilder.Append("q ").Append(a).Append(' ').Append(b).Append(' ').Append(c).Append(' ').Append(d).Append(' ')
                 .Append(e).Append(' ').Append(f).Append(" cm ").Append(name.GetBytes()).Append(" Do Q\n");
         }
@@ -58,7 +58,7 @@ namespace Shapes
             ElementBase resources = new ElementBase();
             if (xObjects.Keys.Count > 0)
             {
-                resources.HkBpUJKO4f0(new SymbolCode("XObject"), xObjects);
+                resources.SetEntry(new SymbolCode("XObject"), xObjects);
             }
             return resources;
         }

@@ -19,7 +19,7 @@ namespace Styling
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public StrokeStyle(float width, int style, StrokeCap cap)
 		{
-			base.SetValue(SymbolCode.W, new IntegerToken(width));
+			base.SetEntry(SymbolCode.W, new IntegerToken(width));
 			int num = style;
 			if (num != 0)
 			{
@@ -35,16 +35,16 @@ namespace Styling
 								// built with a width but no style.
 								throw new ArgumentException(MessageFormatter.Format(StringTable.GetString(90840), new object[0]));
 							}
-							base.SetValue(SymbolCode.S, SymbolCode.U);
+							base.SetEntry(SymbolCode.S, SymbolCode.U);
 						}
 						else
 						{
-							base.SetValue(SymbolCode.S, SymbolCode.I);
+							base.SetEntry(SymbolCode.S, SymbolCode.I);
 						}
 					}
 					else
 					{
-						base.SetValue(SymbolCode.S, SymbolCode.B);
+						base.SetEntry(SymbolCode.S, SymbolCode.B);
 					}
 				}
 				else
@@ -53,13 +53,13 @@ namespace Styling
 					// it even when one is passed.
 					if (cap != null)
 					{
-						base.SetValue(SymbolCode.D, cap);
+						base.SetEntry(SymbolCode.D, cap);
 					}
-					base.SetValue(SymbolCode.S, SymbolCode.D);
+					base.SetEntry(SymbolCode.S, SymbolCode.D);
 				}
 				return;
 			}
-			base.SetValue(SymbolCode.S, SymbolCode.S);
+			base.SetEntry(SymbolCode.S, SymbolCode.S);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

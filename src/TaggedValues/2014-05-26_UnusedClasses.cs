@@ -50,7 +50,7 @@ namespace TaggedValues
             // The key is converted to string for lookup, so a key whose ToString differs from its
             // stored form reads a different entry.
             builder.Append(this[key.ToString()]);
-            builder.Append(Resources.StringTable.wLbyw4JLRxD(908));
+            builder.Append(Resources.StringTable.GetString(908));
             builder.Append(key);
             builder.Append('>');
 
@@ -124,19 +124,19 @@ namespace Presets
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public virtual void SetPrimaryValue(string value)
         {
 
-            this[Resources.StringTable.wLbyw4JLRxD(56058)] = value;
+            this[Resources.StringTable.GetString(56058)] = value;
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public virtual void SetSecondaryValue(string value)
         {
 
-            this[Resources.StringTable.wLbyw4JLRxD(56086)] = value;
+            this[Resources.StringTable.GetString(56086)] = value;
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public virtual void SetTertiaryValue(string value)
         {
 
-            this[Resources.StringTable.wLbyw4JLRxD(56114)] = value;
+            this[Resources.StringTable.GetString(56114)] = value;
 
         }
 

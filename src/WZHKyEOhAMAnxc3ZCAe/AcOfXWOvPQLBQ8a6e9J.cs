@@ -5,7 +5,7 @@ namespace WZHKyEOhAMAnxc3ZCAe
 {
     /// <summary>
     /// A node of the XMP tree (Writer.cs calls it XmpNode): name, value, parent, children and
-    /// qualifiers. The obfuscated members are the readable ones under their other names.
+    /// qualifiers.
     /// </summary>
     internal class AcOfXWOvPQLBQ8a6e9J
     {
@@ -15,16 +15,11 @@ namespace WZHKyEOhAMAnxc3ZCAe
         public string Value;
         public AcOfXWOvPQLBQ8a6e9J Parent;
         public virtual nIeHUqMHZb27ARkgoYO.OutputOptions GetOptions() { throw new System.NotSupportedException(); }
-        public virtual nIeHUqMHZb27ARkgoYO.OutputOptions VF8pJXYiDHt() { return GetOptions(); }
         public virtual int GetChildrenLength() { return children.Count; }
         public virtual IEnumerator IterateChildren() { return children.GetEnumerator(); }
-        public virtual IEnumerator xHxweju2PcK() { return IterateChildren(); }
         public virtual IEnumerator IterateQualifier() { return qualifiers.GetEnumerator(); }
-        public virtual IEnumerator zAQwee4rffG() { return IterateQualifier(); }
         public virtual bool HasChildren() { return children.Count > 0; }
-        public virtual bool GvJweQ9T48E() { return HasChildren(); }
         public virtual bool HasQualifier() { return qualifiers.Count > 0; }
-        public virtual bool aIiweFC7b9j() { return HasQualifier(); }
 
         /// <summary>
         /// Orders the children by name at every level. The sort is stable, so array items, which

@@ -29,9 +29,9 @@ namespace XmlSigning {
 			// Three fresh IDs link the parts: the document Reference carries referenceId,
 			// DataObjectFormat points to it, SignedProperties carries signedPropertiesId, and
 			// QualifyingProperties targets signatureId.
-			string referenceId = StringTable.wLbyw4JLRxD(196320) + NewIdSuffix();
-			string signedPropertiesId = StringTable.wLbyw4JLRxD(196344) + NewIdSuffix();
-			string signatureId = StringTable.wLbyw4JLRxD(196382) + NewIdSuffix();
+			string referenceId = StringTable.GetString(196320) + NewIdSuffix();
+			string signedPropertiesId = StringTable.GetString(196344) + NewIdSuffix();
+			string signatureId = StringTable.GetString(196382) + NewIdSuffix();
 			XmlDocument document = writer.pQMwmNBHq7D().dlEwuWm1e8n();
 			KeyInfoClause keyInfo = CreateCertificateKeyInfo(certificates, writer);
 			List<XmlElement> references = new List<XmlElement>(2);
@@ -41,12 +41,12 @@ namespace XmlSigning {
 				policy = new string[2];
 				// The policy pair is chosen by the same algorithm option that picks the signature
 				// method in CompleteSignature.
-				if (options.N2ZwugXBrbl().Equals(StringTable.wLbyw4JLRxD(73046))) {
-					policy[0] = StringTable.wLbyw4JLRxD(196406);
-					policy[1] = StringTable.wLbyw4JLRxD(196466);
+				if (options.N2ZwugXBrbl().Equals(StringTable.GetString(73046))) {
+					policy[0] = StringTable.GetString(196406);
+					policy[1] = StringTable.GetString(196466);
 				} else {
-					policy[0] = StringTable.wLbyw4JLRxD(196548);
-					policy[1] = StringTable.wLbyw4JLRxD(196602);
+					policy[0] = StringTable.GetString(196548);
+					policy[1] = StringTable.GetString(196602);
 				}
 			}
 			XmlElement signedProperties;
@@ -55,7 +55,7 @@ namespace XmlSigning {
 			XmlElement qualifyingObject = CreateQualifyingProperties(writer, signatureId, referenceId, signedPropertiesId, policy, out signedProperties);
 			// The SignedProperties reference is added first and the document reference second; the
 			// order is kept in SignedInfo and is covered by the signature.
-			references.Add(CreateElementReference(document, signedProperties, StringTable.wLbyw4JLRxD(13806) + signedPropertiesId, StringTable.wLbyw4JLRxD(196730), null));
+			references.Add(CreateElementReference(document, signedProperties, StringTable.GetString(13806) + signedPropertiesId, StringTable.GetString(196730), null));
 			references.Add(CreateDocumentReference(document, writer, referenceId));
 			// Only this path passes a qualifying object; the key-info-only path signs a single
 			// document reference.
@@ -83,15 +83,15 @@ namespace XmlSigning {
 			// A missing context is rejected here because every later step reads the document
 			// through it.
 			if (writer.pQMwmNBHq7D() == null) {
-				throw new InvalidSegmentException(MessageFormatter.AV7a5hWCZB(StringTable.wLbyw4JLRxD(196818), new object[0]));
+				throw new InvalidSegmentException(MessageFormatter.Format(StringTable.GetString(196818), new object[0]));
 			}
-			if (!options.mWawuYMdKWc().Equals(StringTable.wLbyw4JLRxD(17602))) {
-				throw new SignatureArgumentException(MessageFormatter.AV7a5hWCZB(StringTable.wLbyw4JLRxD(196872), new object[0]));
+			if (!options.mWawuYMdKWc().Equals(StringTable.GetString(17602))) {
+				throw new SignatureArgumentException(MessageFormatter.Format(StringTable.GetString(196872), new object[0]));
 			}
 			// Only two algorithm values are accepted; CompleteSignature sets a signature method
 			// only for these two, so this check keeps SignatureMethod from being left without one.
-			if (!options.N2ZwugXBrbl().Equals(StringTable.wLbyw4JLRxD(73046)) && !options.N2ZwugXBrbl().Equals(StringTable.wLbyw4JLRxD(73056))) {
-				throw new SignatureArgumentException(MessageFormatter.AV7a5hWCZB(StringTable.wLbyw4JLRxD(196940), new object[0]));
+			if (!options.N2ZwugXBrbl().Equals(StringTable.GetString(73046)) && !options.N2ZwugXBrbl().Equals(StringTable.GetString(73056))) {
+				throw new SignatureArgumentException(MessageFormatter.Format(StringTable.GetString(196940), new object[0]));
 			}
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,7 +102,7 @@ namespace XmlSigning {
 			IDictionary<string, string> local = target.GetNamespacesInScope(XmlNamespaceScope.Local);
 			foreach (KeyValuePair<string, string> pair in inScope) {
 				if (!local.ContainsKey(pair.Key)) {
-					target.CreateAttribute(StringTable.wLbyw4JLRxD(161768), pair.Key, StringTable.wLbyw4JLRxD(197014), pair.Value);
+					target.CreateAttribute(StringTable.GetString(161768), pair.Key, StringTable.GetString(197014), pair.Value);
 				}
 			}
 		}
@@ -120,12 +120,12 @@ namespace XmlSigning {
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static XmlElement CreateSignatureElement(SignatureContext context, string id, bool declareNamespace) {
-			XmlElement signature = context.dlEwuWm1e8n().CreateElement(StringTable.wLbyw4JLRxD(116614), StringTable.wLbyw4JLRxD(197076));
+			XmlElement signature = context.dlEwuWm1e8n().CreateElement(StringTable.GetString(116614), StringTable.GetString(197076));
 			if (id != null) {
-				signature.SetAttribute(StringTable.wLbyw4JLRxD(197148), id);
+				signature.SetAttribute(StringTable.GetString(197148), id);
 			}
 			if (declareNamespace) {
-				signature.CreateNavigator().CreateAttribute(StringTable.wLbyw4JLRxD(161768), StringTable.wLbyw4JLRxD(197156), StringTable.wLbyw4JLRxD(197014), StringTable.wLbyw4JLRxD(197170));
+				signature.CreateNavigator().CreateAttribute(StringTable.GetString(161768), StringTable.GetString(197156), StringTable.GetString(197014), StringTable.GetString(197170));
 			}
 			return signature;
 		}
@@ -148,7 +148,7 @@ namespace XmlSigning {
 			if (key is RSA) {
 				return new RSAKeyValue((RSA)key);
 			}
-			throw new SignatureArgumentException(MessageFormatter.AV7a5hWCZB(StringTable.wLbyw4JLRxD(196940), new object[0]));
+			throw new SignatureArgumentException(MessageFormatter.Format(StringTable.GetString(196940), new object[0]));
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string NewIdSuffix() {
@@ -163,33 +163,33 @@ namespace XmlSigning {
 			HashAlgorithm sha1 = new SHA1Managed();
 			ImageRoute certificate = writer.evcwmB8wDD7();
 			XmlDocument document = writer.pQMwmNBHq7D().dlEwuWm1e8n();
-			XmlElement objectElement = document.CreateElement(StringTable.wLbyw4JLRxD(197240), StringTable.wLbyw4JLRxD(197076));
-			XmlElement qualifyingProperties = document.CreateElement(StringTable.wLbyw4JLRxD(197256), StringTable.wLbyw4JLRxD(197170));
-			qualifyingProperties.SetAttribute(StringTable.wLbyw4JLRxD(197312), StringTable.wLbyw4JLRxD(13806) + signatureId);
-			XmlElement signedProperties = document.CreateElement(StringTable.wLbyw4JLRxD(197328), StringTable.wLbyw4JLRxD(197170));
-			signedProperties.SetAttribute(StringTable.wLbyw4JLRxD(197148), signedPropertiesId);
-			XmlElement signatureProperties = document.CreateElement(StringTable.wLbyw4JLRxD(197376), StringTable.wLbyw4JLRxD(197170));
-			XmlElement signingTime = document.CreateElement(StringTable.wLbyw4JLRxD(197442), StringTable.wLbyw4JLRxD(197170));
+			XmlElement objectElement = document.CreateElement(StringTable.GetString(197240), StringTable.GetString(197076));
+			XmlElement qualifyingProperties = document.CreateElement(StringTable.GetString(197256), StringTable.GetString(197170));
+			qualifyingProperties.SetAttribute(StringTable.GetString(197312), StringTable.GetString(13806) + signatureId);
+			XmlElement signedProperties = document.CreateElement(StringTable.GetString(197328), StringTable.GetString(197170));
+			signedProperties.SetAttribute(StringTable.GetString(197148), signedPropertiesId);
+			XmlElement signatureProperties = document.CreateElement(StringTable.GetString(197376), StringTable.GetString(197170));
+			XmlElement signingTime = document.CreateElement(StringTable.GetString(197442), StringTable.GetString(197170));
 			// The signing time comes from the writer and is formatted with a fixed pattern, not
 			// the current culture's default.
-			string timeText = writer.VYSwm4ZQHAw().ToString(StringTable.wLbyw4JLRxD(197480));
+			string timeText = writer.VYSwm4ZQHAw().ToString(StringTable.GetString(197480));
 			signingTime.AppendChild(document.CreateTextNode(timeText));
 			signatureProperties.AppendChild(signingTime);
-			XmlElement signingCertificate = document.CreateElement(StringTable.wLbyw4JLRxD(197532), StringTable.wLbyw4JLRxD(197170));
-			XmlElement cert = document.CreateElement(StringTable.wLbyw4JLRxD(197584), StringTable.wLbyw4JLRxD(197170));
-			XmlElement certDigest = document.CreateElement(StringTable.wLbyw4JLRxD(197608), StringTable.wLbyw4JLRxD(197170));
-			XmlElement digestMethod = document.CreateElement(StringTable.wLbyw4JLRxD(118930), StringTable.wLbyw4JLRxD(197076));
-			digestMethod.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(197666));
+			XmlElement signingCertificate = document.CreateElement(StringTable.GetString(197532), StringTable.GetString(197170));
+			XmlElement cert = document.CreateElement(StringTable.GetString(197584), StringTable.GetString(197170));
+			XmlElement certDigest = document.CreateElement(StringTable.GetString(197608), StringTable.GetString(197170));
+			XmlElement digestMethod = document.CreateElement(StringTable.GetString(118930), StringTable.GetString(197076));
+			digestMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(197666));
 			certDigest.AppendChild(digestMethod);
-			XmlElement digestValue = document.CreateElement(StringTable.wLbyw4JLRxD(118864), StringTable.wLbyw4JLRxD(197076));
+			XmlElement digestValue = document.CreateElement(StringTable.GetString(118864), StringTable.GetString(197076));
 			digestValue.AppendChild(document.CreateTextNode(System.Convert.ToBase64String(sha1.ComputeHash(certificate.E03pKg3TjhQ()))));
 			certDigest.AppendChild(digestValue);
 			cert.AppendChild(certDigest);
-			XmlElement issuerSerial = document.CreateElement(StringTable.wLbyw4JLRxD(197746), StringTable.wLbyw4JLRxD(197170));
-			XmlElement issuerName = document.CreateElement(StringTable.wLbyw4JLRxD(197786), StringTable.wLbyw4JLRxD(197076));
+			XmlElement issuerSerial = document.CreateElement(StringTable.GetString(197746), StringTable.GetString(197170));
+			XmlElement issuerName = document.CreateElement(StringTable.GetString(197786), StringTable.GetString(197076));
 			issuerName.AppendChild(document.CreateTextNode(GetIssuerName(certificate)));
 			issuerSerial.AppendChild(issuerName);
-			XmlElement serialNumber = document.CreateElement(StringTable.wLbyw4JLRxD(197818), StringTable.wLbyw4JLRxD(197076));
+			XmlElement serialNumber = document.CreateElement(StringTable.GetString(197818), StringTable.GetString(197076));
 			serialNumber.AppendChild(document.CreateTextNode(GetSerialNumber(certificate)));
 			issuerSerial.AppendChild(serialNumber);
 			cert.AppendChild(issuerSerial);
@@ -198,22 +198,22 @@ namespace XmlSigning {
 			XmlElement policyIdentifier, policyId, sigPolicyId, identifier, description, policyHash;
 			byte[] policyBytes;
 			if (policy != null) {
-				policyIdentifier = document.CreateElement(StringTable.wLbyw4JLRxD(197854), StringTable.wLbyw4JLRxD(197170));
-				policyId = document.CreateElement(StringTable.wLbyw4JLRxD(197920), StringTable.wLbyw4JLRxD(197170));
-				sigPolicyId = document.CreateElement(StringTable.wLbyw4JLRxD(197970), StringTable.wLbyw4JLRxD(197170));
-				identifier = document.CreateElement(StringTable.wLbyw4JLRxD(198008), StringTable.wLbyw4JLRxD(197170));
+				policyIdentifier = document.CreateElement(StringTable.GetString(197854), StringTable.GetString(197170));
+				policyId = document.CreateElement(StringTable.GetString(197920), StringTable.GetString(197170));
+				sigPolicyId = document.CreateElement(StringTable.GetString(197970), StringTable.GetString(197170));
+				identifier = document.CreateElement(StringTable.GetString(198008), StringTable.GetString(197170));
 				identifier.AppendChild(document.CreateTextNode(policy[0]));
-				identifier.SetAttribute(StringTable.wLbyw4JLRxD(198044), StringTable.wLbyw4JLRxD(198066));
+				identifier.SetAttribute(StringTable.GetString(198044), StringTable.GetString(198066));
 				sigPolicyId.AppendChild(identifier);
-				description = document.CreateElement(StringTable.wLbyw4JLRxD(198086), StringTable.wLbyw4JLRxD(197170));
+				description = document.CreateElement(StringTable.GetString(198086), StringTable.GetString(197170));
 				description.AppendChild(document.CreateTextNode(policy[1]));
 				sigPolicyId.AppendChild(description);
 				policyId.AppendChild(sigPolicyId);
-				policyHash = document.CreateElement(StringTable.wLbyw4JLRxD(198124), StringTable.wLbyw4JLRxD(197170));
-				digestMethod = document.CreateElement(StringTable.wLbyw4JLRxD(118930), StringTable.wLbyw4JLRxD(197076));
-				digestMethod.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(197666));
+				policyHash = document.CreateElement(StringTable.GetString(198124), StringTable.GetString(197170));
+				digestMethod = document.CreateElement(StringTable.GetString(118930), StringTable.GetString(197076));
+				digestMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(197666));
 				policyHash.AppendChild(digestMethod);
-				digestValue = document.CreateElement(StringTable.wLbyw4JLRxD(118864), StringTable.wLbyw4JLRxD(197076));
+				digestValue = document.CreateElement(StringTable.GetString(118864), StringTable.GetString(197076));
 				// The policy hash is taken over the serialized SigPolicyId markup as UTF-8, not
 				// over a canonical form.
 				policyBytes = System.Text.Encoding.UTF8.GetBytes(sigPolicyId.OuterXml);
@@ -224,25 +224,25 @@ namespace XmlSigning {
 				signatureProperties.AppendChild(policyIdentifier);
 			}
 			signedProperties.AppendChild(signatureProperties);
-			XmlElement dataObjectProperties = document.CreateElement(StringTable.wLbyw4JLRxD(198166), StringTable.wLbyw4JLRxD(197170));
-			XmlElement dataObjectFormat = document.CreateElement(StringTable.wLbyw4JLRxD(198234), StringTable.wLbyw4JLRxD(197170));
-			dataObjectFormat.SetAttribute(StringTable.wLbyw4JLRxD(198282), StringTable.wLbyw4JLRxD(13806) + referenceId);
+			XmlElement dataObjectProperties = document.CreateElement(StringTable.GetString(198166), StringTable.GetString(197170));
+			XmlElement dataObjectFormat = document.CreateElement(StringTable.GetString(198234), StringTable.GetString(197170));
+			dataObjectFormat.SetAttribute(StringTable.GetString(198282), StringTable.GetString(13806) + referenceId);
 			string descriptionText = writer.ECWwmSI0JMH();
 			XmlElement descriptionElement;
 			// Description and Encoding are optional and left out when null; MimeType is always
 			// written.
 			if (descriptionText != null) {
-				descriptionElement = document.CreateElement(StringTable.wLbyw4JLRxD(198086), StringTable.wLbyw4JLRxD(197170));
+				descriptionElement = document.CreateElement(StringTable.GetString(198086), StringTable.GetString(197170));
 				descriptionElement.AppendChild(document.CreateTextNode(descriptionText));
 				dataObjectFormat.AppendChild(descriptionElement);
 			}
-			XmlElement mimeType = document.CreateElement(StringTable.wLbyw4JLRxD(198316), StringTable.wLbyw4JLRxD(197170));
+			XmlElement mimeType = document.CreateElement(StringTable.GetString(198316), StringTable.GetString(197170));
 			mimeType.AppendChild(document.CreateTextNode(writer.skOwm9JcHqm()));
 			dataObjectFormat.AppendChild(mimeType);
 			string encodingText = writer.pQMwmNBHq7D().QdIwu72kXZY();
 			XmlElement encodingElement;
 			if (encodingText != null) {
-				encodingElement = document.CreateElement(StringTable.wLbyw4JLRxD(198348), StringTable.wLbyw4JLRxD(197170));
+				encodingElement = document.CreateElement(StringTable.GetString(198348), StringTable.GetString(197170));
 				encodingElement.AppendChild(document.CreateTextNode(encodingText));
 				dataObjectFormat.AppendChild(encodingElement);
 			}
@@ -264,14 +264,14 @@ namespace XmlSigning {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static XmlElement CreateDocumentReference(XmlDocument document, SignatureWriter writer, string id) {
 			IXmlSource source = writer.HUowmKSYbZT();
-			XmlElement reference = document.CreateElement(StringTable.wLbyw4JLRxD(198380), StringTable.wLbyw4JLRxD(197076));
-			reference.SetAttribute(StringTable.wLbyw4JLRxD(198402), "");
+			XmlElement reference = document.CreateElement(StringTable.GetString(198380), StringTable.GetString(197076));
+			reference.SetAttribute(StringTable.GetString(198402), "");
 			if (id != null) {
-				reference.SetAttribute(StringTable.wLbyw4JLRxD(197148), id);
+				reference.SetAttribute(StringTable.GetString(197148), id);
 			}
-			XmlElement transforms = document.CreateElement(StringTable.wLbyw4JLRxD(198412), StringTable.wLbyw4JLRxD(197076));
-			XmlElement transform = document.CreateElement(StringTable.wLbyw4JLRxD(198436), StringTable.wLbyw4JLRxD(197076));
-			transform.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(198458));
+			XmlElement transforms = document.CreateElement(StringTable.GetString(198412), StringTable.GetString(197076));
+			XmlElement transform = document.CreateElement(StringTable.GetString(198436), StringTable.GetString(197076));
+			transform.SetAttribute(StringTable.GetString(197644), StringTable.GetString(198458));
 			transforms.AppendChild(transform);
 			byte[] digest = null;
 			XmlNodeList nodes;
@@ -291,11 +291,11 @@ namespace XmlSigning {
 					fragment = new XmlDocument(document.NameTable);
 					fragment.LoadXml(copy.OuterXml);
 					digest = ComputeCanonicalHash(fragment, new SHA1Managed());
-					transform = document.CreateElement(StringTable.wLbyw4JLRxD(198436), StringTable.wLbyw4JLRxD(197076));
-					transform.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(198568));
-					xpath = document.CreateElement(StringTable.wLbyw4JLRxD(198654), StringTable.wLbyw4JLRxD(198568));
-					xpath.SetAttribute(StringTable.wLbyw4JLRxD(161768), StringTable.wLbyw4JLRxD(198568));
-					xpath.SetAttribute(StringTable.wLbyw4JLRxD(198668), StringTable.wLbyw4JLRxD(198684));
+					transform = document.CreateElement(StringTable.GetString(198436), StringTable.GetString(197076));
+					transform.SetAttribute(StringTable.GetString(197644), StringTable.GetString(198568));
+					xpath = document.CreateElement(StringTable.GetString(198654), StringTable.GetString(198568));
+					xpath.SetAttribute(StringTable.GetString(161768), StringTable.GetString(198568));
+					xpath.SetAttribute(StringTable.GetString(198668), StringTable.GetString(198684));
 					xpathText = document.CreateTextNode(source.GetXmlText());
 					xpath.AppendChild(xpathText);
 					transform.AppendChild(xpath);
@@ -311,26 +311,26 @@ namespace XmlSigning {
 				digest = ComputeCanonicalHash(document, new SHA1Managed());
 			}
 			reference.AppendChild(transforms);
-			XmlElement digestMethod = document.CreateElement(StringTable.wLbyw4JLRxD(118930), StringTable.wLbyw4JLRxD(197076));
-			digestMethod.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(197666));
+			XmlElement digestMethod = document.CreateElement(StringTable.GetString(118930), StringTable.GetString(197076));
+			digestMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(197666));
 			reference.AppendChild(digestMethod);
-			XmlElement digestValue = document.CreateElement(StringTable.wLbyw4JLRxD(118864), StringTable.wLbyw4JLRxD(197076));
+			XmlElement digestValue = document.CreateElement(StringTable.GetString(118864), StringTable.GetString(197076));
 			digestValue.AppendChild(document.CreateTextNode(System.Convert.ToBase64String(digest)));
 			reference.AppendChild(digestValue);
 			return reference;
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static XmlElement CreateElementReference(XmlDocument document, XmlElement element, string uri, string type, string id) {
-			XmlElement reference = document.CreateElement(StringTable.wLbyw4JLRxD(198380), StringTable.wLbyw4JLRxD(197076));
+			XmlElement reference = document.CreateElement(StringTable.GetString(198380), StringTable.GetString(197076));
 			if (uri == null) {
 				uri = string.Empty;
 			}
-			reference.SetAttribute(StringTable.wLbyw4JLRxD(198402), uri);
+			reference.SetAttribute(StringTable.GetString(198402), uri);
 			if (type != null) {
-				reference.SetAttribute(StringTable.wLbyw4JLRxD(198706), type);
+				reference.SetAttribute(StringTable.GetString(198706), type);
 			}
 			if (id != null) {
-				reference.SetAttribute(StringTable.wLbyw4JLRxD(197148), id);
+				reference.SetAttribute(StringTable.GetString(197148), id);
 			}
 			// The element is digested from a clone with namespaces copied from the document root
 			// and two namespace declarations added, so its canonical form matches how it will read
@@ -339,15 +339,15 @@ namespace XmlSigning {
 			XPathNavigator navigator = copy.CreateNavigator();
 			// Copying from the root only adds prefixes the clone does not already declare locally.
 			CopyNamespaces(document.DocumentElement.CreateNavigator(), navigator);
-			navigator.CreateAttribute(StringTable.wLbyw4JLRxD(161768), StringTable.wLbyw4JLRxD(197156), StringTable.wLbyw4JLRxD(197014), StringTable.wLbyw4JLRxD(197170));
-			navigator.CreateAttribute(StringTable.wLbyw4JLRxD(161768), "", StringTable.wLbyw4JLRxD(197014), StringTable.wLbyw4JLRxD(197076));
+			navigator.CreateAttribute(StringTable.GetString(161768), StringTable.GetString(197156), StringTable.GetString(197014), StringTable.GetString(197170));
+			navigator.CreateAttribute(StringTable.GetString(161768), "", StringTable.GetString(197014), StringTable.GetString(197076));
 			XmlDocument fragment = new XmlDocument(document.NameTable);
 			fragment.LoadXml(copy.OuterXml);
 			byte[] digest = ComputeCanonicalHash(fragment, new SHA1Managed());
-			XmlElement digestMethod = document.CreateElement(StringTable.wLbyw4JLRxD(118930), StringTable.wLbyw4JLRxD(197076));
-			digestMethod.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(197666));
+			XmlElement digestMethod = document.CreateElement(StringTable.GetString(118930), StringTable.GetString(197076));
+			digestMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(197666));
 			reference.AppendChild(digestMethod);
-			XmlElement digestValue = document.CreateElement(StringTable.wLbyw4JLRxD(118864), StringTable.wLbyw4JLRxD(197076));
+			XmlElement digestValue = document.CreateElement(StringTable.GetString(118864), StringTable.GetString(197076));
 			digestValue.AppendChild(document.CreateTextNode(System.Convert.ToBase64String(digest)));
 			reference.AppendChild(digestValue);
 			return reference;
@@ -364,16 +364,16 @@ namespace XmlSigning {
 			if (signature == null) {
 				throw new InvalidOperationException();
 			}
-			XmlElement signedInfo = document.CreateElement(StringTable.wLbyw4JLRxD(198718), StringTable.wLbyw4JLRxD(197076));
+			XmlElement signedInfo = document.CreateElement(StringTable.GetString(198718), StringTable.GetString(197076));
 			signature.AppendChild(signedInfo);
-			XmlElement canonicalizationMethod = document.CreateElement(StringTable.wLbyw4JLRxD(198742), StringTable.wLbyw4JLRxD(197076));
-			canonicalizationMethod.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(198790));
+			XmlElement canonicalizationMethod = document.CreateElement(StringTable.GetString(198742), StringTable.GetString(197076));
+			canonicalizationMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(198790));
 			signedInfo.AppendChild(canonicalizationMethod);
-			XmlElement signatureMethod = document.CreateElement(StringTable.wLbyw4JLRxD(198888), StringTable.wLbyw4JLRxD(197076));
-			if (options.N2ZwugXBrbl().Equals(StringTable.wLbyw4JLRxD(73046))) {
-				signatureMethod.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(198922));
-			} else if (options.N2ZwugXBrbl().Equals(StringTable.wLbyw4JLRxD(73056))) {
-				signatureMethod.SetAttribute(StringTable.wLbyw4JLRxD(197644), StringTable.wLbyw4JLRxD(199010));
+			XmlElement signatureMethod = document.CreateElement(StringTable.GetString(198888), StringTable.GetString(197076));
+			if (options.N2ZwugXBrbl().Equals(StringTable.GetString(73046))) {
+				signatureMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(198922));
+			} else if (options.N2ZwugXBrbl().Equals(StringTable.GetString(73056))) {
+				signatureMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(199010));
 			}
 			signedInfo.AppendChild(signatureMethod);
 			foreach (XmlElement reference in references) {
@@ -393,12 +393,12 @@ namespace XmlSigning {
 			// The signature covers only the canonical SignedInfo bytes; any change to SignedInfo
 			// or its references after this point would invalidate the value.
 			string signatureValueText = System.Convert.ToBase64String(options.WoXwmzs7yS7(canonical));
-			XmlElement signatureValue = document.CreateElement(StringTable.wLbyw4JLRxD(199098), StringTable.wLbyw4JLRxD(197076));
+			XmlElement signatureValue = document.CreateElement(StringTable.GetString(199098), StringTable.GetString(197076));
 			signatureValue.AppendChild(document.CreateTextNode(signatureValueText));
 			signature.AppendChild(signatureValue);
 			XmlElement keyInfoElement;
 			if (keyInfo != null) {
-				keyInfoElement = document.CreateElement(StringTable.wLbyw4JLRxD(199130), StringTable.wLbyw4JLRxD(197076));
+				keyInfoElement = document.CreateElement(StringTable.GetString(199130), StringTable.GetString(197076));
 				// ImportNode is needed because GetXml builds the key info in a different document.
 				keyInfoElement.AppendChild(document.ImportNode(keyInfo.GetXml(), true));
 				signature.AppendChild(keyInfoElement);

@@ -2,8 +2,6 @@ namespace nIeHUqMHZb27ARkgoYO
 {
     internal class OutputOptions
     {
-        public virtual bool tF73wJSZwMt() { throw new System.NotSupportedException(); }
-        public virtual bool GHW3w1hm8c1() { throw new System.NotSupportedException(); }
         public virtual bool IsCompositeProperty() { throw new System.NotSupportedException(); }
         public virtual bool IsArray() { throw new System.NotSupportedException(); }
         public virtual bool IsUri() { throw new System.NotSupportedException(); }

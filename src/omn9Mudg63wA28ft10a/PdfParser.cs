@@ -100,7 +100,7 @@ namespace omn9Mudg63wA28ft10a
                 for (SkipSpace(); data[Position] != '>'; SkipSpace())
                 {
                     SymbolCode key = (SymbolCode)ReadObject();
-                    dictionary.HkBpUJKO4f0(key, ReadObject());
+                    dictionary.SetEntry(key, ReadObject());
                 }
                 Position += 2;
                 return dictionary;

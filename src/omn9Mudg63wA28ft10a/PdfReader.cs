@@ -135,12 +135,12 @@ namespace omn9Mudg63wA28ft10a
             {
                 newKids.Add(page);
             }
-            node.HkBpUJKO4f0(new SymbolCode("Kids"), newKids);
+            node.SetEntry(new SymbolCode("Kids"), newKids);
             for (TextStyle up = parent; up != null; up = node.GetEntry(new SymbolCode("Parent")) as TextStyle)
             {
                 node = (ElementBase)Resolve(up);
                 int count = ((IntegerToken)Resolve(node.GetEntry(new SymbolCode("Count")))).IntValue();
-                node.HkBpUJKO4f0(new SymbolCode("Count"), new IntegerToken(count + 1));
+                node.SetEntry(new SymbolCode("Count"), new IntegerToken(count + 1));
                 Changed.Add(up);
             }
             pages.Insert(next == null ? pages.Count : n - 1, page);

@@ -88,9 +88,9 @@ namespace omn9Mudg63wA28ft10a
             ElementBase trailer = new ElementBase();
             foreach (string key in new string[] { "Root", "Info", "ID" })
             {
-                trailer.HkBpUJKO4f0(new SymbolCode(key), reader.Trailer.GetEntry(new SymbolCode(key)));
+                trailer.SetEntry(new SymbolCode(key), reader.Trailer.GetEntry(new SymbolCode(key)));
             }
-            trailer.HkBpUJKO4f0(new SymbolCode("Prev"), new IntegerToken(reader.StartXref));
+            trailer.SetEntry(new SymbolCode("Prev"), new IntegerToken(reader.StartXref));
             writer.Writer.WriteCrossReference(trailer, false);
             update.WriteTo(output);
             output.Close();
@@ -120,7 +120,7 @@ namespace omn9Mudg63wA28ft10a
             bytes.WriteByte((byte)'\n');
             content.Ityw1zg2WjA().HVwwgeoQIAD(bytes);
             streams.Add(writer.WriteValue(new PageContentBase(bytes.ToArray())).GetIndirectReference());
-            dictionary.HkBpUJKO4f0(new SymbolCode("Contents"), streams);
+            dictionary.SetEntry(new SymbolCode("Contents"), streams);
 
             ElementBase resources = null;
             for (ElementBase node = dictionary; resources == null && node != null; node = reader.Resolve(node.GetEntry(new SymbolCode("Parent"))) as ElementBase)
@@ -129,8 +129,8 @@ namespace omn9Mudg63wA28ft10a
             }
             resources = Merge(resources, null);
             ElementBase xObjects = reader.Resolve(resources.GetEntry(new SymbolCode("XObject"))) as ElementBase;
-            resources.HkBpUJKO4f0(new SymbolCode("XObject"), Merge(xObjects, content.GetResources().GetAsDict(new SymbolCode("XObject"))));
-            dictionary.HkBpUJKO4f0(new SymbolCode("Resources"), resources);
+            resources.SetEntry(new SymbolCode("XObject"), Merge(xObjects, content.GetResources().GetAsDict(new SymbolCode("XObject"))));
+            dictionary.SetEntry(new SymbolCode("Resources"), resources);
             reader.Changed.Add(page);
         }
 
@@ -142,7 +142,7 @@ namespace omn9Mudg63wA28ft10a
             {
                 for (int i = 0; source != null && i < source.Keys.Count; i++)
                 {
-                    result.HkBpUJKO4f0(source.Keys[i], source.GetEntry(source.Keys[i]));
+                    result.SetEntry(source.Keys[i], source.GetEntry(source.Keys[i]));
                 }
             }
             return result;

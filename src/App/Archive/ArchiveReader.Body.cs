@@ -53,17 +53,17 @@ namespace App.Archive {
 		/// <summary>Writes a page whose content and resources are what was drawn on the context.</summary>
 		internal virtual void WritePage(TextStyle page, TextStyle parent, IndexOptions size, Shapes.DrawingContext content) {
 			ElementBase dictionary = new ElementBase();
-			dictionary.HkBpUJKO4f0(new SymbolCode("Type"), new SymbolCode("Page"));
-			dictionary.HkBpUJKO4f0(new SymbolCode("Parent"), parent);
+			dictionary.SetEntry(new SymbolCode("Type"), new SymbolCode("Page"));
+			dictionary.SetEntry(new SymbolCode("Parent"), parent);
 			LZdi65k5IZKZCCAdog8 box = new LZdi65k5IZKZCCAdog8();
 			box.Add(new IntegerToken(0));
 			box.Add(new IntegerToken(0));
 			box.Add(new IntegerToken(size.Width));
 			box.Add(new IntegerToken(size.Height));
-			dictionary.HkBpUJKO4f0(new SymbolCode("MediaBox"), box);
-			dictionary.HkBpUJKO4f0(new SymbolCode("Resources"), content.GetResources());
+			dictionary.SetEntry(new SymbolCode("MediaBox"), box);
+			dictionary.SetEntry(new SymbolCode("Resources"), content.GetResources());
 			PageContentBase stream = new PageContentBase(content.Ityw1zg2WjA().ToByteArray());
-			dictionary.HkBpUJKO4f0(new SymbolCode("Contents"), WriteValue(stream).GetIndirectReference());
+			dictionary.SetEntry(new SymbolCode("Contents"), WriteValue(stream).GetIndirectReference());
 			WriteValue(dictionary, page);
 		}
 
@@ -80,20 +80,20 @@ namespace App.Archive {
 		/// <summary>Writes the page tree, the catalog, the information, the cross-reference table and the trailer, and closes the output.</summary>
 		public override void Close() {
 			ElementBase pages = new ElementBase();
-			pages.HkBpUJKO4f0(new SymbolCode("Type"), new SymbolCode("Pages"));
+			pages.SetEntry(new SymbolCode("Type"), new SymbolCode("Pages"));
 			LZdi65k5IZKZCCAdog8 kids = new LZdi65k5IZKZCCAdog8();
 			foreach (TextStyle page in Items) {
 				kids.Add(page);
 			}
-			pages.HkBpUJKO4f0(new SymbolCode("Kids"), kids);
-			pages.HkBpUJKO4f0(new SymbolCode("Count"), new IntegerToken(Items.Count));
+			pages.SetEntry(new SymbolCode("Kids"), kids);
+			pages.SetEntry(new SymbolCode("Count"), new IntegerToken(Items.Count));
 			WriteValue(pages, pageTreeRoot);
 			ElementBase catalog = new ElementBase();
-			catalog.HkBpUJKO4f0(new SymbolCode("Type"), new SymbolCode("Catalog"));
-			catalog.HkBpUJKO4f0(new SymbolCode("Pages"), pageTreeRoot);
+			catalog.SetEntry(new SymbolCode("Type"), new SymbolCode("Catalog"));
+			catalog.SetEntry(new SymbolCode("Pages"), pageTreeRoot);
 			ElementBase trailer = new ElementBase();
-			trailer.HkBpUJKO4f0(new SymbolCode("Root"), WriteValue(catalog).GetIndirectReference());
-			trailer.HkBpUJKO4f0(new SymbolCode("Info"), WriteValue(Info).GetIndirectReference());
+			trailer.SetEntry(new SymbolCode("Root"), WriteValue(catalog).GetIndirectReference());
+			trailer.SetEntry(new SymbolCode("Info"), WriteValue(Info).GetIndirectReference());
 			Writer.WriteCrossReference(trailer, true);
 			base.Close();
 		}
@@ -210,7 +210,7 @@ namespace App.Archive {
 				text.Append("trailer\n");
 				byte[] head = x4jSvhiE7v(text.ToString());
 				os.Write(head, 0, head.Length);
-				trailer.HkBpUJKO4f0(new SymbolCode("Size"), new IntegerToken(nextNumber));
+				trailer.SetEntry(new SymbolCode("Size"), new IntegerToken(nextNumber));
 				MemoryStream bytes = new MemoryStream();
 				trailer.ToPdf(writer, bytes);
 				bytes.WriteTo(os);

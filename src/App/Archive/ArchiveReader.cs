@@ -208,7 +208,7 @@ namespace App.Archive {
 			// require it to be true, so setting the scale and reading the header or body never
 			// happen in the same state.
 			if (HAGSXNepnX) {
-				throw new Exceptions.InvalidSegmentException(Formatting.MessageFormatter.AV7a5hWCZB(Resources.StringTable.wLbyw4JLRxD(27300), new object[0]));
+				throw new Exceptions.InvalidSegmentException(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(27300), new object[0]));
 			}
 			Inner.vxwwI8nCIVY(scale);
 		}
@@ -218,7 +218,7 @@ namespace App.Archive {
 			// The body reader is only handed out once HAGSXNepnX is true. Otherwise a plain
 			// Exception is thrown.
 			if (!HAGSXNepnX) {
-				throw new Exception(Formatting.MessageFormatter.AV7a5hWCZB(Resources.StringTable.wLbyw4JLRxD(27434), new object[0]));
+				throw new Exception(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(27434), new object[0]));
 			}
 			return BodyReader;
 		}
@@ -227,7 +227,7 @@ namespace App.Archive {
 		public virtual Shapes.DrawingContext GetHeaderReader() {
 			// Same precondition as GetBodyReader, with the same message.
 			if (!HAGSXNepnX) {
-				throw new Exception(Formatting.MessageFormatter.AV7a5hWCZB(Resources.StringTable.wLbyw4JLRxD(27434), new object[0]));
+				throw new Exception(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(27434), new object[0]));
 			}
 			return HeaderReader;
 		}
@@ -258,7 +258,7 @@ namespace App.Archive {
 				// prefix from the string table followed by the dictionary name. Two entries with
 				// the same name would get the same token name.
 				if (key == null) {
-					WriteValue(new o8CrCqU7BZl1Jo7g7G4.NamedToken(Resources.StringTable.wLbyw4JLRxD(27486) + name), entry.zdZ30632htf);
+					WriteValue(new o8CrCqU7BZl1Jo7g7G4.NamedToken(Resources.StringTable.GetString(27486) + name), entry.zdZ30632htf);
 				} else {
 					WriteValue((aiNgXtkCa6YPjFSog44.Token)key, entry.zdZ30632htf);
 				}

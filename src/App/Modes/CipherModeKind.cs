@@ -70,10 +70,10 @@ namespace App.Modes
         [MethodImpl(MethodImplOptions.NoInlining)]
         static CipherModeKind()
         {
-            CipherModeKind.Primary = new CipherModeKind(0, 1, Resources.StringTable.wLbyw4JLRxD(10882));
-            CipherModeKind.Secondary = new CipherModeKind(1, 0, Resources.StringTable.wLbyw4JLRxD(10888));
-            CipherModeKind.Tertiary = new CipherModeKind(2, 3, Resources.StringTable.wLbyw4JLRxD(10894));
-            CipherModeKind.Quaternary = new CipherModeKind(3, 2, Resources.StringTable.wLbyw4JLRxD(10900));
+            CipherModeKind.Primary = new CipherModeKind(0, 1, Resources.StringTable.GetString(10882));
+            CipherModeKind.Secondary = new CipherModeKind(1, 0, Resources.StringTable.GetString(10888));
+            CipherModeKind.Tertiary = new CipherModeKind(2, 3, Resources.StringTable.GetString(10894));
+            CipherModeKind.Quaternary = new CipherModeKind(3, 2, Resources.StringTable.GetString(10900));
             // The table is ordered by sort order, not by numeric code, so FromIndex(0) returns
             // Secondary (sort order 0) and FromIndex(1) returns Primary (sort order 1).
             CipherModeKind.byIndex = new CipherModeKind[4]

@@ -155,10 +155,10 @@ namespace App.Rendering {
 								h.ggbwt15PABT(18f, 6f, 0f);
 								break;
 							case 3:
-								h.C44wlvlyUcU(StringTable.wLbyw4JLRxD(91968));
+								h.C44wlvlyUcU(StringTable.GetString(91968));
 								break;
 							case 4:
-								h.C44wlvlyUcU(StringTable.wLbyw4JLRxD(91998));
+								h.C44wlvlyUcU(StringTable.GetString(91998));
 								break;
 							case 2:
 								h.ggbwt15PABT(3f, 0f);
