@@ -1,4 +1,4 @@
-namespace A7Z7rH6sNTewGHuwQTa
+namespace Geometry
 {
     /// <summary>
     /// A rectangle in points, given by its lower-left and upper-right corners; a page size is one
@@ -37,19 +37,19 @@ namespace A7Z7rH6sNTewGHuwQTa
         }
 
         /// <summary>The rotation in degrees.</summary>
-        public virtual int BXvwXmj8vuO()
+        public virtual int GetRotation()
         {
             return rotation;
         }
 
         /// <summary>The top edge: the shift that a page turned by 90 degrees needs.</summary>
-        public virtual float mtGwCeyalMs()
+        public virtual float GetTop()
         {
             return ury;
         }
 
         /// <summary>The right edge: the shift that a page turned by 270 degrees needs.</summary>
-        public virtual float ROKwCxj50oC()
+        public virtual float GetRight()
         {
             return urx;
         }

@@ -1,4 +1,4 @@
-namespace A7Z7rH6sNTewGHuwQTa
+namespace Geometry
 {
     /// <summary>
     /// The fixed page formats in points (1/72 inch), from their standard dimensions in inches or

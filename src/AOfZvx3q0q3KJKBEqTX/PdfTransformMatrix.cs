@@ -1,7 +1,7 @@
-namespace AOfZvx3q0q3KJKBEqTX
+namespace PdfObjects
 {
     /// <summary>A piece of PDF written as its literal text.</summary>
-    internal class PdfTransformMatrix : aiNgXtkCa6YPjFSog44.Token
+    internal class PdfTransformMatrix : Token
     {
         private readonly string literal;
 

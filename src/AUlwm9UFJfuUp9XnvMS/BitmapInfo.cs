@@ -1,17 +1,17 @@
-namespace AUlwm9UFJfuUp9XnvMS
+namespace Shapes
 {
-    internal class BitmapInfo : Shapes.DrawingContext
+    internal class BitmapInfo : DrawingContext
     {
         public BitmapInfo() : base(null) { }
         public BitmapInfo(App.Archive.ArchiveReader writer) : base(writer) { }
         public float Width;
         public float Height;
-        public h37xL1N1ML8VkuqBvZB.TextStyle Style;
-        public aiNgXtkCa6YPjFSog44.Token Resources;
-        public J7KHvXkdLEv20w8xuEK.LZdi65k5IZKZCCAdog8 Matrix;
-        public aiNgXtkCa6YPjFSog44.Token Group;
+        public PdfObjects.TextStyle Style;
+        public PdfObjects.Token Resources;
+        public PdfObjects.PdfArray Matrix;
+        public PdfObjects.Token Group;
         public virtual object vSBwI3CmsiH() { throw new System.NotSupportedException(); }
-        public virtual AUlwm9UFJfuUp9XnvMS.Layer Qhawpeni2ca() { throw new System.NotSupportedException(); }
+        public virtual Layer GetLayer() { throw new System.NotSupportedException(); }
         public virtual object P0kwpDeeWK2() { throw new System.NotSupportedException(); }
         public virtual byte[] ToPdf(App.Archive.ArchiveReader writer) { throw new System.NotSupportedException(); }
     }

@@ -1,7 +1,7 @@
-namespace AUlwm9UFJfuUp9XnvMS
+namespace Shapes
 {
     internal class Layer
     {
-        public aiNgXtkCa6YPjFSog44.Token qsEwH8Ellum() { throw new System.NotSupportedException(); }
+        public PdfObjects.Token qsEwH8Ellum() { throw new System.NotSupportedException(); }
     }
 }

@@ -1,4 +1,4 @@
-namespace BSE9X632FFWfY8ruK6w
+namespace App.Archive
 {
     internal class yHEC2e3oupgwjR5R84E
     {

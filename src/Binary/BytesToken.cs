@@ -4,7 +4,7 @@ using System.Text;
 namespace Binary
 {
     /// <summary>A PDF string of bytes, written in hexadecimal between angle brackets.</summary>
-    internal class BytesToken : aiNgXtkCa6YPjFSog44.Token
+    internal class BytesToken : PdfObjects.Token
     {
         private readonly byte[] bytes;
 

@@ -1,4 +1,4 @@
-namespace BmjSW2w0vKRZvkQQkIL
+namespace App.Archive
 {
     internal class H8lLrdwcmKcJ6PSL8gi
     {

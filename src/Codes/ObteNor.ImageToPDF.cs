@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using aiNgXtkCa6YPjFSog44;
+using PdfObjects;
 using Resources;
 using Bootstrap;
 namespace Codes {
@@ -845,7 +845,7 @@ namespace Codes {
                         // indexer overwrites an existing key instead of throwing. Two symbols
                         // whose texts map to the same key therefore leave one entry, and the last
                         // one visited wins.
-                        ValuesByName[WWXy27dy7hO(value.ToString())] = value;
+                        ValuesByName[GetKey(value.ToString())] = value;
                     }
                 }
             }

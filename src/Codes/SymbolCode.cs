@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using aiNgXtkCa6YPjFSog44;
+using PdfObjects;
 
 namespace Codes {
     /// <summary>
@@ -136,7 +136,7 @@ namespace Codes {
         }
 
         /// <summary>The key under which ValuesByName keeps a symbol: its name as it is.</summary>
-        public static string WWXy27dy7hO(string name) {
+        public static string GetKey(string name) {
             return name;
         }
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using A7Z7rH6sNTewGHuwQTa;
+using Geometry;
 
 namespace Configuration
 {
@@ -10,7 +10,7 @@ namespace Configuration
     internal class IndexContext
     {
         /// <summary>Whether page content streams are compressed.</summary>
-        public static bool ryC3yAiXT7G;
+        public static bool CompressContent;
 
         private readonly List<IndexContext> listeners = new List<IndexContext>();
         protected IndexOptions pageSize;
@@ -33,7 +33,7 @@ namespace Configuration
             this.marginBottom = marginBottom;
         }
 
-        public virtual void OAowWCOPh1x(KSnW2Bc1dDGwWEdXJgh.y4X1a4cPPpFGUfUPBTe listener)
+        public virtual void AddListener(App.Archive.PdfDocument listener)
         {
             listeners.Add(listener);
             listener.SetPageSize(pageSize);

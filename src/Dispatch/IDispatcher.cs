@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using aiNgXtkCa6YPjFSog44;
-using AOfZvx3q0q3KJKBEqTX;
+using PdfObjects;
 using ContentProcessor = u0thwyxbLmiDnhHoJqs.CJ2L7BxCORTEYWusr63;
 
 namespace Dispatch

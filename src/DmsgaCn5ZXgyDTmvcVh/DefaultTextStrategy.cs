@@ -1,6 +1,6 @@
-namespace DmsgaCn5ZXgyDTmvcVh
+namespace Rendering
 {
-    internal class DefaultTextStrategy : v4FSV4euNoYqPejgd0r.TextStrategy
+    internal class DefaultTextStrategy : TextStrategy
     {
         public DefaultTextStrategy() { }
     }

@@ -2,7 +2,7 @@ using System.IO;
 
 namespace DocumentExport
 {
-	internal class PdfExporter : NscjvAkA6Zx84q5kCkD.ElementBase
+	internal class PdfExporter : PdfObjects.ElementBase
 	{
 
 		/// <summary>
@@ -27,8 +27,8 @@ namespace DocumentExport
 		/// Each boolean switch stores one of the two shared BooleanToken values rather than a new
 		/// token.
 		/// </summary>
-		public virtual void EmbedFonts(bool b) { SetEntry(Codes.SymbolCode.EmbedFonts, b ? aLAnNL3J5BJRN0ir2Op.BooleanToken.True : aLAnNL3J5BJRN0ir2Op.BooleanToken.False); }
-		public virtual void CompressStreams(bool b) { SetEntry(Codes.SymbolCode.CompressStreams, b ? aLAnNL3J5BJRN0ir2Op.BooleanToken.True : aLAnNL3J5BJRN0ir2Op.BooleanToken.False); }
+		public virtual void EmbedFonts(bool b) { SetEntry(Codes.SymbolCode.EmbedFonts, b ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
+		public virtual void CompressStreams(bool b) { SetEntry(Codes.SymbolCode.CompressStreams, b ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
 		/// <summary>
 		/// Any nonzero value is stored as 1, so orientation only ever holds 0 or 1; for example 2
 		/// and -1 both become 1.
@@ -39,8 +39,8 @@ namespace DocumentExport
 		/// </summary>
 		public virtual void Margin(float b) { SetEntry(Codes.SymbolCode.Margin, new Metrics.IntegerToken(b)); }
 		public virtual void Scale(float b) { SetEntry(Codes.SymbolCode.Scale, new Metrics.IntegerToken(b)); }
-		public virtual void Grayscale(bool b) { SetEntry(Codes.SymbolCode.Grayscale, b ? aLAnNL3J5BJRN0ir2Op.BooleanToken.True : aLAnNL3J5BJRN0ir2Op.BooleanToken.False); }
-		public virtual void Bookmarks(bool b) { SetEntry(Codes.SymbolCode.Bookmarks, b ? aLAnNL3J5BJRN0ir2Op.BooleanToken.True : aLAnNL3J5BJRN0ir2Op.BooleanToken.False); }
+		public virtual void Grayscale(bool b) { SetEntry(Codes.SymbolCode.Grayscale, b ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
+		public virtual void Bookmarks(bool b) { SetEntry(Codes.SymbolCode.Bookmarks, b ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
 		public virtual void Font(Codes.SymbolCode b) { SetEntry(Codes.SymbolCode.Font, b); }
 		public virtual void Watermark(Codes.SymbolCode b) { SetEntry(Codes.SymbolCode.Watermark, b); }
 

@@ -1,4 +1,4 @@
-namespace Drawing2
+namespace Drawing
 {
 	/// <summary>
 	/// One content-stream step that holds a stroke style and a set of operands written at
@@ -6,7 +6,7 @@ namespace Drawing2
 	/// </summary>
 	internal sealed class PathSegment : Shapes.DrawingContext
 	{
-		private Styling2.StrokeStyle style;
+		private Text.StrokeStyle style;
 
 		private bool isSimple;
 
@@ -18,7 +18,7 @@ namespace Drawing2
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal PathSegment(App.Archive.ArchiveReader reader, Styling2.StrokeStyle strokeStyle, float value1, float value2, float value3, float value4, float value5, bool simple)
+		internal PathSegment(App.Archive.ArchiveReader reader, Text.StrokeStyle strokeStyle, float value1, float value2, float value3, float value4, float value5, bool simple)
 			: base(reader)
 		{
 			Bootstrap.Bootstrapper.Initialize();
@@ -39,13 +39,13 @@ namespace Drawing2
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
-		internal override Styling2.StrokeStyle GetStyle()
+		internal override Text.StrokeStyle GetStyle()
 		{
 			return style;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override void Emit(Graphics2.ImageBase image, float value1, float value2, float value3, float value4, float value5, float value6, bool simple)
+		public override void Emit(Imaging.ImageBase image, float value1, float value2, float value3, float value4, float value5, float value6, bool simple)
 		{
 			if (!isSimple)
 			{

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using omn9Mudg63wA28ft10a;
+using PdfReading;
 
 namespace En5KtwhsVWasab0UYAI
 {

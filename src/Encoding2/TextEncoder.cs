@@ -1,6 +1,6 @@
 using System.IO;
 
-namespace Encoding2
+namespace App.Archive
 {
     /// <summary>
     /// The base of a document writer: the document it writes, its output stream and whether it
@@ -8,8 +8,8 @@ namespace Encoding2
     /// </summary>
     internal class TextEncoder
     {
-        protected Configuration.IndexContext pIISU8I7qE;
-        protected bool HAGSXNepnX;
+        protected Configuration.IndexContext document;
+        protected bool isOpen;
         protected Stream os;
 
         public TextEncoder()
@@ -18,12 +18,12 @@ namespace Encoding2
 
         public TextEncoder(Configuration.IndexContext document, Stream stream)
         {
-            pIISU8I7qE = document;
+            this.document = document;
             os = stream;
         }
 
         /// <summary>The text as bytes, one byte per character (ISO-8859-1).</summary>
-        public static byte[] x4jSvhiE7v(string text)
+        public static byte[] GetIsoBytes(string text)
         {
             byte[] bytes = new byte[text.Length];
             for (int i = 0; i < text.Length; i++)
@@ -35,12 +35,12 @@ namespace Encoding2
 
         public virtual void Open()
         {
-            HAGSXNepnX = true;
+            isOpen = true;
         }
 
         public virtual void Close()
         {
-            HAGSXNepnX = false;
+            isOpen = false;
             os.Close();
         }
     }

@@ -1,8 +1,8 @@
-namespace F4LwticuCRjZPSWyRGt
+namespace App.Rendering
 {
     internal class Brush
     {
-        public static F4LwticuCRjZPSWyRGt.Brush evcTM4e0yq;
-        public static F4LwticuCRjZPSWyRGt.Brush iunTdA2oFv;
+        public static Brush DefaultForeground;
+        public static Brush DefaultBackground;
     }
 }

@@ -1,8 +1,8 @@
-using A7Z7rH6sNTewGHuwQTa;
+using Geometry;
 using Shapes;
-using RenderTarget = a1IcjwZ5Quwi9OkkNat.DHZKWFZDvMFp9mgdnaY;
+using RenderTarget = Rendering.RenderTarget;
 
-namespace FJwXpBkly9mKVcn8Vkj
+namespace Rendering
 {
     /// <summary>
     /// Draws a set of images onto one target with the given options.

@@ -1,13 +1,13 @@
 using System.Runtime.CompilerServices;
 using System.Text;
 
-namespace Geometry2
+namespace Geometry
 {
 	/// <summary>
 	/// X and Y are public fields, so any holder can move a point after it has been compared or
 	/// stored.
 	/// </summary>
-	internal class Point2D : TOhmi72vWBXEeIhB8OO.PointBase
+	internal class Point2D : PointBase
 	{
 		public double X;
 
@@ -89,19 +89,19 @@ namespace Geometry2
 		public Point2D(Point2D other)
 		{
 			Bootstrap.Bootstrapper.Initialize();
-			((TOhmi72vWBXEeIhB8OO.PointBase)this).SetPosition(other.X, other.Y);
+			((PointBase)this).SetPosition(other.X, other.Y);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void CopyFrom(Point2D other)
 		{
-			((TOhmi72vWBXEeIhB8OO.PointBase)this).SetPosition(other.X, other.Y);
+			((PointBase)this).SetPosition(other.X, other.Y);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void SetPosition(int x, int y)
 		{
-			((TOhmi72vWBXEeIhB8OO.PointBase)this).SetPosition((double)x, (double)y);
+			((PointBase)this).SetPosition((double)x, (double)y);
 		}
 
 		/// <summary>
@@ -124,7 +124,7 @@ namespace Geometry2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void Place(double x, double y)
 		{
-			((TOhmi72vWBXEeIhB8OO.PointBase)this).SetPosition(x, y);
+			((PointBase)this).SetPosition(x, y);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

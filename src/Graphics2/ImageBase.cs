@@ -1,11 +1,10 @@
 using System;
 using System.IO;
 using Codes;
-using J7KHvXkdLEv20w8xuEK;
+using PdfObjects;
 using Metrics;
-using QCIacAkFemVRGPylCdU;
 
-namespace Graphics2
+namespace Imaging
 {
     /// <summary>
     /// An image to place on a page: its pixel size, its scaled size in points, its position, and

@@ -2,6 +2,6 @@ namespace If3TcXqMLPs9EKN7siq
 {
     internal abstract class IndexBuilderBase
     {
-        public abstract void DefineTag(App.Archive.ArchiveReader writer, Configuration.IndexContext document, A7Z7rH6sNTewGHuwQTa.IndexOptions rect, string text);
+        public abstract void DefineTag(App.Archive.ArchiveReader writer, Configuration.IndexContext document, Geometry.IndexOptions rect, string text);
     }
 }

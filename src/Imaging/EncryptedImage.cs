@@ -1,4 +1,3 @@
-using Graphics2;
 using System;
 using System.Runtime.CompilerServices;
 

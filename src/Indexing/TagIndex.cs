@@ -6,7 +6,7 @@ using System.Text;
 using App.Archive;
 using rfbECok0uGr51thgfX2;
 using nq2APS2EwBcnhlRgBPE;
-using A7Z7rH6sNTewGHuwQTa;
+using Geometry;
 using If3TcXqMLPs9EKN7siq;
 namespace Indexing
 {

@@ -1,7 +1,7 @@
-namespace J7KHvXkdLEv20w8xuEK
+namespace PdfObjects
 {
     internal class ClipRegion
     {
-        public ClipRegion(J7KHvXkdLEv20w8xuEK.ClipRegion other) { }
+        public ClipRegion(ClipRegion other) { }
     }
 }

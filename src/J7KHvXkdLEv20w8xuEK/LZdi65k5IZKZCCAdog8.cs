@@ -1,15 +1,14 @@
 using System.Collections.Generic;
 using System.IO;
-using aiNgXtkCa6YPjFSog44;
 
-namespace J7KHvXkdLEv20w8xuEK
+namespace PdfObjects
 {
     /// <summary>A PDF array.</summary>
-    internal class LZdi65k5IZKZCCAdog8 : Token
+    internal class PdfArray : Token
     {
         private readonly List<Token> items = new List<Token>();
 
-        public LZdi65k5IZKZCCAdog8()
+        public PdfArray()
         {
         }
 

@@ -1,4 +1,4 @@
-namespace JrrxrW4HmG0r3qeEAJq
+namespace App.Archive
 {
     internal class pYKHLZlzPNNO8cadmHR
     {

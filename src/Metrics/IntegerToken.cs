@@ -3,7 +3,7 @@ using System.Globalization;
 namespace Metrics
 {
     /// <summary>A PDF number, whole or real.</summary>
-    internal class IntegerToken : aiNgXtkCa6YPjFSog44.Token
+    internal class IntegerToken : PdfObjects.Token
     {
         private readonly double value;
         private readonly string text;
@@ -22,7 +22,7 @@ namespace Metrics
         public IntegerToken(float value)
         {
             this.value = value;
-            text = Numbers.NumberFormatter.krkIJtBEiKR(value);
+            text = Numbers.NumberFormatter.Format(value);
         }
 
         public IntegerToken(string value)

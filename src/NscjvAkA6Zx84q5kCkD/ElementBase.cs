@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
-using aiNgXtkCa6YPjFSog44;
 using Codes;
 
-namespace NscjvAkA6Zx84q5kCkD
+namespace PdfObjects
 {
     /// <summary>
     /// A PDF dictionary; its entries are written in the order they were first put.

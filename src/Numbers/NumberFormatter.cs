@@ -7,7 +7,7 @@ namespace Numbers
         /// <summary>
         /// A number as PDF writes it: no exponent, at most four decimals, no trailing zeros.
         /// </summary>
-        public static string krkIJtBEiKR(float value)
+        public static string Format(float value)
         {
             return ((decimal)System.Math.Round((double)value, 4)).ToString("0.####", CultureInfo.InvariantCulture);
         }

@@ -1,5 +1,4 @@
 using System;
-using aiNgXtkCa6YPjFSog44;
 using App.Archive;
 
 namespace PdfObjects

@@ -1,10 +1,7 @@
 using System.Runtime.CompilerServices;
-using AOfZvx3q0q3KJKBEqTX;
-using AUlwm9UFJfuUp9XnvMS;
+using PdfObjects;
+using Shapes;
 using Codes;
-using J7KHvXkdLEv20w8xuEK;
-using QCIacAkFemVRGPylCdU;
-using UDEYGIyrufFqaq8jYHC;
 
 namespace PdfPageWriter
 {
@@ -22,10 +19,10 @@ namespace PdfPageWriter
             SetEntry(SymbolCode.QPgyxuKgbxa, bitmap.Resources);
             SetEntry(SymbolCode.AgVyuCPodaL, new PdfResourceDictionary(bitmap.vSBwI3CmsiH()));
             SetEntry(SymbolCode.jf3y1N0yJT9, OneValue);
-            LZdi65k5IZKZCCAdog8 matrix = bitmap.Matrix;
-            if (bitmap.Qhawpeni2ca() != null)
+            PdfArray matrix = bitmap.Matrix;
+            if (bitmap.GetLayer() != null)
             {
-                SetEntry(SymbolCode.Buwy0JC9Jfu, bitmap.Qhawpeni2ca().qsEwH8Ellum());
+                SetEntry(SymbolCode.Buwy0JC9Jfu, bitmap.GetLayer().qsEwH8Ellum());
             }
             if (bitmap.Group != null)
             {
@@ -43,14 +40,14 @@ namespace PdfPageWriter
             }
             // The content must be produced before the length entry below, since that entry is
             // taken from the length of this data.
-            OESmCXviej = bitmap.ToPdf(null);
-            SetEntry(SymbolCode.GEdyB0hNE8k, new Metrics.IntegerToken(OESmCXviej.Length));
+            rawBytes = bitmap.ToPdf(null);
+            SetEntry(SymbolCode.GEdyB0hNE8k, new Metrics.IntegerToken(rawBytes.Length));
             if (bitmap.P0kwpDeeWK2() != null)
             {
-                ApZpzhCxk7t(bitmap.P0kwpDeeWK2());
+                PutAll(bitmap.P0kwpDeeWK2());
             }
             // The object number is recorded last, after every entry and the content are set.
-            Tf8pzmMUBtu(objectNumber);
+            SetObjectNumber(objectNumber);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static PdfPageObject()

@@ -1,18 +1,16 @@
 using System.IO;
-using aiNgXtkCa6YPjFSog44;
 using Codes;
-using NscjvAkA6Zx84q5kCkD;
 
-namespace QCIacAkFemVRGPylCdU
+namespace PdfObjects
 {
     /// <summary>
     /// A PDF stream: its dictionary, then its bytes, from OESmCXviej or else from oy7mK57Nke.
     /// </summary>
     internal class PageContentBase : ElementBase
     {
-        protected byte[] OESmCXviej;
-        protected MemoryStream oy7mK57Nke;
-        protected bool XvWmHMiqBo;
+        protected byte[] rawBytes;
+        protected MemoryStream contentStream;
+        protected bool compressed;
         protected int number;
 
         public PageContentBase()
@@ -21,12 +19,12 @@ namespace QCIacAkFemVRGPylCdU
 
         public PageContentBase(byte[] bytes)
         {
-            OESmCXviej = bytes;
+            rawBytes = bytes;
             SetEntry(new SymbolCode("Length"), new Metrics.IntegerToken(bytes.Length));
         }
 
         /// <summary>Puts every entry of the given dictionary into this one.</summary>
-        public virtual void ApZpzhCxk7t(object value)
+        public virtual void PutAll(object value)
         {
             ElementBase other = value as ElementBase;
             if (other != null)
@@ -39,7 +37,7 @@ namespace QCIacAkFemVRGPylCdU
         }
 
         /// <summary>Records the object number.</summary>
-        public virtual void Tf8pzmMUBtu(int objectNumber)
+        public virtual void SetObjectNumber(int objectNumber)
         {
             number = objectNumber;
         }
@@ -47,11 +45,11 @@ namespace QCIacAkFemVRGPylCdU
         public override void ToPdf(App.Archive.ArchiveReader writer, Stream os)
         {
             base.ToPdf(writer, os);
-            byte[] bytes = OESmCXviej ?? (oy7mK57Nke == null ? new byte[0] : oy7mK57Nke.ToArray());
-            byte[] head = Encoding2.TextEncoder.x4jSvhiE7v("\nstream\n");
+            byte[] bytes = rawBytes ?? (contentStream == null ? new byte[0] : contentStream.ToArray());
+            byte[] head = App.Archive.TextEncoder.GetIsoBytes("\nstream\n");
             os.Write(head, 0, head.Length);
             os.Write(bytes, 0, bytes.Length);
-            byte[] tail = Encoding2.TextEncoder.x4jSvhiE7v("\nendstream");
+            byte[] tail = App.Archive.TextEncoder.GetIsoBytes("\nendstream");
             os.Write(tail, 0, tail.Length);
         }
     }

@@ -1,6 +1,6 @@
-namespace Qg79jQhavyD4LAgvGXX
+namespace Fonts
 {
-    internal class FileFontSource : nWfdxike5ZFTSoxF1bi.FontSource
+    internal class FileFontSource : FontSource
     {
         public virtual byte[] GetData() { throw new System.NotSupportedException(); }
     }

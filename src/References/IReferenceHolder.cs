@@ -1,5 +1,4 @@
-using aiNgXtkCa6YPjFSog44;
-using h37xL1N1ML8VkuqBvZB;
+using PdfObjects;
 
 namespace References
 {

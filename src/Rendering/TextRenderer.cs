@@ -1,9 +1,5 @@
 using System.Runtime.CompilerServices;
-using Rendering;
-using DmsgaCn5ZXgyDTmvcVh;
-using mJh7xXUnATapxZcHIfb;
-using omn9Mudg63wA28ft10a;
-using v4FSV4euNoYqPejgd0r;
+using PdfReading;
 
 namespace Rendering
 {

@@ -1,7 +1,6 @@
 using Shapes;
-using wpGrLQyK8ZstpeQNbm0;
 
-namespace Rendering2
+namespace Rendering
 {
 	internal class LineRenderer : ShapeRenderer
 	{
@@ -10,13 +9,13 @@ namespace Rendering2
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void Render(DrawingContext context, float left, float top, float right, float bottom, float size)
 		{
-			context.B5EwtZX3WqQ();
-			context.qgCwtlemSnM(iCwISFXCccA);
-			context.iOvwtqaPyTL(1);
+			context.SaveState();
+			context.SetLineWidth(width);
+			context.SetLineCap(1);
 			// The last argument is half the line width, for example 2.5 for the default of 5.
-			context.ggbwt15PABT(0f, lineWidth, lineWidth / 2f);
-			v8lwPCunuBR(context, left, right, size);
-			context.HWNwt5MyU36();
+			context.SetLineDash(0f, lineWidth, lineWidth / 2f);
+			DrawLine(context, left, right, size);
+			context.RestoreState();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

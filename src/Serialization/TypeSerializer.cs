@@ -12,7 +12,7 @@ namespace Serialization
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void RegisterType(omn9Mudg63wA28ft10a.PdfReader reader)
+        public virtual void RegisterType(PdfReading.PdfReader reader)
         {
             if (!reader.oMJI9NtCkcd())
             {
@@ -22,7 +22,7 @@ namespace Serialization
             // its own key with its own field maps.
             if (mGE4mkfI8b.ContainsKey(reader))
             {
-                reader = new omn9Mudg63wA28ft10a.PdfReader(reader);
+                reader = new PdfReading.PdfReader(reader);
             }
             else
             {

@@ -1,5 +1,5 @@
 namespace SessionState {
-  internal class SessionStateStore : NscjvAkA6Zx84q5kCkD.ElementBase {
+  internal class SessionStateStore : PdfObjects.ElementBase {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public SessionStateStore() {
       Bootstrap.Bootstrapper.Initialize();

@@ -9,12 +9,12 @@ namespace Shapes
 
         public ContentBuffer Append(float value)
         {
-            return Append(Numbers.NumberFormatter.krkIJtBEiKR(value));
+            return Append(Numbers.NumberFormatter.Format(value));
         }
 
         public ContentBuffer Append(string value)
         {
-            return Append(Encoding2.TextEncoder.x4jSvhiE7v(value));
+            return Append(App.Archive.TextEncoder.GetIsoBytes(value));
         }
 
         public ContentBuffer Append(char value)
@@ -50,7 +50,7 @@ namespace Shapes
         }
 
         /// <summary>Writes the bytes built so far to the output.</summary>
-        public void HVwwgeoQIAD(Stream output)
+        public void WriteTo(Stream output)
         {
             bytes.WriteTo(output);
         }

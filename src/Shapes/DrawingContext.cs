@@ -1,8 +1,7 @@
 using App.Archive;
 using Codes;
-using Graphics2;
-using h37xL1N1ML8VkuqBvZB;
-using NscjvAkA6Zx84q5kCkD;
+using Imaging;
+using PdfObjects;
 
 namespace Shapes
 {
@@ -22,7 +21,7 @@ namespace Shapes
         }
 
         /// <summary>A new, empty context on the same writer.</summary>
-        public virtual DrawingContext YdfwlW25S2N()
+        public virtual DrawingContext CreateEmpty()
         {
             return new DrawingContext(writer);
         }
@@ -68,41 +67,41 @@ namespace Shapes
             get { return TextBuilder.Size; }
         }
 
-        public virtual ContentBuffer Ityw1zg2WjA()
+        public virtual ContentBuffer GetContent()
         {
             return TextBuilder;
         }
 
-        public virtual ArchiveReader xA1wlgG5emd()
+        public virtual ArchiveReader GetWriter()
         {
             return writer;
         }
-        public virtual void HeswlHgCJpq(F4LwticuCRjZPSWyRGt.Brush brush) { throw new System.NotSupportedException(); }
-        public virtual void dJ2wlmIMWgx(F4LwticuCRjZPSWyRGt.Brush brush) { throw new System.NotSupportedException(); }
-        public virtual void qgCwtlemSnM(float width) { throw new System.NotSupportedException(); }
-        public virtual void ggbwt15PABT(float phase) { throw new System.NotSupportedException(); }
-        public virtual void ggbwt15PABT(float unitsOn, float phase) { throw new System.NotSupportedException(); }
-        public virtual void ggbwt15PABT(float unitsOn, float unitsOff, float phase) { throw new System.NotSupportedException(); }
-        public virtual void C44wlvlyUcU(string literal) { throw new System.NotSupportedException(); }
-        public virtual void B5EwtZX3WqQ() { throw new System.NotSupportedException(); }
-        public virtual void HWNwt5MyU36() { throw new System.NotSupportedException(); }
-        public virtual void XV6wttVYwfk(int value) { throw new System.NotSupportedException(); }
-        public virtual void iOvwtqaPyTL(int style) { throw new System.NotSupportedException(); }
-        public Shapes.ContentBuffer TextBuilder;
+        public virtual void SetFillColor(App.Rendering.Brush brush) { throw new System.NotSupportedException(); }
+        public virtual void SetStrokeColor(App.Rendering.Brush brush) { throw new System.NotSupportedException(); }
+        public virtual void SetLineWidth(float width) { throw new System.NotSupportedException(); }
+        public virtual void SetLineDash(float phase) { throw new System.NotSupportedException(); }
+        public virtual void SetLineDash(float unitsOn, float phase) { throw new System.NotSupportedException(); }
+        public virtual void SetLineDash(float unitsOn, float unitsOff, float phase) { throw new System.NotSupportedException(); }
+        public virtual void SetLiteral(string literal) { throw new System.NotSupportedException(); }
+        public virtual void SaveState() { throw new System.NotSupportedException(); }
+        public virtual void RestoreState() { throw new System.NotSupportedException(); }
+        public virtual void SetVisibility(int value) { throw new System.NotSupportedException(); }
+        public virtual void SetLineCap(int style) { throw new System.NotSupportedException(); }
+        public ContentBuffer TextBuilder;
         public object Source;
         public object Context;
-        internal virtual Styling2.StrokeStyle GetStyle() { throw new System.NotSupportedException(); }
-        public virtual Shapes.DrawingContext Clone() { throw new System.NotSupportedException(); }
-        public virtual void ApplyStyle(nWfdxike5ZFTSoxF1bi.FontSource source, float size) { throw new System.NotSupportedException(); }
+        internal virtual Text.StrokeStyle GetStyle() { throw new System.NotSupportedException(); }
+        public virtual DrawingContext Clone() { throw new System.NotSupportedException(); }
+        public virtual void ApplyStyle(Fonts.FontSource source, float size) { throw new System.NotSupportedException(); }
         public virtual void EnsureState() { throw new System.NotSupportedException(); }
-        public Shapes.GraphicState State;
-        public Shapes.FontCache FontCache;
+        public GraphicState State;
+        public FontCache FontCache;
         public object Position;
         public object Brush;
-        public A7Z7rH6sNTewGHuwQTa.IndexOptions Options;
+        public Geometry.IndexOptions Options;
         public object Angle;
         public object Opacity;
-        public J7KHvXkdLEv20w8xuEK.ClipRegion Clip;
+        public PdfObjects.ClipRegion Clip;
         public int Separator;
     }
 }

@@ -3,6 +3,6 @@ namespace Shapes
     internal class GraphicState
     {
         public float Size;
-        public TYNVqdAfC9RKb0krClQ.FontResource Font;
+        public Fonts.FontResource Font;
     }
 }

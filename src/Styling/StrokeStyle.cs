@@ -1,12 +1,10 @@
 using System;
 using System.Runtime.CompilerServices;
-using Styling;
 using Codes;
 using Formatting;
 using Metrics;
-using NscjvAkA6Zx84q5kCkD;
+using PdfObjects;
 using Resources;
-using t7WQgdFcy29sDkoRXEL;
 
 namespace Styling
 {

@@ -1,7 +1,7 @@
-namespace Styling2
+namespace Text
 {
     internal class StrokeStyle
     {
-        public virtual void AddFont(Codes.SymbolCode name, aiNgXtkCa6YPjFSog44.Token fontRef) { throw new System.NotSupportedException(); }
+        public virtual void AddFont(Codes.SymbolCode name, PdfObjects.Token fontRef) { throw new System.NotSupportedException(); }
     }
 }

@@ -1,4 +1,4 @@
-namespace TOhmi72vWBXEeIhB8OO
+namespace Geometry
 {
     internal abstract class PointBase
     {

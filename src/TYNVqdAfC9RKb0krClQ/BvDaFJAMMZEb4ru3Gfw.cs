@@ -1,4 +1,4 @@
-namespace TYNVqdAfC9RKb0krClQ
+namespace Fonts
 {
     internal class BvDaFJAMMZEb4ru3Gfw
     {

@@ -1,10 +1,10 @@
-namespace TYNVqdAfC9RKb0krClQ
+namespace Fonts
 {
     internal class FontResource
     {
-        public FontResource(object first, byte[] data, nWfdxike5ZFTSoxF1bi.FontSource source) { }
+        public FontResource(object first, byte[] data, FontSource source) { }
         public Codes.SymbolCode FontName;
         public virtual void SetStandard(bool standard) { throw new System.NotSupportedException(); }
-        public virtual aiNgXtkCa6YPjFSog44.Token GetObject() { throw new System.NotSupportedException(); }
+        public virtual PdfObjects.Token GetObject() { throw new System.NotSupportedException(); }
     }
 }

@@ -1,20 +1,15 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using Styling2;
 using App.Archive;
-using AUlwm9UFJfuUp9XnvMS;
-using A7Z7rH6sNTewGHuwQTa;
-using Codes;
-using h37xL1N1ML8VkuqBvZB;
-using J7KHvXkdLEv20w8xuEK;
-using nWfdxike5ZFTSoxF1bi;
-using Qg79jQhavyD4LAgvGXX;
-using Resources;
 using Shapes;
-using TYNVqdAfC9RKb0krClQ;
+using Geometry;
+using Codes;
+using PdfObjects;
+using Fonts;
+using Resources;
 
-namespace Text2
+namespace Text
 {
 	/// <summary>
 	/// Text run that selects a font by name and writes the font-selection operator into the text

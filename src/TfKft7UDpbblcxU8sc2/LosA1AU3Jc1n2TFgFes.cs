@@ -1,4 +1,4 @@
-namespace TfKft7UDpbblcxU8sc2
+namespace App.Archive
 {
     internal class LosA1AU3Jc1n2TFgFes
     {

@@ -1,6 +1,6 @@
-namespace UDEYGIyrufFqaq8jYHC
+namespace PdfObjects
 {
-    internal class PdfResourceDictionary : aiNgXtkCa6YPjFSog44.Token
+    internal class PdfResourceDictionary : Token
     {
         public PdfResourceDictionary(object resources) { }
     }

@@ -1,6 +1,6 @@
-namespace X0SRjPmymAB8nJIP7fF
+namespace PdfObjects
 {
-    internal class HR9YyLm78G2Gw2CeWJ1 : aiNgXtkCa6YPjFSog44.Token
+    internal class HR9YyLm78G2Gw2CeWJ1 : Token
     {
     }
 }

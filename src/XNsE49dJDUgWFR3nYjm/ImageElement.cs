@@ -1,6 +1,6 @@
-namespace XNsE49dJDUgWFR3nYjm
+namespace App.Rendering
 {
-    internal class ImageElement : INULmbcFRSbmVLEKZZw.Element2
+    internal class ImageElement : Element2
     {
         public ImageElement() { Type = 3; }
     }

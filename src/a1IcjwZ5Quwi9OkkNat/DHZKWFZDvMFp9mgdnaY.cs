@@ -1,6 +1,6 @@
-namespace a1IcjwZ5Quwi9OkkNat
+namespace Rendering
 {
-    internal class DHZKWFZDvMFp9mgdnaY
+    internal class RenderTarget
     {
     }
 }

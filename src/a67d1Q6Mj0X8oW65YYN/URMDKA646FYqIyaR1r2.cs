@@ -1,4 +1,4 @@
-namespace a67d1Q6Mj0X8oW65YYN
+namespace App.Archive
 {
     internal class URMDKA646FYqIyaR1r2
     {

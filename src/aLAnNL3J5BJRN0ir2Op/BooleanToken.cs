@@ -1,7 +1,7 @@
-namespace aLAnNL3J5BJRN0ir2Op
+namespace PdfObjects
 {
     /// <summary>A PDF boolean, written true or false.</summary>
-    internal class BooleanToken : aiNgXtkCa6YPjFSog44.Token
+    internal class BooleanToken : Token
     {
         public static BooleanToken True = new BooleanToken(true);
         public static BooleanToken False = new BooleanToken(false);

@@ -1,6 +1,6 @@
 using System.IO;
 
-namespace aiNgXtkCa6YPjFSog44
+namespace PdfObjects
 {
     /// <summary>
     /// A PDF object. Each kind writes its own PDF syntax: by default the bytes of GetBytes.
@@ -9,7 +9,7 @@ namespace aiNgXtkCa6YPjFSog44
     {
         public virtual byte[] GetBytes()
         {
-            return Encoding2.TextEncoder.x4jSvhiE7v(ToString());
+            return App.Archive.TextEncoder.GetIsoBytes(ToString());
         }
 
         public virtual void ToPdf(App.Archive.ArchiveReader writer, Stream os)

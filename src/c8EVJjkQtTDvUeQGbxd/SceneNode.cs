@@ -1,4 +1,4 @@
-namespace c8EVJjkQtTDvUeQGbxd
+namespace App.Archive
 {
     internal class SceneNode
     {

@@ -1,4 +1,4 @@
-namespace cJxv5UkNjYKjIwxCUs4
+namespace App.Archive
 {
     internal interface zOdV8ukwCpgcbW4sBld
     {

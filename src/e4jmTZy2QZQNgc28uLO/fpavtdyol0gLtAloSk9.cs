@@ -1,4 +1,4 @@
-namespace e4jmTZy2QZQNgc28uLO
+namespace App.Archive
 {
     internal class fpavtdyol0gLtAloSk9
     {

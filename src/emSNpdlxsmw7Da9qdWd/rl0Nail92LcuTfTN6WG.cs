@@ -1,7 +1,7 @@
-namespace emSNpdlxsmw7Da9qdWd
+namespace App.Archive
 {
     internal class rl0Nail92LcuTfTN6WG
     {
-        public rl0Nail92LcuTfTN6WG(App.Archive.ArchiveReader writer) { }
+        public rl0Nail92LcuTfTN6WG(ArchiveReader writer) { }
     }
 }

@@ -1,4 +1,4 @@
-namespace fvNBWFk8jWuAVX11fnv
+namespace App.Archive
 {
     internal interface KZSdM6kyXXYgGTv6HI4
     {

@@ -1,7 +1,7 @@
-namespace h37xL1N1ML8VkuqBvZB
+namespace PdfObjects
 {
     /// <summary>An indirect reference: object number and generation, written "n g R".</summary>
-    internal class TextStyle : aiNgXtkCa6YPjFSog44.Token
+    internal class TextStyle : Token
     {
         public readonly int Number;
         public readonly int Generation;

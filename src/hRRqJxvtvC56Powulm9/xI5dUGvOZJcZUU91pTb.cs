@@ -1,4 +1,4 @@
-namespace hRRqJxvtvC56Powulm9
+namespace App.Archive
 {
     internal interface xI5dUGvOZJcZUU91pTb
     {

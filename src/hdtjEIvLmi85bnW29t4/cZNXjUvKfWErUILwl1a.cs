@@ -1,4 +1,4 @@
-namespace hdtjEIvLmi85bnW29t4
+namespace App.Archive
 {
     internal interface cZNXjUvKfWErUILwl1a
     {

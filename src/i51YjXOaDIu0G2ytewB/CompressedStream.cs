@@ -1,7 +1,7 @@
 using System.IO;
 using System.IO.Compression;
 
-namespace i51YjXOaDIu0G2ytewB
+namespace Compression
 {
     /// <summary>
     /// Writes zlib data (what /FlateDecode reads) to the inner stream: a header, the deflated
@@ -23,7 +23,7 @@ namespace i51YjXOaDIu0G2ytewB
         }
 
         /// <summary>Finishes the compressed data and writes the Adler-32 trailer.</summary>
-        public virtual void z9EpUmWi5vH()
+        public virtual void Finish()
         {
             deflate.Dispose();
             inner.Write(new byte[] { (byte)(b >> 8), (byte)b, (byte)(a >> 8), (byte)a }, 0, 4);

@@ -1,4 +1,4 @@
-namespace jJ3HKmB1UyHM5YnmYPa
+namespace App.Archive
 {
     internal class aglHbyBPyf7rLMdMfMs
     {

@@ -1,9 +1,9 @@
-namespace jusORIZR7GS1BkOWkIw
+namespace App.Rendering
 {
-    internal class ShapeElement : INULmbcFRSbmVLEKZZw.Element2
+    internal class ShapeElement : Element2
     {
         public ShapeElement() { Type = 2; }
         public int Style;
-        public F4LwticuCRjZPSWyRGt.Brush Color;
+        public Brush Color;
     }
 }

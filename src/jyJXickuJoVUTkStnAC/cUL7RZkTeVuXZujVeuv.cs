@@ -1,4 +1,4 @@
-namespace jyJXickuJoVUTkStnAC
+namespace App.Archive
 {
     internal class cUL7RZkTeVuXZujVeuv
     {

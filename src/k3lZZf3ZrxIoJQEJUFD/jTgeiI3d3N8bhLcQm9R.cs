@@ -1,4 +1,4 @@
-namespace k3lZZf3ZrxIoJQEJUFD
+namespace App.Archive
 {
     internal class jTgeiI3d3N8bhLcQm9R
     {

@@ -1,8 +1,8 @@
-namespace mJh7xXUnATapxZcHIfb
+namespace Rendering
 {
     internal class PageTextExtractor
     {
-        public PageTextExtractor(omn9Mudg63wA28ft10a.PdfReader reader) { }
-        public virtual v4FSV4euNoYqPejgd0r.TextStrategy Extract(int pageIndex, v4FSV4euNoYqPejgd0r.TextStrategy strategy) { throw new System.NotSupportedException(); }
+        public PageTextExtractor(PdfReading.PdfReader reader) { }
+        public virtual TextStrategy Extract(int pageIndex, TextStrategy strategy) { throw new System.NotSupportedException(); }
     }
 }

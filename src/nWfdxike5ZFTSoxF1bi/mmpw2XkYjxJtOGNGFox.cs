@@ -1,4 +1,4 @@
-namespace nWfdxike5ZFTSoxF1bi
+namespace Fonts
 {
     internal class mmpw2XkYjxJtOGNGFox
     {

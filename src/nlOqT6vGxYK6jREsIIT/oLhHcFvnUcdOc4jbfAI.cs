@@ -1,4 +1,4 @@
-namespace nlOqT6vGxYK6jREsIIT
+namespace App.Archive
 {
     internal interface oLhHcFvnUcdOc4jbfAI
     {

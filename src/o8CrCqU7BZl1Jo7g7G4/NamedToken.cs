@@ -1,9 +1,9 @@
 using System.Text;
 
-namespace o8CrCqU7BZl1Jo7g7G4
+namespace PdfObjects
 {
     /// <summary>A PDF string, written as a literal in parentheses.</summary>
-    internal class NamedToken : aiNgXtkCa6YPjFSog44.Token
+    internal class NamedToken : Token
     {
         private readonly string text;
         private readonly string encoding;
@@ -30,7 +30,7 @@ namespace o8CrCqU7BZl1Jo7g7G4
                 }
                 literal.Append(c);
             }
-            return Encoding2.TextEncoder.x4jSvhiE7v(literal.Append(')').ToString());
+            return App.Archive.TextEncoder.GetIsoBytes(literal.Append(')').ToString());
         }
 
         public override string ToString()

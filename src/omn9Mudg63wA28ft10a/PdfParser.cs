@@ -1,13 +1,10 @@
 using System.IO;
 using System.Text;
-using aiNgXtkCa6YPjFSog44;
+using PdfObjects;
 using Codes;
-using h37xL1N1ML8VkuqBvZB;
-using J7KHvXkdLEv20w8xuEK;
 using Metrics;
-using NscjvAkA6Zx84q5kCkD;
 
-namespace omn9Mudg63wA28ft10a
+namespace PdfReading
 {
     /// <summary>Reads PDF objects from bytes, starting at <see cref="Position"/>.</summary>
     internal class PdfParser
@@ -85,7 +82,7 @@ namespace omn9Mudg63wA28ft10a
             if (b == '[')
             {
                 Position++;
-                LZdi65k5IZKZCCAdog8 array = new LZdi65k5IZKZCCAdog8();
+                PdfArray array = new PdfArray();
                 for (SkipSpace(); data[Position] != ']'; SkipSpace())
                 {
                     array.Add(ReadObject());
@@ -116,11 +113,11 @@ namespace omn9Mudg63wA28ft10a
             switch (word)
             {
                 case "true":
-                    return aLAnNL3J5BJRN0ir2Op.BooleanToken.True;
+                    return PdfObjects.BooleanToken.True;
                 case "false":
-                    return aLAnNL3J5BJRN0ir2Op.BooleanToken.False;
+                    return PdfObjects.BooleanToken.False;
                 case "null":
-                    return new AOfZvx3q0q3KJKBEqTX.PdfTransformMatrix("null");
+                    return new PdfObjects.PdfTransformMatrix("null");
             }
             IntegerToken number = new IntegerToken(word);
             int after = Position;

@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using aiNgXtkCa6YPjFSog44;
+using PdfObjects;
 using Codes;
-using h37xL1N1ML8VkuqBvZB;
-using J7KHvXkdLEv20w8xuEK;
 using Metrics;
-using NscjvAkA6Zx84q5kCkD;
 
-namespace omn9Mudg63wA28ft10a
+namespace PdfReading
 {
     /// <summary>
     /// A PDF file read whole: its cross-reference sections, objects on demand, and its page tree,
@@ -121,8 +118,8 @@ namespace omn9Mudg63wA28ft10a
             TextStyle next = n <= pages.Count ? pages[n - 1] : null;
             TextStyle parent = next == null ? pageTree : parents[next];
             ElementBase node = (ElementBase)Resolve(parent);
-            LZdi65k5IZKZCCAdog8 kids = (LZdi65k5IZKZCCAdog8)Resolve(node.GetEntry(new SymbolCode("Kids")));
-            LZdi65k5IZKZCCAdog8 newKids = new LZdi65k5IZKZCCAdog8();
+            PdfArray kids = (PdfArray)Resolve(node.GetEntry(new SymbolCode("Kids")));
+            PdfArray newKids = new PdfArray();
             for (int i = 0; i < kids.Size; i++)
             {
                 if (kids[i].Equals(next))
@@ -149,7 +146,7 @@ namespace omn9Mudg63wA28ft10a
 
         private void AddPages(TextStyle node)
         {
-            LZdi65k5IZKZCCAdog8 kids = (LZdi65k5IZKZCCAdog8)Resolve(((ElementBase)Resolve(node)).GetEntry(new SymbolCode("Kids")));
+            PdfArray kids = (PdfArray)Resolve(((ElementBase)Resolve(node)).GetEntry(new SymbolCode("Kids")));
             for (int i = 0; i < kids.Size; i++)
             {
                 TextStyle kid = (TextStyle)kids[i];
@@ -172,8 +169,8 @@ namespace omn9Mudg63wA28ft10a
             if (parser.ReadWord() != "xref")
             {
                 PdfStream stream = (PdfStream)ReadIndirect(offset);
-                LZdi65k5IZKZCCAdog8 w = (LZdi65k5IZKZCCAdog8)stream.GetEntry(new SymbolCode("W"));
-                LZdi65k5IZKZCCAdog8 index = stream.GetEntry(new SymbolCode("Index")) as LZdi65k5IZKZCCAdog8;
+                PdfArray w = (PdfArray)stream.GetEntry(new SymbolCode("W"));
+                PdfArray index = stream.GetEntry(new SymbolCode("Index")) as PdfArray;
                 byte[] rows = Decode(stream);
                 int at = 0;
                 for (int s = 0; s < (index == null ? 1 : index.Size / 2); s++)
@@ -250,7 +247,7 @@ namespace omn9Mudg63wA28ft10a
             byte[] bytes = new byte[length];
             System.Array.Copy(data, start, bytes, 0, length);
             PdfStream stream = new PdfStream(bytes);
-            stream.ApZpzhCxk7t(value);
+            stream.PutAll(value);
             return stream;
         }
 
@@ -280,10 +277,10 @@ namespace omn9Mudg63wA28ft10a
         {
             Token filter = stream.GetEntry(new SymbolCode("Filter"));
             Token parms = stream.GetEntry(new SymbolCode("DecodeParms"));
-            if (filter is LZdi65k5IZKZCCAdog8 && ((LZdi65k5IZKZCCAdog8)filter).Size == 1)
+            if (filter is PdfArray && ((PdfArray)filter).Size == 1)
             {
-                filter = ((LZdi65k5IZKZCCAdog8)filter)[0];
-                parms = parms == null ? null : ((LZdi65k5IZKZCCAdog8)parms)[0];
+                filter = ((PdfArray)filter)[0];
+                parms = parms == null ? null : ((PdfArray)parms)[0];
             }
             if (filter == null)
             {
@@ -322,7 +319,7 @@ namespace omn9Mudg63wA28ft10a
         }
 
         /// <summary>A stream read from the file: its dictionary and its raw bytes.</summary>
-        internal class PdfStream : QCIacAkFemVRGPylCdU.PageContentBase
+        internal class PdfStream : PdfObjects.PageContentBase
         {
             internal PdfStream(byte[] bytes)
                 : base(bytes)
@@ -331,7 +328,7 @@ namespace omn9Mudg63wA28ft10a
 
             internal byte[] Bytes
             {
-                get { return OESmCXviej; }
+                get { return rawBytes; }
             }
         }
 

@@ -1,17 +1,13 @@
 using System.Collections.Generic;
 using System.IO;
-using A7Z7rH6sNTewGHuwQTa;
-using aiNgXtkCa6YPjFSog44;
+using Geometry;
+using PdfObjects;
 using App.Archive;
 using Codes;
-using h37xL1N1ML8VkuqBvZB;
-using J7KHvXkdLEv20w8xuEK;
 using Metrics;
-using NscjvAkA6Zx84q5kCkD;
-using QCIacAkFemVRGPylCdU;
 using Shapes;
 
-namespace omn9Mudg63wA28ft10a
+namespace PdfReading
 {
     /// <summary>
     /// Inserts pages into a read PDF and draws over its pages; Close appends the changes to the
@@ -103,10 +99,10 @@ namespace omn9Mudg63wA28ft10a
         private void AddContent(TextStyle page, DrawingContext content)
         {
             ElementBase dictionary = (ElementBase)reader.Resolve(page);
-            LZdi65k5IZKZCCAdog8 streams = new LZdi65k5IZKZCCAdog8();
+            PdfArray streams = new PdfArray();
             streams.Add(writer.WriteValue(new PageContentBase(new byte[] { (byte)'q', (byte)'\n' })).GetIndirectReference());
             Token old = dictionary.GetEntry(new SymbolCode("Contents"));
-            LZdi65k5IZKZCCAdog8 oldStreams = reader.Resolve(old) as LZdi65k5IZKZCCAdog8;
+            PdfArray oldStreams = reader.Resolve(old) as PdfArray;
             for (int i = 0; oldStreams != null && i < oldStreams.Size; i++)
             {
                 streams.Add(oldStreams[i]);
@@ -118,7 +114,7 @@ namespace omn9Mudg63wA28ft10a
             MemoryStream bytes = new MemoryStream();
             bytes.WriteByte((byte)'Q');
             bytes.WriteByte((byte)'\n');
-            content.Ityw1zg2WjA().HVwwgeoQIAD(bytes);
+            content.GetContent().WriteTo(bytes);
             streams.Add(writer.WriteValue(new PageContentBase(bytes.ToArray())).GetIndirectReference());
             dictionary.SetEntry(new SymbolCode("Contents"), streams);
 

@@ -1,4 +1,4 @@
-namespace s08VxGArjpNb0ePSmHe
+namespace App.Archive
 {
     internal class eeew2qAWYIaAKtwI3tY
     {

@@ -1,6 +1,6 @@
-namespace t7WQgdFcy29sDkoRXEL
+namespace Styling
 {
-    internal class StrokeCap : aiNgXtkCa6YPjFSog44.Token
+    internal class StrokeCap : PdfObjects.Token
     {
     }
 }

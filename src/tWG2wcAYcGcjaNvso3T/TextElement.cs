@@ -1,10 +1,10 @@
-namespace tWG2wcAYcGcjaNvso3T
+namespace App.Rendering
 {
-    internal class TextElement : INULmbcFRSbmVLEKZZw.Element2
+    internal class TextElement : Element2
     {
         public TextElement() { Type = 1; }
         public int Style;
-        public F4LwticuCRjZPSWyRGt.Brush Color;
-        public virtual float mLpwbtJuVkL() { throw new System.NotSupportedException(); }
+        public Brush Color;
+        public virtual float GetLineWidth() { throw new System.NotSupportedException(); }
     }
 }

@@ -1,4 +1,4 @@
-namespace tvHIUkvlNt1ROemBVAR
+namespace App.Archive
 {
     internal class tMZGBTvjwo0P0ce90ma
     {

@@ -1,4 +1,4 @@
-namespace v4FSV4euNoYqPejgd0r
+namespace Rendering
 {
     internal class TextStrategy
     {

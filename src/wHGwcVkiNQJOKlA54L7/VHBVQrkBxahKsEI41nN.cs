@@ -1,4 +1,4 @@
-namespace wHGwcVkiNQJOKlA54L7
+namespace App.Archive
 {
     internal interface VHBVQrkBxahKsEI41nN
     {

@@ -1,9 +1,9 @@
-namespace wpGrLQyK8ZstpeQNbm0
+namespace Rendering
 {
     internal abstract class ShapeRenderer
     {
-        protected float iCwISFXCccA;
+        protected float width;
         public abstract void Render(Shapes.DrawingContext context, float left, float top, float right, float bottom, float size);
-        protected virtual void v8lwPCunuBR(Shapes.DrawingContext context, float left, float right, float size) { throw new System.NotSupportedException(); }
+        protected virtual void DrawLine(Shapes.DrawingContext context, float left, float right, float size) { throw new System.NotSupportedException(); }
     }
 }

@@ -1,4 +1,4 @@
-namespace x0oTPUrjd9dqbX8xdkY
+namespace App.Archive
 {
     internal class PdtQT1r0Al7k99nE6yk
     {

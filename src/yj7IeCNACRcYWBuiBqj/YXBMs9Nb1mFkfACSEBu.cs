@@ -1,4 +1,4 @@
-namespace yj7IeCNACRcYWBuiBqj
+namespace App.Archive
 {
     internal class YXBMs9Nb1mFkfACSEBu
     {

@@ -3,11 +3,10 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
-using A7Z7rH6sNTewGHuwQTa;
+using Geometry;
 using Codes;
-using J7KHvXkdLEv20w8xuEK;
-using NscjvAkA6Zx84q5kCkD;
-using omn9Mudg63wA28ft10a;
+using PdfObjects;
+using PdfReading;
 using Xunit;
 
 namespace ObteNor.ImageToPDF.Tests
@@ -25,7 +24,7 @@ namespace ObteNor.ImageToPDF.Tests
 
         private static SizeF PageSize(PdfReader reader, int page)
         {
-            LZdi65k5IZKZCCAdog8 box = (LZdi65k5IZKZCCAdog8)((ElementBase)reader.Resolve(reader.GetPage(page))).GetEntry(new SymbolCode("MediaBox"));
+            PdfArray box = (PdfArray)((ElementBase)reader.Resolve(reader.GetPage(page))).GetEntry(new SymbolCode("MediaBox"));
             return new SizeF(float.Parse(box[2].ToString()), float.Parse(box[3].ToString()));
         }
 

@@ -4,10 +4,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
-using A7Z7rH6sNTewGHuwQTa;
+using Geometry;
 using App.Archive;
 using Configuration;
-using Graphics2;
+using Imaging;
 using Shapes;
 using Xunit;
 

@@ -1,15 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
-using A7Z7rH6sNTewGHuwQTa;
-using aiNgXtkCa6YPjFSog44;
-using aOWB5HeElW1b8PhcoHZ;
+using Geometry;
+using PdfObjects;
 using Codes;
-using Graphics2;
-using h37xL1N1ML8VkuqBvZB;
-using J7KHvXkdLEv20w8xuEK;
+using Imaging;
 using Metrics;
-using NscjvAkA6Zx84q5kCkD;
-using QCIacAkFemVRGPylCdU;
 
 namespace App.Archive {
 	/// <summary>
@@ -28,17 +23,17 @@ namespace App.Archive {
 		internal static ArchiveReader ForUpdate(Stream stream, long offset, int firstNumber) {
 			ArchiveReader writer = new ArchiveReader();
 			writer.os = stream;
-			writer.HAGSXNepnX = true;
-			writer.Writer = new RCngyMvzbIU29W9LaG9(writer, stream, offset, firstNumber);
+			writer.isOpen = true;
+			writer.Writer = new PdfBody(writer, stream, offset, firstNumber);
 			return writer;
 		}
 
 		/// <summary>Writes the file header and creates the body.</summary>
 		public override void Open() {
 			base.Open();
-			byte[] header = x4jSvhiE7v("%PDF-1.4\n%\u00e2\u00e3\u00cf\u00d3\n");
+			byte[] header = GetIsoBytes("%PDF-1.4\n%\u00e2\u00e3\u00cf\u00d3\n");
 			os.Write(header, 0, header.Length);
-			Writer = new RCngyMvzbIU29W9LaG9(this, os, header.Length, 1);
+			Writer = new PdfBody(this, os, header.Length, 1);
 			pageTreeRoot = CreateToken();
 		}
 
@@ -55,14 +50,14 @@ namespace App.Archive {
 			ElementBase dictionary = new ElementBase();
 			dictionary.SetEntry(new SymbolCode("Type"), new SymbolCode("Page"));
 			dictionary.SetEntry(new SymbolCode("Parent"), parent);
-			LZdi65k5IZKZCCAdog8 box = new LZdi65k5IZKZCCAdog8();
+			PdfArray box = new PdfArray();
 			box.Add(new IntegerToken(0));
 			box.Add(new IntegerToken(0));
 			box.Add(new IntegerToken(size.Width));
 			box.Add(new IntegerToken(size.Height));
 			dictionary.SetEntry(new SymbolCode("MediaBox"), box);
 			dictionary.SetEntry(new SymbolCode("Resources"), content.GetResources());
-			PageContentBase stream = new PageContentBase(content.Ityw1zg2WjA().ToByteArray());
+			PageContentBase stream = new PageContentBase(content.GetContent().ToByteArray());
 			dictionary.SetEntry(new SymbolCode("Contents"), WriteValue(stream).GetIndirectReference());
 			WriteValue(dictionary, page);
 		}
@@ -81,7 +76,7 @@ namespace App.Archive {
 		public override void Close() {
 			ElementBase pages = new ElementBase();
 			pages.SetEntry(new SymbolCode("Type"), new SymbolCode("Pages"));
-			LZdi65k5IZKZCCAdog8 kids = new LZdi65k5IZKZCCAdog8();
+			PdfArray kids = new PdfArray();
 			foreach (TextStyle page in Items) {
 				kids.Add(page);
 			}
@@ -98,16 +93,16 @@ namespace App.Archive {
 			base.Close();
 		}
 
-		protected virtual Counters.ICounterBase yHYwGoTxxRc() {
+		protected virtual Counters.ICounterBase CreateContext() {
 			return this;
 		}
 
 		/// <summary>The compression level of content streams: -1 is the deflater's default.</summary>
-		public virtual int Q0cwCXpKB5J() {
+		public virtual int GetCompressionLevel() {
 			return -1;
 		}
 
-		internal virtual void Register(AUlwm9UFJfuUp9XnvMS.BitmapInfo template, SymbolCode forcedName) { throw new System.NotSupportedException(); }
+		internal virtual void Register(Shapes.BitmapInfo template, SymbolCode forcedName) { throw new System.NotSupportedException(); }
 		public static void Attach(ArchiveReader writer, int key, object obj) { throw new System.NotSupportedException(); }
 		public virtual int JsTw34BXin4() { throw new System.NotSupportedException(); }
 		public virtual void SetSeparator(char separator) { throw new System.NotSupportedException(); }
@@ -121,43 +116,43 @@ namespace App.Archive {
 		/// The body: hands out object numbers, writes each object at once and keeps its offset for
 		/// the cross-reference table.
 		/// </summary>
-		internal class RCngyMvzbIU29W9LaG9 {
+		internal class PdfBody {
 			private readonly ArchiveReader writer;
 			private readonly Stream os;
 			private readonly SortedDictionary<int, long[]> offsets = new SortedDictionary<int, long[]>();
 			private long position;
 			private int nextNumber;
 
-			internal RCngyMvzbIU29W9LaG9(ArchiveReader writer, Stream os, long position, int firstNumber) {
+			internal PdfBody(ArchiveReader writer, Stream os, long position, int firstNumber) {
 				this.writer = writer;
 				this.os = os;
 				this.position = position;
 				nextNumber = firstNumber;
 			}
 
-			public LsXcWqeppHh24B5Dweo KtKM0uL7V8(Token token) {
-				return fxvMx99KEy(token, eTIw3FmyXZd());
+			public IndirectObject Add(Token token) {
+				return Add(token, CreateReference());
 			}
 
-			public LsXcWqeppHh24B5Dweo c9yMDKTyJQ(Token token, bool flag) {
-				return KtKM0uL7V8(token);
+			public IndirectObject Add(Token token, bool flag) {
+				return Add(token);
 			}
 
-			public LsXcWqeppHh24B5Dweo fxvMx99KEy(Token token, TextStyle style) {
+			public IndirectObject Add(Token token, TextStyle style) {
 				return Add(token, style.Number, style.Generation, true);
 			}
 
-			public LsXcWqeppHh24B5Dweo YQhMtEpfnO(Token token, TextStyle style, bool flag) {
-				return fxvMx99KEy(token, style);
+			public IndirectObject Add(Token token, TextStyle style, bool flag) {
+				return Add(token, style);
 			}
 
-			public LsXcWqeppHh24B5Dweo YcpMHr1dy0(Token token, int value) {
+			public IndirectObject Add(Token token, int value) {
 				return Add(token, value, 0, true);
 			}
 
 			/// <summary>Writes the token as object <paramref name="value"/>, generation <paramref name="extra"/>.</summary>
-			public LsXcWqeppHh24B5Dweo Add(Token token, int value, int extra, bool flag) {
-				LsXcWqeppHh24B5Dweo result = new LsXcWqeppHh24B5Dweo(new TextStyle(value, extra), token);
+			public IndirectObject Add(Token token, int value, int extra, bool flag) {
+				IndirectObject result = new IndirectObject(new TextStyle(value, extra), token);
 				MemoryStream bytes = new MemoryStream();
 				result.WriteTo(writer, bytes);
 				offsets[value] = new long[] { position, extra };
@@ -170,12 +165,12 @@ namespace App.Archive {
 			}
 
 			/// <summary>A new object number, for an object written later.</summary>
-			public TextStyle eTIw3FmyXZd() {
+			public TextStyle CreateReference() {
 				return new TextStyle(nextNumber++, 0);
 			}
 
 			/// <summary>The size: one more than the highest object number handed out.</summary>
-			public int dlCw3e1HUra() {
+			public int GetSize() {
 				return nextNumber;
 			}
 
@@ -208,13 +203,13 @@ namespace App.Archive {
 					i += run;
 				}
 				text.Append("trailer\n");
-				byte[] head = x4jSvhiE7v(text.ToString());
+				byte[] head = GetIsoBytes(text.ToString());
 				os.Write(head, 0, head.Length);
 				trailer.SetEntry(new SymbolCode("Size"), new IntegerToken(nextNumber));
 				MemoryStream bytes = new MemoryStream();
 				trailer.ToPdf(writer, bytes);
 				bytes.WriteTo(os);
-				byte[] tail = x4jSvhiE7v("\nstartxref\n" + start + "\n%%EOF\n");
+				byte[] tail = GetIsoBytes("\nstartxref\n" + start + "\n%%EOF\n");
 				os.Write(tail, 0, tail.Length);
 				position += head.Length + bytes.Length + tail.Length;
 			}

@@ -1,12 +1,7 @@
 namespace App.Rendering {
 	using System;
 	using System.Collections.Generic;
-	using Point = Geometry2.Point2D;
-	using jusORIZR7GS1BkOWkIw;
-	using F4LwticuCRjZPSWyRGt;
-	using INULmbcFRSbmVLEKZZw;
-	using XNsE49dJDUgWFR3nYjm;
-	using tWG2wcAYcGcjaNvso3T;
+	using Point = Geometry.Point2D;
 	using Shapes;
 	using System.Runtime.CompilerServices;
 	using Resources;
@@ -49,8 +44,8 @@ namespace App.Rendering {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RenderState() {
-			ForegroundBrush = Brush.evcTM4e0yq;
-			BackgroundBrush = Brush.iunTdA2oFv;
+			ForegroundBrush = Brush.DefaultForeground;
+			BackgroundBrush = Brush.DefaultBackground;
 			Alignment = DefaultAlignment;
 			Style = DefaultStyle;
 			ActiveFlag = 1;
@@ -65,8 +60,8 @@ namespace App.Rendering {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RenderState(RenderState b) {
 			// Defaults are set first, but CopyFrom then overwrites every one of them from b.
-			ForegroundBrush = Brush.evcTM4e0yq;
-			BackgroundBrush = Brush.iunTdA2oFv;
+			ForegroundBrush = Brush.DefaultForeground;
+			BackgroundBrush = Brush.DefaultBackground;
 			Alignment = DefaultAlignment;
 			Style = DefaultStyle;
 			ActiveFlag = 1;
@@ -131,11 +126,11 @@ namespace App.Rendering {
 					n = ShapeElement.Style;
 					if (n == 0) {
 						o = ShapeElement.Color;
-						h.HeswlHgCJpq(o);
+						h.SetFillColor(o);
 						break;
 					} else if (n == 2) {
 						p = ForegroundBrush;
-						h.HeswlHgCJpq(p);
+						h.SetFillColor(p);
 						break;
 					}
 					break;
@@ -146,25 +141,25 @@ namespace App.Rendering {
 					// is still replaced.
 					if (n != 5) {
 						v = TextElement.Color;
-						h.dJ2wlmIMWgx(v);
+						h.SetStrokeColor(v);
 						// The width uses the same ScaleX / Scale factor as ToUnitsX; Math.Abs
 						// keeps it positive when ScaleX is negative.
-						h.qgCwtlemSnM(Math.Abs(TextElement.mLpwbtJuVkL() * ScaleX / Scale));
+						h.SetLineWidth(Math.Abs(TextElement.GetLineWidth() * ScaleX / Scale));
 						switch (n) {
 							case 1:
-								h.ggbwt15PABT(18f, 6f, 0f);
+								h.SetLineDash(18f, 6f, 0f);
 								break;
 							case 3:
-								h.C44wlvlyUcU(StringTable.GetString(91968));
+								h.SetLiteral(StringTable.GetString(91968));
 								break;
 							case 4:
-								h.C44wlvlyUcU(StringTable.GetString(91998));
+								h.SetLiteral(StringTable.GetString(91998));
 								break;
 							case 2:
-								h.ggbwt15PABT(3f, 0f);
+								h.SetLineDash(3f, 0f);
 								break;
 							default:
-								h.ggbwt15PABT(0f);
+								h.SetLineDash(0f);
 								break;
 						}
 					}
@@ -185,7 +180,7 @@ namespace App.Rendering {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void SaveState(DrawingContext b) {
-			b.B5EwtZX3WqQ();
+			b.SaveState();
 			// The new state is taken after B5EwtZX3WqQ is called on the context, and every later
 			// RestoreState pop calls HWNwt5MyU36 once, so each push here needs one matching pop.
 			RenderState h = new RenderState(this);
@@ -211,7 +206,7 @@ namespace App.Rendering {
 			// stack stay in step; only the last popped state, the deepest one reached, is copied
 			// back.
 			while (l-- != 0) {
-				h.HWNwt5MyU36();
+				h.RestoreState();
 				n = SavedStates.Pop();
 			}
 			CopyFrom(n);
@@ -221,7 +216,7 @@ namespace App.Rendering {
 		public virtual void UnwindAll(DrawingContext b) {
 			int h = SavedStates.Count;
 			while (h-- > 0) {
-				b.HWNwt5MyU36();
+				b.RestoreState();
 			}
 		}
 
@@ -382,7 +377,7 @@ namespace App.Rendering {
 			// sends a single XV6wttVYwfk(0).
 			if (ActiveFlag != 0) {
 				ActiveFlag = 0;
-				b.XV6wttVYwfk(0);
+				b.SetVisibility(0);
 			}
 		}
 
@@ -391,7 +386,7 @@ namespace App.Rendering {
 		public virtual void Show(DrawingContext b) {
 			if (ActiveFlag == 0) {
 				ActiveFlag = 1;
-				b.XV6wttVYwfk(1);
+				b.SetVisibility(1);
 			}
 		}
 

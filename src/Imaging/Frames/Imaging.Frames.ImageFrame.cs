@@ -4,7 +4,6 @@ using Bitmaps;
 using Bootstrap;
 using Errors;
 using Formatting;
-using Graphics2;
 using Resources;
 
 namespace Imaging.Frames

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using Codes;
-using NscjvAkA6Zx84q5kCkD;
+using PdfObjects;
 using Serialization.Tokens;
 
 namespace Networking.Requests

@@ -5,9 +5,9 @@ using System.Drawing.Imaging;
 using Configuration;
 using App.Archive;
 using Shapes;
-using Graphics2;
-using A7Z7rH6sNTewGHuwQTa;
-using omn9Mudg63wA28ft10a;
+using Imaging;
+using Geometry;
+using PdfReading;
 
 namespace ObteNor.ImageToPDF
 {

@@ -2,13 +2,10 @@ using System;
 using System.Runtime.CompilerServices;
 using Binary;
 using Codes;
-using NscjvAkA6Zx84q5kCkD;
+using PdfObjects;
 using Formatting;
 using Metrics;
-using o8CrCqU7BZl1Jo7g7G4;
-using aLAnNL3J5BJRN0ir2Op;
 using Resources;
-using aiNgXtkCa6YPjFSog44;
 
 namespace Serialization.Tokens
 {
