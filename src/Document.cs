@@ -1,11 +1,7 @@
 using System;
-using mHkJiSKgU2d1M08xNbq;
-using nIeHUqMHZb27ARkgoYO;
-using Yf5OUJgDdB6JQ68gb39;
-using AttributeIterator = cCqk50ZuWwNSq7DYocx.XFDpR4ZThTG1ZpOgnRj;
-using IterationOptions = k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y;
-using SerializeOptions = A9i4228ROcLLQDVJrV4.vPaCiP82He8BIk6YpCY;
-using XmpNode = WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J;
+using Values;
+using Attributes;
+using Xmp;
 
 /// <summary>An XMP metadata document: the tree under Root, the container that Writer serializes.</summary>
 internal class Document : Attributes.IAttributeContainer

@@ -1,4 +1,4 @@
 internal interface IRouteProvider
 {
-    System.Collections.ICollection MLNIrYA0Jht();
+    System.Collections.ICollection GetItems();
 }

@@ -1,4 +1,4 @@
 internal class NodeUtils
 {
-    public static void NormalizeLangArray(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J node) { throw new System.NotSupportedException(); }
+    public static void NormalizeLangArray(Xmp.XmpNode node) { throw new System.NotSupportedException(); }
 }

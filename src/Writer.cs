@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Text;
-using XmpNode = WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J;
+using Xmp;
 
 internal class Writer
 {

@@ -1,6 +1,6 @@
-namespace A9i4228ROcLLQDVJrV4
+namespace Attributes
 {
-    internal class vPaCiP82He8BIk6YpCY
+    internal class SerializeOptions
     {
     }
 }

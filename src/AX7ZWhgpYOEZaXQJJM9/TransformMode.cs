@@ -1,4 +1,4 @@
-namespace AX7ZWhgpYOEZaXQJJM9
+namespace Codec
 {
     internal enum TransformMode
     {

@@ -1,7 +1,4 @@
-using AX7ZWhgpYOEZaXQJJM9;
-using CX7C6fqeISCeZocGmcD;
-using dY1taxZ19uJNRr9gsFq;
-using oRjc5NCjREh2e7aWurX;
+using Codec;
 
 namespace Agreements
 {

@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
-using mHkJiSKgU2d1M08xNbq;
-using nIeHUqMHZb27ARkgoYO;
-using Yf5OUJgDdB6JQ68gb39;
-using AttributeIterator = cCqk50ZuWwNSq7DYocx.XFDpR4ZThTG1ZpOgnRj;
-using IterationOptions = k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y;
-using SerializeOptions = A9i4228ROcLLQDVJrV4.vPaCiP82He8BIk6YpCY;
+using Values;
 
 namespace Attributes
 {

@@ -1,6 +1,6 @@
-namespace AykRli412Cka8ixFlhN
+namespace Sinks
 {
-    internal class NOuCdG4PaeTB1xu96JW
+    internal class OutputNode
     {
     }
 }

@@ -1,4 +1,4 @@
-namespace BGUYvhVPlRNSgxEnCyW
+namespace Codec
 {
     internal enum ErrorCode
     {

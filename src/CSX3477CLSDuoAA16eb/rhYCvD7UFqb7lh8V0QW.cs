@@ -1,6 +1,6 @@
-namespace CSX3477CLSDuoAA16eb
+namespace Writers
 {
-    internal class rhYCvD7UFqb7lh8V0QW
+    internal class WriterOutput
     {
     }
 }

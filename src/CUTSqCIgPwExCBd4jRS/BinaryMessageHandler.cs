@@ -1,6 +1,6 @@
-namespace CUTSqCIgPwExCBd4jRS
+namespace MessageRouting
 {
-    internal class BinaryMessageHandler : RpLP471r4MWqje0We3r.IMessageHandler
+    internal class BinaryMessageHandler : IMessageHandler
     {
         public BinaryMessageHandler() { }
     }

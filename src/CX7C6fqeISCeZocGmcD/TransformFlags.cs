@@ -1,4 +1,4 @@
-namespace CX7C6fqeISCeZocGmcD
+namespace Codec
 {
     internal enum TransformFlags
     {

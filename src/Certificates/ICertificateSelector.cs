@@ -1,7 +1,5 @@
 using System;
-using DistinguishedName = gsTuU3P3AZEsYQwkSBe.hAELAGPiFhZWXj8yZp0;
-using CertificateExtension = SXfoVbrrS3jtLrtZd41.DuEY55rWpLg1P0hCfg9;
-using ObjectIdentifier = Identifiers.ObjectIdentifier;
+using Identifiers;
 
 namespace Certificates
 {

@@ -3,10 +3,10 @@ namespace CharFiltering {
     /// Shared stateless filter that accepts every character whatever its arguments, so one Instance
     /// is used everywhere.
     /// </summary>
-    internal class AcceptAllFilter : apEZeHZB0TYtHEEEUsF.UeA7vJZ8IpmQXsrbH28 {
-        public static readonly apEZeHZB0TYtHEEEUsF.UeA7vJZ8IpmQXsrbH28 Instance;
+    internal class AcceptAllFilter : ICharFilter {
+        public static readonly ICharFilter Instance;
 
-        public virtual bool Ro7wDIECZ3r(int offset, int length, int index, char[] chars, SCLWtKqrQu2wsjfMFCl.g8LJ33qWGrVc8GdsEv7[] items) {
+        public virtual bool Accept(int offset, int length, int index, char[] chars, g8LJ33qWGrVc8GdsEv7[] items) {
             return true;
         }
 

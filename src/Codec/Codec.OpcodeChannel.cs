@@ -1,20 +1,8 @@
 using System.Collections;
 
 using Agreements;
-using AX7ZWhgpYOEZaXQJJM9;
-using BGUYvhVPlRNSgxEnCyW;
-using CX7C6fqeISCeZocGmcD;
 using Documents;
-using DWpB1def0wlJm2LXcpN;
-using dY1taxZ19uJNRr9gsFq;
-using Eont4rDhkeauXXJrbSI;
-using FJncP7ejC6jEV1Euh0p;
-using jhnrOp6SLi9CPan6aj;
-using JVQQQK4MLmSayoir8VU;
-using kfipiLT6wVk3SLu4e0H;
-using oRjc5NCjREh2e7aWurX;
 using Streams;
-using tNXwUo4lZtu3KrnQtFq;
 using Vectors;
 using Wrappers;
 

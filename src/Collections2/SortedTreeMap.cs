@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 
-namespace Collections2
+namespace Collections
 {
 	/// <summary>
 	/// Ordered map on a red-black tree, where Color true means black and false means red. Every
@@ -12,11 +12,11 @@ namespace Collections2
 	{
 		private int count;
 
-		private dHWO1NGgxth9wUJULvB.RedBlackNode root;
+		private RedBlackNode root;
 
-		private dHWO1NGgxth9wUJULvB.RedBlackNode nil;
+		private RedBlackNode nil;
 
-		private dHWO1NGgxth9wUJULvB.RedBlackNode current;
+		private RedBlackNode current;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public SortedTreeMap()
@@ -24,9 +24,9 @@ namespace Collections2
 			Bootstrap.Bootstrapper.Initialize();
 			// The sentinel is black, links to itself on both sides and has no parent, so descents
 			// stop on it and an empty tree is root == nil.
-			nil = new dHWO1NGgxth9wUJULvB.RedBlackNode();
-			dHWO1NGgxth9wUJULvB.RedBlackNode sentinel = nil;
-			dHWO1NGgxth9wUJULvB.RedBlackNode child;
+			nil = new RedBlackNode();
+			RedBlackNode sentinel = nil;
+			RedBlackNode child;
 			nil.SetRight(child = nil);
 			sentinel.SetLeft(child);
 			nil.Parent = null;
@@ -54,8 +54,8 @@ namespace Collections2
 					throw new ArgumentNullException(Resources.StringTable.GetString(3120));
 				}
 				int cmp = 0;
-				dHWO1NGgxth9wUJULvB.RedBlackNode newNode = new dHWO1NGgxth9wUJULvB.RedBlackNode();
-				for (dHWO1NGgxth9wUJULvB.RedBlackNode node = root; node != nil; node = ((cmp > 0) ? node.GetRight() : node.GetLeft()))
+				RedBlackNode newNode = new RedBlackNode();
+				for (RedBlackNode node = root; node != nil; node = ((cmp > 0) ? node.GetRight() : node.GetLeft()))
 				{
 					// Parent ends as the last real node visited. It stays null when the tree is
 					// empty, which makes the new node the root.
@@ -108,8 +108,8 @@ namespace Collections2
 				throw new ArgumentNullException(Resources.StringTable.GetString(3120));
 			}
 			int cmp = 0;
-			dHWO1NGgxth9wUJULvB.RedBlackNode newNode = new dHWO1NGgxth9wUJULvB.RedBlackNode();
-			for (dHWO1NGgxth9wUJULvB.RedBlackNode node = root; node != nil; node = ((cmp > 0) ? node.GetRight() : node.GetLeft()))
+			RedBlackNode newNode = new RedBlackNode();
+			for (RedBlackNode node = root; node != nil; node = ((cmp > 0) ? node.GetRight() : node.GetLeft()))
 			{
 				newNode.Parent = node;
 				cmp = key.CompareTo(node.Key);
@@ -144,7 +144,7 @@ namespace Collections2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FixAfterInsert(dHWO1NGgxth9wUJULvB.RedBlackNode node)
+		private void FixAfterInsert(RedBlackNode node)
 		{
 			// Runs while the node and its parent are both red. A red parent is never the root, so
 			// a grandparent exists.
@@ -152,7 +152,7 @@ namespace Collections2
 			{
 				if (node.Parent == node.Parent.Parent.GetLeft())
 				{
-					dHWO1NGgxth9wUJULvB.RedBlackNode uncle = node.Parent.Parent.GetRight();
+					RedBlackNode uncle = node.Parent.Parent.GetRight();
 					// Red uncle: recolor and continue two levels up.
 					if (uncle != null && !uncle.Color)
 					{
@@ -175,7 +175,7 @@ namespace Collections2
 				}
 				else
 				{
-					dHWO1NGgxth9wUJULvB.RedBlackNode uncle = node.Parent.Parent.GetLeft();
+					RedBlackNode uncle = node.Parent.Parent.GetLeft();
 					if (uncle != null && !uncle.Color)
 					{
 						node.Parent.Color = true;
@@ -200,9 +200,9 @@ namespace Collections2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void RotateLeft(dHWO1NGgxth9wUJULvB.RedBlackNode node)
+		public virtual void RotateLeft(RedBlackNode node)
 		{
-			dHWO1NGgxth9wUJULvB.RedBlackNode pivot = node.GetRight();
+			RedBlackNode pivot = node.GetRight();
 			node.SetRight(pivot.GetLeft());
 			// Only real nodes get a new Parent, since the sentinel is shared by every leaf.
 			if (pivot.GetLeft() != nil)
@@ -236,9 +236,9 @@ namespace Collections2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void RotateRight(dHWO1NGgxth9wUJULvB.RedBlackNode node)
+		public virtual void RotateRight(RedBlackNode node)
 		{
-			dHWO1NGgxth9wUJULvB.RedBlackNode pivot = node.GetLeft();
+			RedBlackNode pivot = node.GetLeft();
 			node.SetLeft(pivot.GetRight());
 			if (pivot.GetRight() != nil)
 			{
@@ -273,7 +273,7 @@ namespace Collections2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool ContainsKey(IComparable key)
 		{
-			for (dHWO1NGgxth9wUJULvB.RedBlackNode node = root; node != nil; node = ((key.CompareTo(node.Key) < 0) ? node.GetLeft() : node.GetRight()))
+			for (RedBlackNode node = root; node != nil; node = ((key.CompareTo(node.Key) < 0) ? node.GetLeft() : node.GetRight()))
 			{
 				int cmp = key.CompareTo(node.Key);
 				if (cmp == 0)
@@ -293,7 +293,7 @@ namespace Collections2
 				throw new ArgumentNullException(Resources.StringTable.GetString(3120));
 			}
 			// Returns null for a missing key, which cannot be told apart from a stored null value.
-			for (dHWO1NGgxth9wUJULvB.RedBlackNode node = root; node != nil; node = ((key.CompareTo(node.Key) < 0) ? node.GetLeft() : node.GetRight()))
+			for (RedBlackNode node = root; node != nil; node = ((key.CompareTo(node.Key) < 0) ? node.GetLeft() : node.GetRight()))
 			{
 				int cmp = key.CompareTo(node.Key);
 				if (cmp == 0)
@@ -310,7 +310,7 @@ namespace Collections2
 		{
 			// The leftmost node holds the smallest key. An empty tree throws
 			// InvalidOperationException.
-			for (dHWO1NGgxth9wUJULvB.RedBlackNode node = root; node != null && node != nil; node = node.GetLeft())
+			for (RedBlackNode node = root; node != null && node != nil; node = node.GetLeft())
 			{
 				if (!(node.GetLeft() != nil))
 				{
@@ -324,7 +324,7 @@ namespace Collections2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual IComparable LastKey()
 		{
-			for (dHWO1NGgxth9wUJULvB.RedBlackNode node = root; node != null && node != nil; node = node.GetRight())
+			for (RedBlackNode node = root; node != null && node != nil; node = node.GetRight())
 			{
 				if (!(node.GetRight() != nil))
 				{
@@ -349,12 +349,12 @@ namespace Collections2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual TyV3hDGaBEyVNo5htlG.TreeEnumerator GetEnumerator()
+		public virtual TreeEnumerator GetEnumerator()
 		{
 			return CreateEnumerator();
 		}
 
-		public virtual TyV3hDGaBEyVNo5htlG.TreeEnumerator Keys
+		public virtual TreeEnumerator Keys
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
@@ -364,14 +364,14 @@ namespace Collections2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual TyV3hDGaBEyVNo5htlG.TreeEnumerator CreateKeyEnumerator(bool ascending)
+		public virtual TreeEnumerator CreateKeyEnumerator(bool ascending)
 		{
 			// Key and value enumerators differ only in the second argument: true here, false in
 			// CreateEnumerator.
-			return new TyV3hDGaBEyVNo5htlG.TreeEnumerator(root, true, ascending, nil);
+			return new TreeEnumerator(root, true, ascending, nil);
 		}
 
-		public virtual TyV3hDGaBEyVNo5htlG.TreeEnumerator Values
+		public virtual TreeEnumerator Values
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
@@ -381,15 +381,15 @@ namespace Collections2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual TyV3hDGaBEyVNo5htlG.TreeEnumerator CreateEnumerator()
+		public virtual TreeEnumerator CreateEnumerator()
 		{
 			return CreateEnumerator(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual TyV3hDGaBEyVNo5htlG.TreeEnumerator CreateEnumerator(bool ascending)
+		public virtual TreeEnumerator CreateEnumerator(bool ascending)
 		{
-			return new TyV3hDGaBEyVNo5htlG.TreeEnumerator(root, false, ascending, nil);
+			return new TreeEnumerator(root, false, ascending, nil);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -413,7 +413,7 @@ namespace Collections2
 			// If the key matches the cached current node, the search is skipped. After any removal
 			// current is nil, so the next Remove searches again.
 			int cmp = (current.Key != null) ? key.CompareTo(current.Key) : (-1);
-			dHWO1NGgxth9wUJULvB.RedBlackNode node;
+			RedBlackNode node;
 			if (cmp == 0)
 			{
 				node = current;
@@ -439,10 +439,10 @@ namespace Collections2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DeleteNode(dHWO1NGgxth9wUJULvB.RedBlackNode node)
+		private void DeleteNode(RedBlackNode node)
 		{
-			dHWO1NGgxth9wUJULvB.RedBlackNode child = new dHWO1NGgxth9wUJULvB.RedBlackNode();
-			dHWO1NGgxth9wUJULvB.RedBlackNode spliced;
+			RedBlackNode child = new RedBlackNode();
+			RedBlackNode spliced;
 			// With two children, the in-order successor (the leftmost node of the right subtree)
 			// is unlinked instead, and its key and data move into node. The successor has no left
 			// child, so at most one child is ever spliced up.
@@ -499,7 +499,7 @@ namespace Collections2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FixAfterDelete(dHWO1NGgxth9wUJULvB.RedBlackNode node)
+		private void FixAfterDelete(RedBlackNode node)
 		{
 			// child carries an extra black. Loop until it reaches the root or a red node, which
 			// the last line then paints black.
@@ -507,7 +507,7 @@ namespace Collections2
 			{
 				if (node == node.Parent.GetLeft())
 				{
-					dHWO1NGgxth9wUJULvB.RedBlackNode sibling = node.Parent.GetRight();
+					RedBlackNode sibling = node.Parent.GetRight();
 					// A red sibling is rotated into the parent's place, so the new sibling is
 					// black.
 					if (!sibling.Color)
@@ -541,7 +541,7 @@ namespace Collections2
 				}
 				else
 				{
-					dHWO1NGgxth9wUJULvB.RedBlackNode sibling = node.Parent.GetLeft();
+					RedBlackNode sibling = node.Parent.GetLeft();
 					if (!sibling.Color)
 					{
 						sibling.Color = true;

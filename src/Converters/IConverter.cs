@@ -1,6 +1,5 @@
 using HoLwEt1PObxOTLHmxlr;
-using YEl0kCOrdN0Xg5JorE8;
-using ConversionResult = Htp9MbYjBmyjgq8cQQR.Y1u9YAY0OsxHmqXu112;
+using Segments;
 
 namespace Converters
 {

@@ -1,7 +1,7 @@
-namespace DWpB1def0wlJm2LXcpN
+namespace Codec
 {
     internal class InvalidOpcodeException : System.Exception
     {
-        public InvalidOpcodeException(BGUYvhVPlRNSgxEnCyW.ErrorCode code) { }
+        public InvalidOpcodeException(ErrorCode code) { }
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using PdfObjects;
-using ContentProcessor = u0thwyxbLmiDnhHoJqs.CJ2L7BxCORTEYWusr63;
 
 namespace Dispatch
 {

@@ -1,10 +1,6 @@
 using System.Collections;
-using dY1taxZ19uJNRr9gsFq;
-using JVQQQK4MLmSayoir8VU;
-using kfipiLT6wVk3SLu4e0H;
-using oRjc5NCjREh2e7aWurX;
+using Codec;
 using Streams;
-using tNXwUo4lZtu3KrnQtFq;
 using Wrappers;
 
 namespace Documents

@@ -1,4 +1,4 @@
-namespace Eont4rDhkeauXXJrbSI
+namespace Codec
 {
     /// <summary>The wrapper for the None state: it adds no layer, so both ways give the stream as is.</summary>
     internal class NullTerminator : Wrappers.IStreamWrapper

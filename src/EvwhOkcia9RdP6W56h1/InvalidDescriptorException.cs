@@ -1,4 +1,4 @@
-namespace EvwhOkcia9RdP6W56h1
+namespace Exceptions
 {
     internal class InvalidDescriptorException : System.Exception
     {

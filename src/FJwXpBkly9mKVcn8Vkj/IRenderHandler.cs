@@ -1,6 +1,5 @@
 using Geometry;
 using Shapes;
-using RenderTarget = Rendering.RenderTarget;
 
 namespace Rendering
 {

@@ -1,6 +1,6 @@
-namespace FLcghCkmgyE06CT0AuR
+namespace Mappers
 {
-    internal class cpuTnEkf5ytdxieXqaA
+    internal class MappedItem
     {
     }
 }

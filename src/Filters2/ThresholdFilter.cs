@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
-using qqwdLpko25AAfin8Mgf;
-using OJ1srGeA1DkjGD6oT4l;
 
-namespace Filters2
+namespace Filters
 {
 	/// <summary>
 	/// Filter whose acceptance test is delegated to the visitor, which receives the stored

@@ -1,6 +1,6 @@
-namespace G7ubEpP9YYBBqg2yi4C
+namespace Lookups
 {
-    internal class QyJxSCPGZHZJkj47nVU
+    internal class LookupKey
     {
     }
 }

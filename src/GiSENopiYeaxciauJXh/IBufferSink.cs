@@ -1,4 +1,4 @@
-namespace GiSENopiYeaxciauJXh
+namespace Sinks
 {
     /// <summary>
     /// Initialize supplies the buffer; Append then adds data to it.

@@ -1,6 +1,6 @@
-namespace Htp9MbYjBmyjgq8cQQR
+namespace Converters
 {
-    internal class Y1u9YAY0OsxHmqXu112
+    internal class ConversionResult
     {
     }
 }

@@ -1,6 +1,6 @@
-namespace HyJXdj1IpyRBBv1Qlu3
+namespace Transforms
 {
-    internal class oCoJWc1ScbqVCrb9kCR
+    internal class TransformParameters
     {
     }
 }

@@ -1,4 +1,4 @@
-namespace If3TcXqMLPs9EKN7siq
+namespace Indexing
 {
     internal abstract class IndexBuilderBase
     {

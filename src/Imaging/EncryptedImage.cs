@@ -48,7 +48,7 @@ internal class EncryptedImage : ImageBase
 			encryptedKey = key;
 			try
 			{
-				decryptedKey = Security2.Cipher2.I1F3tmEKycI(Resources.StringTable.GetString(22648), encryptedKey);
+				decryptedKey = Ciphers.Cipher2.Decrypt(Resources.StringTable.GetString(22648), encryptedKey);
 			}
 			catch
 			{

@@ -4,10 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 
 using App.Archive;
-using rfbECok0uGr51thgfX2;
-using nq2APS2EwBcnhlRgBPE;
 using Geometry;
-using If3TcXqMLPs9EKN7siq;
 namespace Indexing
 {
 	internal class TagIndex : IndexBuilderBase
@@ -24,13 +21,13 @@ namespace Indexing
 				int result = 0;
 				if (x.GetWord() != null && y.GetWord() != null)
 				{
-					result = StringUtil.aKD3cYbUkG0(x.GetWord(), y.GetWord());
+					result = StringUtil.Compare(x.GetWord(), y.GetWord());
 					if (result == 0 && x.GetDocument() != null && y.GetDocument() != null)
 					{
-						result = StringUtil.aKD3cYbUkG0(x.GetDocument(), y.GetDocument());
+						result = StringUtil.Compare(x.GetDocument(), y.GetDocument());
 						if (result == 0 && x.GetSection() != null && y.GetSection() != null)
 						{
-							result = StringUtil.aKD3cYbUkG0(x.GetSection(), y.GetSection());
+							result = StringUtil.Compare(x.GetSection(), y.GetSection());
 						}
 					}
 				}

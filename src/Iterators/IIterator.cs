@@ -1,4 +1,3 @@
-using wSVmRIsdNUrXNhjDklV;
 
 namespace Iterators
 {

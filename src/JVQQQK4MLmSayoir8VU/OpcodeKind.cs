@@ -1,4 +1,4 @@
-namespace JVQQQK4MLmSayoir8VU
+namespace Codec
 {
     internal enum OpcodeKind
     {

@@ -1,4 +1,4 @@
-namespace KWVwGFap9McYHCck2wX
+namespace MessageRouting
 {
     internal class BufferedReader
     {

@@ -1,6 +1,4 @@
-using AgreementResult = e8Ax9cv7YjohDXCaAqV.oReiZPvgfIALgLNfaXg;
-using ObjectIdentifier = Identifiers.ObjectIdentifier;
-using AlgorithmIdentifier = YSKDEVv1G0Bty5eJVds.sf6OGIvPe9OrILsgsSc;
+using Identifiers;
 
 namespace Keys
 {

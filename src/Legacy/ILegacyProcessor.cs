@@ -1,6 +1,4 @@
 using System;
-using pQPbPHgsc4wVOYZfSFs;
-using ProcessingContext = sRyX33o7drZTAX3i2JQ.qlkJsSogJDdHOJu7omm;
 
 namespace Legacy
 {

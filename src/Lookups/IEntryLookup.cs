@@ -1,5 +1,4 @@
-using IWritableObject = i0IQkV4ob6Vlv9uYv4R.cIRLak4rIOHZvjfRseT;
-using LookupKey = G7ubEpP9YYBBqg2yi4C.QyJxSCPGZHZJkj47nVU;
+using Streams;
 
 namespace Lookups
 {

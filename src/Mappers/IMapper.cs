@@ -1,5 +1,4 @@
 using App.Archive;
-using MappedItem = FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA;
 
 namespace Mappers
 {

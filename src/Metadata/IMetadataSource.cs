@@ -1,4 +1,4 @@
-using DocumentInfo = Documents.DocumentInfo;
+using Documents;
 
 namespace Metadata
 {

@@ -1,6 +1,6 @@
-namespace MpN0ZfaUrB9CNdVESH4
+namespace MessageRouting
 {
-    internal class FileMessageHandler : RpLP471r4MWqje0We3r.IMessageHandler
+    internal class FileMessageHandler : IMessageHandler
     {
         public FileMessageHandler() { }
     }

@@ -1,4 +1,4 @@
-namespace OE9ZZoAJC9vnXcoYpK8
+namespace Serialization
 {
     internal class FieldMap
     {

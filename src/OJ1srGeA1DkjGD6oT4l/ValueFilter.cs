@@ -1,7 +1,7 @@
-namespace OJ1srGeA1DkjGD6oT4l
+namespace Filters
 {
     internal abstract class ValueFilter
     {
-        public abstract bool Accept(qqwdLpko25AAfin8Mgf.ValueVisitor visitor);
+        public abstract bool Accept(ValueVisitor visitor);
     }
 }

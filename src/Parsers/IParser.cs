@@ -1,4 +1,4 @@
-using YEl0kCOrdN0Xg5JorE8;
+using Segments;
 
 namespace Parsers
 {

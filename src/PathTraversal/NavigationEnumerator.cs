@@ -1,12 +1,12 @@
 using System.Collections;
 
 namespace PathTraversal {
-    internal class NavigationEnumerator : cCqk50ZuWwNSq7DYocx.XFDpR4ZThTG1ZpOgnRj, IEnumerator {
+    internal class NavigationEnumerator : Attributes.AttributeIterator, IEnumerator {
         private static readonly IList EmptyList;
 
         private readonly IEnumerator inner;
 
-        private readonly k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y options;
+        private readonly Attributes.IterationOptions options;
 
         private string currentName;
 
@@ -14,9 +14,9 @@ namespace PathTraversal {
 
         protected internal bool Closed;
 
-        public NavigationEnumerator(Document document, string name, string path, k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y searchOptions) {
-            options = searchOptions ?? new k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y();
-            WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J startNode;
+        public NavigationEnumerator(Document document, string name, string path, Attributes.IterationOptions searchOptions) {
+            options = searchOptions ?? new Attributes.IterationOptions();
+            Xmp.XmpNode startNode;
             string parentPath = null;
             bool hasName = !string.IsNullOrEmpty(name);
             bool hasPath = !string.IsNullOrEmpty(path);
@@ -26,18 +26,18 @@ namespace PathTraversal {
             } else if (hasName && hasPath != false) {
                 // Both name and path: the keys are built from the pair, and every key except the
                 // last forms the parent path used as a prefix for result paths.
-                nV9GxIOIFmTQR394OhG.Vy4w4ROSsvK9f65Jvob keys = m4WwlYX1qTG6sNfQRsp.IbKTNFXP7RVF4hvXAGP.wQQ3YuHPOEb(name, path);
-                nV9GxIOIFmTQR394OhG.Vy4w4ROSsvK9f65Jvob parentKeys = new nV9GxIOIFmTQR394OhG.Vy4w4ROSsvK9f65Jvob();
+                Xmp.XmpPath keys = Xmp.XmpPathParser.ExpandPath(name, path);
+                Xmp.XmpPath parentKeys = new Xmp.XmpPath();
                 // With one key the loop adds nothing, so the parent path is whatever an empty key
                 // list prints as.
-                for (int i = 0; i < keys.X7wweHExJ8A() - 1; i++) {
-                    parentKeys.Add(keys.oa9wemedrAc(i));
+                for (int i = 0; i < keys.Size() - 1; i++) {
+                    parentKeys.Add(keys.GetSegment(i));
                 }
-                startNode = dBJFIZVgi3hsy9xcE3L.Q5RfrcVFeVCjkDnxXN3.Br2E8Q1Smk(document.Root, keys, false, null);
+                startNode = Xmp.NodeFinder.FindNode(document.Root, keys, false, null);
                 currentName = name;
                 parentPath = parentKeys.ToString();
             } else if (hasName && !hasPath) {
-                startNode = dBJFIZVgi3hsy9xcE3L.Q5RfrcVFeVCjkDnxXN3.Hr4EReVuNf(document.Root, name, false);
+                startNode = Xmp.NodeFinder.FindSchemaNode(document.Root, name, false);
             } else {
                 // Reached only when a path is given without a name.
                 throw new ErrorHandling.CodedException(Resources.StringTable.GetString(149022), 101);
@@ -46,7 +46,7 @@ namespace PathTraversal {
                 // Options decide the walk: when the flag is set only the start node's direct
                 // children are visited, otherwise the whole subtree is walked with the start node
                 // counted as position 1.
-                inner = !options.Y9qyj8EBEUa() ? new AxisEnumerator(this, startNode, parentPath, 1) : new ChildAxisEnumerator(this, startNode, parentPath);
+                inner = !options.IsJustChildren() ? new AxisEnumerator(this, startNode, parentPath, 1) : new ChildAxisEnumerator(this, startNode, parentPath);
                 return;
             }
             // A missing start node yields an empty sequence rather than null, so MoveNext simply
@@ -54,7 +54,7 @@ namespace PathTraversal {
             inner = EmptyList.GetEnumerator();
         }
 
-        protected internal virtual k6EgGfO6XEEnbpOtUbO.pL73y9OkaAvNG5jVi0Y GetOptions() {
+        protected internal virtual Attributes.IterationOptions GetOptions() {
             return options;
         }
 
@@ -109,19 +109,19 @@ namespace PathTraversal {
 
             private readonly string path;
 
-            private readonly WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J node;
+            private readonly Xmp.XmpNode node;
 
             private IEnumerator childEnumerator;
 
             private int childCount;
 
-            private v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A currentResult;
+            private Xmp.IPropertyInfo currentResult;
 
             private int state;
 
             private IEnumerator subEnumerator;
 
-            public AxisEnumerator(NavigationEnumerator enumerator, WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string parentPath, int position) {
+            public AxisEnumerator(NavigationEnumerator enumerator, Xmp.XmpNode element, string parentPath, int position) {
                 subEnumerator = EmptyList.GetEnumerator();
                 navigator = enumerator;
                 node = element;
@@ -142,11 +142,11 @@ namespace PathTraversal {
                 childEnumerator = enumerator;
             }
 
-            protected internal virtual v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A GetCurrentResult() {
+            protected internal virtual Xmp.IPropertyInfo GetCurrentResult() {
                 return currentResult;
             }
 
-            protected internal virtual void SetCurrentResult(v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A result) {
+            protected internal virtual void SetCurrentResult(Xmp.IPropertyInfo result) {
                 currentResult = result;
             }
 
@@ -168,7 +168,7 @@ namespace PathTraversal {
                     // Moves to state 2 only after state 1 is used up, and only when the node's
                     // check and the option allow it; the second sequence then starts from a fresh
                     // enumerator.
-                    if (!moved && node.HasQualifier() && !navigator.GetOptions().xcMyju05eYR()) {
+                    if (!moved && node.HasQualifier() && !navigator.GetOptions().IsOmitQualifiers()) {
                         state = 2;
                         childEnumerator = null;
                         moved = MoveNext();
@@ -191,7 +191,7 @@ namespace PathTraversal {
                 // neither is any node whose HasChildren check holds; walking then goes straight on
                 // to the children.
                 if (node.Parent != null) {
-                    if (!navigator.GetOptions().OJ7yjCWfkPV() || !node.HasChildren()) {
+                    if (!navigator.GetOptions().IsJustLeafNodes() || !node.HasChildren()) {
                         currentResult = CreateResult(node, navigator.GetCurrentName(), path);
                         return true;
                     }
@@ -213,7 +213,7 @@ namespace PathTraversal {
                 }
                 bool hasNext = subEnumerator.MoveNext();
                 while (!hasNext && children.MoveNext()) {
-                    WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J child = (WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J)children.Current;
+                    Xmp.XmpNode child = (Xmp.XmpNode)children.Current;
                     // Positions are 1-based and keep counting across states 1 and 2 because
                     // childCount is never reset; the third child gets position 3.
                     childCount++;
@@ -221,13 +221,13 @@ namespace PathTraversal {
                     hasNext = subEnumerator.MoveNext();
                 }
                 if (hasNext) {
-                    currentResult = (v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A)subEnumerator.Current;
+                    currentResult = (Xmp.IPropertyInfo)subEnumerator.Current;
                     return true;
                 }
                 return false;
             }
 
-            protected internal virtual string BuildPath(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string parentPath, int position) {
+            protected internal virtual string BuildPath(Xmp.XmpNode element, string parentPath, int position) {
                 // Root nodes, and nodes of the kind whose name is kept separately, get no path.
                 if (element.Parent == null || element.GetOptions().IsSchemaNode()) {
                     return null;
@@ -248,7 +248,7 @@ namespace PathTraversal {
                 }
                 // With this option set, the parent path is dropped and only the step is kept, less
                 // its first character when it starts with the resource prefix.
-                if (navigator.GetOptions().pwtyjLCrO68()) {
+                if (navigator.GetOptions().IsJustLeafName()) {
                     if (step.StartsWith(Resources.StringTable.GetString(149090))) {
                         return step.Substring(1);
                     }
@@ -257,7 +257,7 @@ namespace PathTraversal {
                 return parentPath + separator + step;
             }
 
-            protected internal virtual v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A CreateResult(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string name, string resultPath) {
+            protected internal virtual Xmp.IPropertyInfo CreateResult(Xmp.XmpNode element, string name, string resultPath) {
                 // Nodes of the name-carrying kind yield a null value.
                 string value = element.GetOptions().IsSchemaNode() ? null : element.Value;
                 return new ResultNode(element, name, resultPath, value);
@@ -267,16 +267,16 @@ namespace PathTraversal {
                 EmptyList = new System.Collections.ArrayList();
             }
 
-            private class ResultNode : v0isDZgd7su8Wq5pVR4.lJ99png5ut09LZ7S34A, Yf5OUJgDdB6JQ68gb39.IAttributeValue {
+            private class ResultNode : Xmp.IPropertyInfo, Attributes.IAttributeValue {
                 private readonly string name;
 
-                private readonly WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J node;
+                private readonly Xmp.XmpNode node;
 
                 private readonly string path;
 
                 private readonly string value;
 
-                public ResultNode(WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string name, string path, string value) {
+                public ResultNode(Xmp.XmpNode element, string name, string path, string value) {
                     node = element;
                     this.name = name;
                     this.path = path;
@@ -287,7 +287,7 @@ namespace PathTraversal {
                 /// Nodes not of the name-carrying kind report a name built from their own qualified
                 /// name; the others report the name stored at creation.
                 /// </summary>
-                public virtual string EBAwmeACp7U() {
+                public virtual string GetNamespace() {
                     if (!node.GetOptions().IsSchemaNode()) {
                         QualifiedName qualifiedName = new QualifiedName(node.Name);
                         return MetaFactory.GetSchemaRegistry().GetNamespaceUri(qualifiedName.GetPrefix());
@@ -308,7 +308,7 @@ namespace PathTraversal {
                     }
                 }
 
-                public virtual nIeHUqMHZb27ARkgoYO.OutputOptions GetKind() {
+                public virtual Attributes.OutputOptions GetKind() {
                     return node.GetOptions();
                 }
 
@@ -333,7 +333,7 @@ namespace PathTraversal {
 
             private int position;
 
-            public ChildAxisEnumerator(NavigationEnumerator enumerator, WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J element, string parentPath) : base(enumerator, element, parentPath, 0) {
+            public ChildAxisEnumerator(NavigationEnumerator enumerator, Xmp.XmpNode element, string parentPath) : base(enumerator, element, parentPath, 0) {
                 owner = enumerator;
                 if (element.GetOptions().IsSchemaNode()) {
                     enumerator.SetCurrentName(element.Name);
@@ -349,7 +349,7 @@ namespace PathTraversal {
                     return false;
                 }
                 if (children.MoveNext()) {
-                    WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J child = (WZHKyEOhAMAnxc3ZCAe.AcOfXWOvPQLBQ8a6e9J)children.Current;
+                    Xmp.XmpNode child = (Xmp.XmpNode)children.Current;
                     if (child != null) {
                         position++;
                         string childPath = null;
@@ -360,7 +360,7 @@ namespace PathTraversal {
                         } else if (child.Parent != null) {
                             childPath = BuildPath(child, basePath, position);
                         }
-                        if (!owner.GetOptions().OJ7yjCWfkPV() || !child.HasChildren()) {
+                        if (!owner.GetOptions().IsJustLeafNodes() || !child.HasChildren()) {
                             SetCurrentResult(CreateResult(child, owner.GetCurrentName(), childPath));
                             return true;
                         }

@@ -1,4 +1,3 @@
-using KeyPair = dHgV8HcoRgAO8W5Fw3j.rOsmmOcrTrOHbkXMYQo;
 
 namespace Providers
 {

@@ -1,4 +1,3 @@
-using ResolvedEntry = ywE1GJFZKDTHJU5Tsix.KafOhvFd4g7r9v1hK54;
 
 namespace Resolvers
 {

@@ -42,7 +42,7 @@ namespace ResourceRouting
             }
             // The registry must also implement IRouteProvider, otherwise this cast throws
             // InvalidCastException.
-            var storeItems = ((global::IRouteProvider)storeProvider).MLNIrYA0Jht();
+            var storeItems = ((global::IRouteProvider)storeProvider).GetItems();
             var routeKind = storeParts[0];
             // Each known kind requires every item to be one route type; an unknown kind throws
             // before any item is inspected.

@@ -1,4 +1,4 @@
-namespace RpLP471r4MWqje0We3r
+namespace MessageRouting
 {
     internal interface IMessageHandler
     {

@@ -1,4 +1,4 @@
-namespace SCLWtKqrQu2wsjfMFCl
+namespace CharFiltering
 {
     internal class g8LJ33qWGrVc8GdsEv7
     {

@@ -1,6 +1,6 @@
-namespace SXfoVbrrS3jtLrtZd41
+namespace Certificates
 {
-    internal class DuEY55rWpLg1P0hCfg9
+    internal class CertificateExtension
     {
     }
 }

@@ -1,8 +1,8 @@
-namespace Security2
+namespace Ciphers
 {
     internal class Cipher2
     {
-        public static byte[] I1F3tmEKycI(string name, byte[] data) { throw new System.NotSupportedException(); }
+        public static byte[] Decrypt(string name, byte[] data) { throw new System.NotSupportedException(); }
         public static string Encode(byte[] data) { throw new System.NotSupportedException(); }
         public static byte[] GetBytes(string text) { throw new System.NotSupportedException(); }
     }

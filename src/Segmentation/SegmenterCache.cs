@@ -2,9 +2,6 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 
-using mWK2TNhb00tf4jWbtb6;
-using PG5bKpZQfS5Rv0X7xtR;
-using vENfyNUdGxUhLOiwUYh;
 using System.Collections;
 namespace Segmentation
 {
@@ -73,19 +70,19 @@ namespace Segmentation
 			// a missing resource.
 			try
 			{
-				Stream stream = ResourceLocator.yQeIbtsAnE0(Resources.StringTable.GetString(158032) + key + Resources.StringTable.GetString(158110));
+				Stream stream = ResourceLocator.GetStream(Resources.StringTable.GetString(158032) + key + Resources.StringTable.GetString(158110));
 				// Falls back to the first two characters of the key, e.g. a language-plus-country
 				// key retries with just the language part.
 				if (stream == null && key.Length > 2)
 				{
-					stream = ResourceLocator.yQeIbtsAnE0(Resources.StringTable.GetString(158032) + key.Substring(0, 2) + Resources.StringTable.GetString(158110));
+					stream = ResourceLocator.GetStream(Resources.StringTable.GetString(158032) + key.Substring(0, 2) + Resources.StringTable.GetString(158110));
 				}
 				if (stream == null)
 				{
 					return null;
 				}
 				Segmenter segmenter = new Segmenter();
-				segmenter.D4iwqQRvSjb(stream);
+				segmenter.Load(stream);
 				return segmenter;
 			}
 			catch
@@ -103,7 +100,7 @@ namespace Segmentation
 			{
 				return null;
 			}
-			return segmenter.BmmwqfvuPgy(word, minLength, minTrailingLength);
+			return segmenter.Segment(word, minLength, minTrailingLength);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -114,7 +111,7 @@ namespace Segmentation
 			{
 				return null;
 			}
-			return segmenter.BmmwqfvuPgy(chars, offset, length, minLength, minTrailingLength);
+			return segmenter.Segment(chars, offset, length, minLength, minTrailingLength);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -144,7 +141,7 @@ namespace Segmentation
 			{
 				return null;
 			}
-			return this.segmenter.BmmwqfvuPgy(chars, offset, length, this.minLength, this.minTrailingLength);
+			return this.segmenter.Segment(chars, offset, length, this.minLength, this.minTrailingLength);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,7 +151,7 @@ namespace Segmentation
 			{
 				return null;
 			}
-			return this.segmenter.BmmwqfvuPgy(word, this.minLength, this.minTrailingLength);
+			return this.segmenter.Segment(word, this.minLength, this.minTrailingLength);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,3 @@
-using YEl0kCOrdN0Xg5JorE8;
 
 namespace Segments {
 	internal class ScanSegment {

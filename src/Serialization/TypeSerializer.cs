@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 namespace Serialization
 {
-    internal class TypeSerializer : En5KtwhsVWasab0UYAI.SerializerBase
+    internal class TypeSerializer : SerializerBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal TypeSerializer(Stream stream) : base(stream)
@@ -16,7 +16,7 @@ namespace Serialization
         {
             if (!reader.oMJI9NtCkcd())
             {
-                throw new EvwhOkcia9RdP6W56h1.InvalidDescriptorException(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(29568), new object[0]));
+                throw new Exceptions.InvalidDescriptorException(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(29568), new object[0]));
             }
             // A reader already in the map is wrapped in a new PdfReader, so each registration gets
             // its own key with its own field maps.
@@ -38,8 +38,8 @@ namespace Serialization
             reader.a6gwYRS1woO();
             // Both field maps start empty for this reader, replacing any earlier entries under the
             // same key.
-            mGE4mkfI8b[reader] = new OE9ZZoAJC9vnXcoYpK8.FieldMap();
-            QpX4lrGpvU[reader] = new OE9ZZoAJC9vnXcoYpK8.FieldMap();
+            mGE4mkfI8b[reader] = new FieldMap();
+            QpX4lrGpvU[reader] = new FieldMap();
             gHg4FGQZLy.Add(reader.ElOwgCuot4H());
             jmbwqtYsm34(reader);
         }
@@ -51,7 +51,7 @@ namespace Serialization
             // time.
             for (int i = 0; i < gHg4FGQZLy.Count; i++)
             {
-                IDictionary<string, Y3ocQJerqXGVN3GqM7w.Hd8FjMeWm2FGDwqpRkt.FieldDescriptor> fields = gHg4FGQZLy[i].Fields;
+                IDictionary<string, Hd8FjMeWm2FGDwqpRkt.FieldDescriptor> fields = gHg4FGQZLy[i].Fields;
                 NaS4c6BEBB(fields);
             }
         }

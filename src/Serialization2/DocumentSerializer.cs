@@ -3,7 +3,7 @@ using System.Runtime;
 using System.IO;
 using System;
 
-namespace Serialization2
+namespace Serialization
 {
 	internal class DocumentSerializer
 	{

@@ -13,12 +13,12 @@ namespace SessionState {
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private uKE1WPMSTofKJCwlNMw.StateBag GetStateBag() {
+    private StateBag GetStateBag() {
       // Looks up the shared bag under one fixed key; a missing entry yields null here, which
       // triggers lazy creation below.
-      uKE1WPMSTofKJCwlNMw.StateBag bag = (uKE1WPMSTofKJCwlNMw.StateBag) GetAsDict(Codes.SymbolCode.dUcyuebjXNh);
+      StateBag bag = (StateBag) GetAsDict(Codes.SymbolCode.dUcyuebjXNh);
       if (bag == null) {
-        bag = new uKE1WPMSTofKJCwlNMw.StateBag();
+        bag = new StateBag();
         // Stores the new bag under the same key so later calls reuse this instance instead of
         // creating another.
         SetEntry(Codes.SymbolCode.dUcyuebjXNh, bag);

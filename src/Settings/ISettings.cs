@@ -1,6 +1,5 @@
 using HoLwEt1PObxOTLHmxlr;
-using AlgorithmIdentifier = YSKDEVv1G0Bty5eJVds.sf6OGIvPe9OrILsgsSc;
-using SettingValue = pj3HdjEhCncBrdG13wt.tsAKlXEv95jOgBpgXxy;
+using Keys;
 
 namespace Settings
 {

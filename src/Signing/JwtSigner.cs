@@ -18,8 +18,8 @@ public JwtSigner(IKeySource key, string keyIdText)
             Bootstrap.Bootstrapper.Initialize();
 this.key = key;
             // Stores the key id already encoded, and GetKeyId returns this encoded form.
-            this.keyId = Security2.Cipher2.Encode(
-                Security2.Cipher2.GetBytes(keyIdText));
+            this.keyId = Ciphers.Cipher2.Encode(
+                Ciphers.Cipher2.GetBytes(keyIdText));
             // Checks are by type in this order. A key matching none of them makes the constructor
             // throw, so every instance has an algorithm.
             if (key is HmacKey)

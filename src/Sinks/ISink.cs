@@ -1,5 +1,4 @@
 using Codes;
-using OutputNode = AykRli412Cka8ixFlhN.NOuCdG4PaeTB1xu96JW;
 
 namespace Sinks
 {

@@ -1,7 +1,4 @@
 using System.IO;
-using HeaderDictionary = pu53QstvO9xECLm2Z2J.diQ9hBtIeiE4A29C0Ef;
-using XrefEntry = txBCyi8Fr7RVGuweAHv.aCDy2L8aMhsnNowmUtB;
-using IWritableObject = i0IQkV4ob6Vlv9uYv4R.cIRLak4rIOHZvjfRseT;
 
 namespace Streams
 {

@@ -76,7 +76,7 @@ namespace TaggedValues
 
                 // Encoding happens here, so Assign and every derived setter store the converted
                 // text rather than the raw value.
-                base[key] = TextCodec.fNNE0och25(value, false);
+                base[key] = TextCodec.Encode(value, false);
 
             }
 
@@ -100,7 +100,7 @@ namespace TaggedValues
 
             // Uses the same call and flag as the indexer setter, so it returns what that setter
             // would store for this text.
-            return TextCodec.fNNE0och25(text, false);
+            return TextCodec.Encode(text, false);
 
 
         }

@@ -2,6 +2,6 @@ namespace TaggedValues
 {
     internal class TextCodec
     {
-        public static string fNNE0och25(string text, bool flag) { throw new System.NotSupportedException(); }
+        public static string Encode(string text, bool flag) { throw new System.NotSupportedException(); }
     }
 }

@@ -1,5 +1,4 @@
 using Digests;
-using TransformParameters = HyJXdj1IpyRBBv1Qlu3.oCoJWc1ScbqVCrb9kCR;
 
 namespace Transforms
 {

@@ -1,7 +1,7 @@
-namespace TyV3hDGaBEyVNo5htlG
+namespace Collections
 {
     internal class TreeEnumerator
     {
-        public TreeEnumerator(dHWO1NGgxth9wUJULvB.RedBlackNode root, bool keys, bool ascending, dHWO1NGgxth9wUJULvB.RedBlackNode sentinel) { }
+        public TreeEnumerator(RedBlackNode root, bool keys, bool ascending, RedBlackNode sentinel) { }
     }
 }

@@ -1,7 +1,5 @@
 using Attributes;
 using ErrorHandling;
-using mHkJiSKgU2d1M08xNbq;
-using nIeHUqMHZb27ARkgoYO;
 using System.Runtime.CompilerServices;
 using System.Runtime;
 using System;

@@ -1,7 +1,3 @@
-using IVisitorBase = axVwQTT4QEnNhH3We1q.VSIEiSTliue1HZNnAMl;
-using IElementListener = tD13FkTjuuf6aYZEi5G.UZnFIQT04hILvXH7HxQ;
-using VisitedElement = gary0gr4OcLPO7sZpqJ.MdFW0grlcfT7b0Dv8f6;
-using VisitContext = itbQWAkEc5wFGNfZCEK.Ja2Q9FkpsJoKemAvjSH;
 
 namespace Visitors
 {

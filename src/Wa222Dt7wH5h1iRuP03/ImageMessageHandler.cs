@@ -1,6 +1,6 @@
-namespace Wa222Dt7wH5h1iRuP03
+namespace MessageRouting
 {
-    internal class ImageMessageHandler : RpLP471r4MWqje0We3r.IMessageHandler
+    internal class ImageMessageHandler : IMessageHandler
     {
         public ImageMessageHandler() { }
     }

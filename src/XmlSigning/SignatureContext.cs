@@ -4,9 +4,9 @@ namespace XmlSigning
     {
         private System.Xml.XmlDocument document;
         /// <summary>The document being signed.</summary>
-        public virtual System.Xml.XmlDocument dlEwuWm1e8n() { return document; }
-        public virtual string QdIwu72kXZY() { throw new System.NotSupportedException(); }
+        public virtual System.Xml.XmlDocument GetDocument() { return document; }
+        public virtual string GetEncoding() { throw new System.NotSupportedException(); }
         /// <summary>Takes the signed document back (sets what dlEwuWm1e8n returns).</summary>
-        public virtual void SSwwuaQUIkl(System.Xml.XmlDocument document) { this.document = document; }
+        public virtual void SetDocument(System.Xml.XmlDocument document) { this.document = document; }
     }
 }

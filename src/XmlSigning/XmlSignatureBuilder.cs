@@ -18,9 +18,9 @@ namespace XmlSigning {
 			ValidateArguments(writer, options);
 			List<XmlElement> references = new List<XmlElement>(1);
 			// The single reference has no Id, since no qualifying properties point back to it.
-			references.Add(CreateDocumentReference(writer.pQMwmNBHq7D().dlEwuWm1e8n(), writer, null));
-			XmlElement signature = CreateSignatureElement(writer.pQMwmNBHq7D(), null, false);
-			CompleteSignature(signature, writer.pQMwmNBHq7D(), options, references, null, keyInfo);
+			references.Add(CreateDocumentReference(writer.GetContext().GetDocument(), writer, null));
+			XmlElement signature = CreateSignatureElement(writer.GetContext(), null, false);
+			CompleteSignature(signature, writer.GetContext(), options, references, null, keyInfo);
 			writer.Close();
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -32,16 +32,16 @@ namespace XmlSigning {
 			string referenceId = StringTable.GetString(196320) + NewIdSuffix();
 			string signedPropertiesId = StringTable.GetString(196344) + NewIdSuffix();
 			string signatureId = StringTable.GetString(196382) + NewIdSuffix();
-			XmlDocument document = writer.pQMwmNBHq7D().dlEwuWm1e8n();
+			XmlDocument document = writer.GetContext().GetDocument();
 			KeyInfoClause keyInfo = CreateCertificateKeyInfo(certificates, writer);
 			List<XmlElement> references = new List<XmlElement>(2);
-			XmlElement signature = CreateSignatureElement(writer.pQMwmNBHq7D(), signatureId, true);
+			XmlElement signature = CreateSignatureElement(writer.GetContext(), signatureId, true);
 			string[] policy = null;
 			if (withPolicy) {
 				policy = new string[2];
 				// The policy pair is chosen by the same algorithm option that picks the signature
 				// method in CompleteSignature.
-				if (options.N2ZwugXBrbl().Equals(StringTable.GetString(73046))) {
+				if (options.GetAlgorithm().Equals(StringTable.GetString(73046))) {
 					policy[0] = StringTable.GetString(196406);
 					policy[1] = StringTable.GetString(196466);
 				} else {
@@ -59,7 +59,7 @@ namespace XmlSigning {
 			references.Add(CreateDocumentReference(document, writer, referenceId));
 			// Only this path passes a qualifying object; the key-info-only path signs a single
 			// document reference.
-			CompleteSignature(signature, writer.pQMwmNBHq7D(), options, references, qualifyingObject, keyInfo);
+			CompleteSignature(signature, writer.GetContext(), options, references, qualifyingObject, keyInfo);
 			writer.Close();
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -72,7 +72,7 @@ namespace XmlSigning {
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SignWithCertificate(SignatureWriter writer, SignatureOptions options, ImageRoute[] certificates) {
-			SignWithKeyInfo(writer, options, new KeyInfoX509Data(certificates[0].E03pKg3TjhQ()));
+			SignWithKeyInfo(writer, options, new KeyInfoX509Data(certificates[0].GetEncoded()));
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SignWithAsymmetricKey(SignatureWriter writer, SignatureOptions options, AsymmetricAlgorithm key) {
@@ -82,7 +82,7 @@ namespace XmlSigning {
         private static void ValidateArguments(SignatureWriter writer, SignatureOptions options) {
 			// A missing context is rejected here because every later step reads the document
 			// through it.
-			if (writer.pQMwmNBHq7D() == null) {
+			if (writer.GetContext() == null) {
 				throw new InvalidSegmentException(MessageFormatter.Format(StringTable.GetString(196818), new object[0]));
 			}
 			if (!options.mWawuYMdKWc().Equals(StringTable.GetString(17602))) {
@@ -90,7 +90,7 @@ namespace XmlSigning {
 			}
 			// Only two algorithm values are accepted; CompleteSignature sets a signature method
 			// only for these two, so this check keeps SignatureMethod from being left without one.
-			if (!options.N2ZwugXBrbl().Equals(StringTable.GetString(73046)) && !options.N2ZwugXBrbl().Equals(StringTable.GetString(73056))) {
+			if (!options.GetAlgorithm().Equals(StringTable.GetString(73046)) && !options.GetAlgorithm().Equals(StringTable.GetString(73056))) {
 				throw new SignatureArgumentException(MessageFormatter.Format(StringTable.GetString(196940), new object[0]));
 			}
 		}
@@ -120,7 +120,7 @@ namespace XmlSigning {
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static XmlElement CreateSignatureElement(SignatureContext context, string id, bool declareNamespace) {
-			XmlElement signature = context.dlEwuWm1e8n().CreateElement(StringTable.GetString(116614), StringTable.GetString(197076));
+			XmlElement signature = context.GetDocument().CreateElement(StringTable.GetString(116614), StringTable.GetString(197076));
 			if (id != null) {
 				signature.SetAttribute(StringTable.GetString(197148), id);
 			}
@@ -135,8 +135,8 @@ namespace XmlSigning {
 			ImageRoute certificate = certificates[0];
 			// The writer is given the certificate first, since CreateQualifyingProperties later
 			// reads the signer certificate back from the writer.
-			writer.hUSwm5JiDHw(certificate);
-			return new KeyInfoX509Data(certificates[0].E03pKg3TjhQ());
+			writer.SetCertificate(certificate);
+			return new KeyInfoX509Data(certificates[0].GetEncoded());
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static KeyInfoClause CreateKeyValueClause(AsymmetricAlgorithm key) {
@@ -161,8 +161,8 @@ namespace XmlSigning {
 			// SHA-1 hashes both the signer certificate bytes and the policy identifier; the
 			// DigestMethod elements name the matching algorithm.
 			HashAlgorithm sha1 = new SHA1Managed();
-			ImageRoute certificate = writer.evcwmB8wDD7();
-			XmlDocument document = writer.pQMwmNBHq7D().dlEwuWm1e8n();
+			ImageRoute certificate = writer.GetCertificate();
+			XmlDocument document = writer.GetContext().GetDocument();
 			XmlElement objectElement = document.CreateElement(StringTable.GetString(197240), StringTable.GetString(197076));
 			XmlElement qualifyingProperties = document.CreateElement(StringTable.GetString(197256), StringTable.GetString(197170));
 			qualifyingProperties.SetAttribute(StringTable.GetString(197312), StringTable.GetString(13806) + signatureId);
@@ -172,7 +172,7 @@ namespace XmlSigning {
 			XmlElement signingTime = document.CreateElement(StringTable.GetString(197442), StringTable.GetString(197170));
 			// The signing time comes from the writer and is formatted with a fixed pattern, not
 			// the current culture's default.
-			string timeText = writer.VYSwm4ZQHAw().ToString(StringTable.GetString(197480));
+			string timeText = writer.GetSigningTime().ToString(StringTable.GetString(197480));
 			signingTime.AppendChild(document.CreateTextNode(timeText));
 			signatureProperties.AppendChild(signingTime);
 			XmlElement signingCertificate = document.CreateElement(StringTable.GetString(197532), StringTable.GetString(197170));
@@ -182,7 +182,7 @@ namespace XmlSigning {
 			digestMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(197666));
 			certDigest.AppendChild(digestMethod);
 			XmlElement digestValue = document.CreateElement(StringTable.GetString(118864), StringTable.GetString(197076));
-			digestValue.AppendChild(document.CreateTextNode(System.Convert.ToBase64String(sha1.ComputeHash(certificate.E03pKg3TjhQ()))));
+			digestValue.AppendChild(document.CreateTextNode(System.Convert.ToBase64String(sha1.ComputeHash(certificate.GetEncoded()))));
 			certDigest.AppendChild(digestValue);
 			cert.AppendChild(certDigest);
 			XmlElement issuerSerial = document.CreateElement(StringTable.GetString(197746), StringTable.GetString(197170));
@@ -227,7 +227,7 @@ namespace XmlSigning {
 			XmlElement dataObjectProperties = document.CreateElement(StringTable.GetString(198166), StringTable.GetString(197170));
 			XmlElement dataObjectFormat = document.CreateElement(StringTable.GetString(198234), StringTable.GetString(197170));
 			dataObjectFormat.SetAttribute(StringTable.GetString(198282), StringTable.GetString(13806) + referenceId);
-			string descriptionText = writer.ECWwmSI0JMH();
+			string descriptionText = writer.GetDescription();
 			XmlElement descriptionElement;
 			// Description and Encoding are optional and left out when null; MimeType is always
 			// written.
@@ -237,9 +237,9 @@ namespace XmlSigning {
 				dataObjectFormat.AppendChild(descriptionElement);
 			}
 			XmlElement mimeType = document.CreateElement(StringTable.GetString(198316), StringTable.GetString(197170));
-			mimeType.AppendChild(document.CreateTextNode(writer.skOwm9JcHqm()));
+			mimeType.AppendChild(document.CreateTextNode(writer.GetMimeType()));
 			dataObjectFormat.AppendChild(mimeType);
-			string encodingText = writer.pQMwmNBHq7D().QdIwu72kXZY();
+			string encodingText = writer.GetContext().GetEncoding();
 			XmlElement encodingElement;
 			if (encodingText != null) {
 				encodingElement = document.CreateElement(StringTable.GetString(198348), StringTable.GetString(197170));
@@ -255,15 +255,15 @@ namespace XmlSigning {
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetIssuerName(ImageRoute certificate) {
-			return certificate.AcuwHpmCIFW().ToString();
+			return certificate.GetIssuer().ToString();
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetSerialNumber(ImageRoute certificate) {
-			return certificate.awXw1mR5sKH().ToString();
+			return certificate.GetSerialNumber().ToString();
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static XmlElement CreateDocumentReference(XmlDocument document, SignatureWriter writer, string id) {
-			IXmlSource source = writer.HUowmKSYbZT();
+			IXmlSource source = writer.GetXmlSource();
 			XmlElement reference = document.CreateElement(StringTable.GetString(198380), StringTable.GetString(197076));
 			reference.SetAttribute(StringTable.GetString(198402), "");
 			if (id != null) {
@@ -358,7 +358,7 @@ namespace XmlSigning {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void CompleteSignature(XmlElement signature, SignatureContext context, SignatureOptions options, List<XmlElement> references, XmlElement qualifyingObject, KeyInfoClause keyInfo) {
-			XmlDocument document = context.dlEwuWm1e8n();
+			XmlDocument document = context.GetDocument();
 			// Fails before anything is appended to the document, so a null signature leaves the
 			// document unchanged.
 			if (signature == null) {
@@ -370,9 +370,9 @@ namespace XmlSigning {
 			canonicalizationMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(198790));
 			signedInfo.AppendChild(canonicalizationMethod);
 			XmlElement signatureMethod = document.CreateElement(StringTable.GetString(198888), StringTable.GetString(197076));
-			if (options.N2ZwugXBrbl().Equals(StringTable.GetString(73046))) {
+			if (options.GetAlgorithm().Equals(StringTable.GetString(73046))) {
 				signatureMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(198922));
-			} else if (options.N2ZwugXBrbl().Equals(StringTable.GetString(73056))) {
+			} else if (options.GetAlgorithm().Equals(StringTable.GetString(73056))) {
 				signatureMethod.SetAttribute(StringTable.GetString(197644), StringTable.GetString(199010));
 			}
 			signedInfo.AppendChild(signatureMethod);
@@ -392,7 +392,7 @@ namespace XmlSigning {
 			byte[] canonical = Canonicalize(signedInfoDocument);
 			// The signature covers only the canonical SignedInfo bytes; any change to SignedInfo
 			// or its references after this point would invalidate the value.
-			string signatureValueText = System.Convert.ToBase64String(options.WoXwmzs7yS7(canonical));
+			string signatureValueText = System.Convert.ToBase64String(options.Sign(canonical));
 			XmlElement signatureValue = document.CreateElement(StringTable.GetString(199098), StringTable.GetString(197076));
 			signatureValue.AppendChild(document.CreateTextNode(signatureValueText));
 			signature.AppendChild(signatureValue);
@@ -407,7 +407,7 @@ namespace XmlSigning {
 				signature.AppendChild(qualifyingObject);
 			}
 			// The context receives the same document instance that now holds the signature.
-			context.SSwwuaQUIkl(document);
+			context.SetDocument(document);
 		}
 	}
 }

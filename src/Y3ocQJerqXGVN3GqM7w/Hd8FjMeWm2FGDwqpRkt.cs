@@ -1,8 +1,8 @@
-namespace Y3ocQJerqXGVN3GqM7w
+namespace Serialization
 {
     internal class Hd8FjMeWm2FGDwqpRkt
     {
-        public System.Collections.Generic.IDictionary<string, Y3ocQJerqXGVN3GqM7w.Hd8FjMeWm2FGDwqpRkt.FieldDescriptor> Fields;
+        public System.Collections.Generic.IDictionary<string, Hd8FjMeWm2FGDwqpRkt.FieldDescriptor> Fields;
         internal class FieldDescriptor
         {
         }

@@ -1,4 +1,4 @@
-namespace YEl0kCOrdN0Xg5JorE8
+namespace Segments
 {
     internal class SegmentKind
     {

@@ -1,6 +1,6 @@
-namespace YSKDEVv1G0Bty5eJVds
+namespace Keys
 {
-    internal class sf6OGIvPe9OrILsgsSc
+    internal class AlgorithmIdentifier
     {
     }
 }

@@ -1,6 +1,5 @@
-using nIeHUqMHZb27ARkgoYO;
 
-namespace Yf5OUJgDdB6JQ68gb39
+namespace Attributes
 {
     /// <summary>
     /// One stored value with its kind and optional language tag.

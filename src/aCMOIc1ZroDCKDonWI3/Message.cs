@@ -1,4 +1,4 @@
-namespace aCMOIc1ZroDCKDonWI3
+namespace MessageRouting
 {
     internal class Message
     {

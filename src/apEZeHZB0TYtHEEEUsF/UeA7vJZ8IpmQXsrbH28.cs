@@ -1,6 +1,6 @@
-namespace apEZeHZB0TYtHEEEUsF
+namespace CharFiltering
 {
-    internal interface UeA7vJZ8IpmQXsrbH28
+    internal interface ICharFilter
     {
     }
 }

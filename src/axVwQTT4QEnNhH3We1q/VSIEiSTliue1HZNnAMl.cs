@@ -1,6 +1,6 @@
-namespace axVwQTT4QEnNhH3We1q
+namespace Visitors
 {
-    internal interface VSIEiSTliue1HZNnAMl
+    internal interface IVisitorBase
     {
     }
 }

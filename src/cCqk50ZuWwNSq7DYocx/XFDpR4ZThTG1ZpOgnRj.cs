@@ -1,6 +1,6 @@
-namespace cCqk50ZuWwNSq7DYocx
+namespace Attributes
 {
-    internal interface XFDpR4ZThTG1ZpOgnRj
+    internal interface AttributeIterator
     {
     }
 }

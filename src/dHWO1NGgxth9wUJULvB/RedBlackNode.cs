@@ -1,4 +1,4 @@
-namespace dHWO1NGgxth9wUJULvB
+namespace Collections
 {
     /// <summary>A node of SortedTreeMap's red-black tree: links, key, value and colour (true is black).</summary>
     internal class RedBlackNode

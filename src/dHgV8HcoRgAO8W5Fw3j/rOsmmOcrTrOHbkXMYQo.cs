@@ -1,6 +1,6 @@
-namespace dHgV8HcoRgAO8W5Fw3j
+namespace Providers
 {
-    internal class rOsmmOcrTrOHbkXMYQo
+    internal class KeyPair
     {
     }
 }

@@ -1,4 +1,4 @@
-namespace dY1taxZ19uJNRr9gsFq
+namespace Codec
 {
     internal class PayloadBuffer
     {

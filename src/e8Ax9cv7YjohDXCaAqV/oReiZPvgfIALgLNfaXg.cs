@@ -1,6 +1,6 @@
-namespace e8Ax9cv7YjohDXCaAqV
+namespace Keys
 {
-    internal class oReiZPvgfIALgLNfaXg
+    internal class AgreementResult
     {
     }
 }

@@ -1,7 +1,7 @@
-namespace gMSSf92oVoeYDN382FN
+namespace MessageRouting
 {
-    internal class PayloadHandler : RpLP471r4MWqje0We3r.IMessageHandler
+    internal class PayloadHandler : IMessageHandler
     {
-        public PayloadHandler(string data, KWVwGFap9McYHCck2wX.BufferedReader reader) { }
+        public PayloadHandler(string data, BufferedReader reader) { }
     }
 }

@@ -1,6 +1,6 @@
-namespace gary0gr4OcLPO7sZpqJ
+namespace Visitors
 {
-    internal class MdFW0grlcfT7b0Dv8f6
+    internal class VisitedElement
     {
     }
 }

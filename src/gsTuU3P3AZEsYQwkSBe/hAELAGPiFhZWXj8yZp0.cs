@@ -1,6 +1,6 @@
-namespace gsTuU3P3AZEsYQwkSBe
+namespace Certificates
 {
-    internal class hAELAGPiFhZWXj8yZp0
+    internal class DistinguishedName
     {
     }
 }

@@ -1,6 +1,6 @@
-namespace h1pRZjp7D9OK6wTR01W
+namespace Writers
 {
-    internal class nPkKOLpgrs6avQwqbl1
+    internal class WriterSettings
     {
     }
 }

@@ -1,7 +1,7 @@
-namespace hV7TBE7F4jA5GvQqrGm
+namespace MessageRouting
 {
-    internal class StreamPayloadHandler : RpLP471r4MWqje0We3r.IMessageHandler
+    internal class StreamPayloadHandler : IMessageHandler
     {
-        public StreamPayloadHandler(string data, KWVwGFap9McYHCck2wX.BufferedReader reader) { }
+        public StreamPayloadHandler(string data, BufferedReader reader) { }
     }
 }

@@ -1,6 +1,6 @@
-namespace i0IQkV4ob6Vlv9uYv4R
+namespace Streams
 {
-    internal interface cIRLak4rIOHZvjfRseT
+    internal interface IWritableObject
     {
     }
 }

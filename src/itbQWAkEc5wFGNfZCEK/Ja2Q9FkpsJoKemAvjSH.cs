@@ -1,6 +1,6 @@
-namespace itbQWAkEc5wFGNfZCEK
+namespace Visitors
 {
-    internal class Ja2Q9FkpsJoKemAvjSH
+    internal class VisitContext
     {
     }
 }

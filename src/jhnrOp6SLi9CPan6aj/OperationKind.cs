@@ -1,4 +1,4 @@
-namespace jhnrOp6SLi9CPan6aj
+namespace Codec
 {
     internal enum OperationKind
     {

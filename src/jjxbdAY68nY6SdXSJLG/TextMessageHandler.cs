@@ -1,6 +1,6 @@
-namespace jjxbdAY68nY6SdXSJLG
+namespace MessageRouting
 {
-    internal class TextMessageHandler : RpLP471r4MWqje0We3r.IMessageHandler
+    internal class TextMessageHandler : IMessageHandler
     {
         public TextMessageHandler() { }
     }

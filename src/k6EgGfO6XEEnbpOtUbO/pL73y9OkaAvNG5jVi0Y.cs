@@ -1,11 +1,11 @@
-namespace k6EgGfO6XEEnbpOtUbO
+namespace Attributes
 {
-    internal class pL73y9OkaAvNG5jVi0Y
+    internal class IterationOptions
     {
-        public pL73y9OkaAvNG5jVi0Y() { }
-        public virtual bool Y9qyj8EBEUa() { throw new System.NotSupportedException(); }
-        public virtual bool xcMyju05eYR() { throw new System.NotSupportedException(); }
-        public virtual bool OJ7yjCWfkPV() { throw new System.NotSupportedException(); }
-        public virtual bool pwtyjLCrO68() { throw new System.NotSupportedException(); }
+        public IterationOptions() { }
+        public virtual bool IsJustChildren() { throw new System.NotSupportedException(); }
+        public virtual bool IsOmitQualifiers() { throw new System.NotSupportedException(); }
+        public virtual bool IsJustLeafNodes() { throw new System.NotSupportedException(); }
+        public virtual bool IsJustLeafName() { throw new System.NotSupportedException(); }
     }
 }

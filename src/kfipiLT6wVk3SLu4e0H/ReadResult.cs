@@ -1,4 +1,4 @@
-namespace kfipiLT6wVk3SLu4e0H
+namespace Codec
 {
     internal class ReadResult
     {

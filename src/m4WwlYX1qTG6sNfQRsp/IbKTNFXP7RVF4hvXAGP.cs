@@ -1,7 +1,7 @@
-namespace m4WwlYX1qTG6sNfQRsp
+namespace Xmp
 {
-    internal class IbKTNFXP7RVF4hvXAGP
+    internal class XmpPathParser
     {
-        public static nV9GxIOIFmTQR394OhG.Vy4w4ROSsvK9f65Jvob wQQ3YuHPOEb(string schemaNs, string path) { throw new System.NotSupportedException(); }
+        public static XmpPath ExpandPath(string schemaNs, string path) { throw new System.NotSupportedException(); }
     }
 }

@@ -1,4 +1,4 @@
-namespace mHkJiSKgU2d1M08xNbq
+namespace Values
 {
     internal class ParsedDocument
     {

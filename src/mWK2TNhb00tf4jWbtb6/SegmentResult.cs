@@ -1,4 +1,4 @@
-namespace mWK2TNhb00tf4jWbtb6
+namespace Segmentation
 {
     internal class SegmentResult
     {

@@ -1,4 +1,4 @@
-namespace nIeHUqMHZb27ARkgoYO
+namespace Attributes
 {
     internal class OutputOptions
     {

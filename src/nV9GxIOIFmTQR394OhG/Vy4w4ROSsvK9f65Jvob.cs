@@ -1,11 +1,11 @@
-namespace nV9GxIOIFmTQR394OhG
+namespace Xmp
 {
     /// <summary>A list of path keys (NavigationEnumerator: X7wweHExJ8A is the count, oa9wemedrAc the key at an index).</summary>
-    internal class Vy4w4ROSsvK9f65Jvob
+    internal class XmpPath
     {
         private readonly System.Collections.ArrayList keys = new System.Collections.ArrayList();
-        public virtual int X7wweHExJ8A() { return keys.Count; }
-        public virtual object oa9wemedrAc(int index) { return keys[index]; }
+        public virtual int Size() { return keys.Count; }
+        public virtual object GetSegment(int index) { return keys[index]; }
         public virtual void Add(object item) { keys.Add(item); }
     }
 }

@@ -1,4 +1,4 @@
-namespace nq2APS2EwBcnhlRgBPE
+namespace Indexing
 {
     internal class IndexEntry
     {

@@ -1,4 +1,4 @@
-namespace oRjc5NCjREh2e7aWurX
+namespace Codec
 {
     internal class Transform
     {

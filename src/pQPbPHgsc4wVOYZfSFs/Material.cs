@@ -1,4 +1,4 @@
-namespace pQPbPHgsc4wVOYZfSFs
+namespace Legacy
 {
     internal class Material
     {

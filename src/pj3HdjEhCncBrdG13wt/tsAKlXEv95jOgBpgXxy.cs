@@ -1,6 +1,6 @@
-namespace pj3HdjEhCncBrdG13wt
+namespace Settings
 {
-    internal class tsAKlXEv95jOgBpgXxy
+    internal class SettingValue
     {
     }
 }

@@ -1,6 +1,6 @@
-namespace pu53QstvO9xECLm2Z2J
+namespace Streams
 {
-    internal class diQ9hBtIeiE4A29C0Ef
+    internal class HeaderDictionary
     {
     }
 }

@@ -1,4 +1,4 @@
-namespace qqwdLpko25AAfin8Mgf
+namespace Filters
 {
     internal class ValueVisitor
     {

@@ -1,6 +1,6 @@
-namespace sRyX33o7drZTAX3i2JQ
+namespace Legacy
 {
-    internal class qlkJsSogJDdHOJu7omm
+    internal class ProcessingContext
     {
     }
 }

@@ -1,6 +1,6 @@
-namespace tD13FkTjuuf6aYZEi5G
+namespace Visitors
 {
-    internal interface UZnFIQT04hILvXH7HxQ
+    internal interface IElementListener
     {
     }
 }

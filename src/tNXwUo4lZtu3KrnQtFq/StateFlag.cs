@@ -1,4 +1,4 @@
-namespace tNXwUo4lZtu3KrnQtFq
+namespace Codec
 {
     internal enum StateFlag
     {

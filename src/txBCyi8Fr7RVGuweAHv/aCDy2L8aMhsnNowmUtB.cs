@@ -1,6 +1,6 @@
-namespace txBCyi8Fr7RVGuweAHv
+namespace Streams
 {
-    internal class aCDy2L8aMhsnNowmUtB
+    internal class XrefEntry
     {
     }
 }

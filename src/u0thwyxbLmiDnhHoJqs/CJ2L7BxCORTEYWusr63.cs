@@ -1,6 +1,6 @@
-namespace u0thwyxbLmiDnhHoJqs
+namespace Dispatch
 {
-    internal class CJ2L7BxCORTEYWusr63
+    internal class ContentProcessor
     {
     }
 }

@@ -1,4 +1,4 @@
-namespace uKE1WPMSTofKJCwlNMw
+namespace SessionState
 {
     internal class StateBag : PdfObjects.ElementBase
     {

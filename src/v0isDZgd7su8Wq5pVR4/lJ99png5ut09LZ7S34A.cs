@@ -1,6 +1,6 @@
-namespace v0isDZgd7su8Wq5pVR4
+namespace Xmp
 {
-    internal interface lJ99png5ut09LZ7S34A
+    internal interface IPropertyInfo
     {
     }
 }

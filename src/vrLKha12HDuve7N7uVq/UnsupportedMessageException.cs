@@ -1,4 +1,4 @@
-namespace vrLKha12HDuve7N7uVq
+namespace MessageRouting
 {
     internal class UnsupportedMessageException : System.Exception
     {

@@ -1,4 +1,4 @@
-namespace wSVmRIsdNUrXNhjDklV
+namespace Iterators
 {
     internal class Term
     {

@@ -1,6 +1,6 @@
-namespace ywE1GJFZKDTHJU5Tsix
+namespace Resolvers
 {
-    internal class KafOhvFd4g7r9v1hK54
+    internal class ResolvedEntry
     {
     }
 }

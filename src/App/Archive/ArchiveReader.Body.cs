@@ -108,7 +108,7 @@ namespace App.Archive {
 		public virtual void SetSeparator(char separator) { throw new System.NotSupportedException(); }
 		public virtual void WriteChar(char value) { throw new System.NotSupportedException(); }
 		public virtual void WriteSymbol(SymbolCode symbol) { throw new System.NotSupportedException(); }
-		public virtual void WriteNode(AykRli412Cka8ixFlhN.NOuCdG4PaeTB1xu96JW node) { throw new System.NotSupportedException(); }
+		public virtual void WriteNode(Sinks.OutputNode node) { throw new System.NotSupportedException(); }
 		public virtual bool IsComplete() { throw new System.NotSupportedException(); }
 		public virtual void Advance(int amount, object state) { throw new System.NotSupportedException(); }
 

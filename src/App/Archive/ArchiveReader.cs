@@ -44,7 +44,7 @@ namespace App.Archive {
 		protected int NextArgumentId;
 		protected Dictionary<PdfReading.PdfReader, fpavtdyol0gLtAloSk9> ReaderMap;
 		protected fpavtdyol0gLtAloSk9 RootValue;
-		protected Dictionary<PdfObjects.IPdfObjectProvider, FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA> DelegateMap;
+		protected Dictionary<PdfObjects.IPdfObjectProvider, Mappers.MappedItem> DelegateMap;
 		protected int NextDelegateId;
 		protected Dictionary<yHEC2e3oupgwjR5R84E, Codes.SymbolCode> ReferenceMap;
 		protected int NextReferenceId;
@@ -66,10 +66,10 @@ namespace App.Archive {
 		private float FormatVersion;
 		protected int Revision;
 		protected PdfObjects.ElementBase ExtraInfo;
-		protected Dictionary<FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA, FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA> AliasMap;
-		protected FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA PrimaryEntry;
-		protected FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA SecondaryEntry;
-		protected FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA TertiaryEntry;
+		protected Dictionary<Mappers.MappedItem, Mappers.MappedItem> AliasMap;
+		protected Mappers.MappedItem PrimaryEntry;
+		protected Mappers.MappedItem SecondaryEntry;
+		protected Mappers.MappedItem TertiaryEntry;
 		protected PdfObjects.ElementBase SpareInfo;
 		private Dictionary<long, Codes.SymbolCode> CodeCache;
 		protected Dictionary<PdfObjects.PageContentBase, PdfObjects.TextStyle> KeyMap;
@@ -98,7 +98,7 @@ namespace App.Archive {
 			ArgumentMap = new Dictionary<PdfObjects.TextStyle, object[]>();
 			NextArgumentId = 1;
 			ReaderMap = new Dictionary<PdfReading.PdfReader, fpavtdyol0gLtAloSk9>();
-			DelegateMap = new Dictionary<PdfObjects.IPdfObjectProvider, FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA>();
+			DelegateMap = new Dictionary<PdfObjects.IPdfObjectProvider, Mappers.MappedItem>();
 			NextDelegateId = 1;
 			ReferenceMap = new Dictionary<yHEC2e3oupgwjR5R84E, Codes.SymbolCode>();
 			NextReferenceId = 1;
@@ -116,7 +116,7 @@ namespace App.Archive {
 			FormatVersion = 2.5f;
 			Revision = 1;
 			ExtraInfo = new PdfObjects.ElementBase();
-			AliasMap = new Dictionary<FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA, FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA>();
+			AliasMap = new Dictionary<Mappers.MappedItem, Mappers.MappedItem>();
 			SpareInfo = new PdfObjects.ElementBase();
 			CodeCache = new Dictionary<long, Codes.SymbolCode>();
 			KeyMap = new Dictionary<PdfObjects.PageContentBase, PdfObjects.TextStyle>();
@@ -138,7 +138,7 @@ namespace App.Archive {
 			ArgumentMap = new Dictionary<PdfObjects.TextStyle, object[]>();
 			NextArgumentId = 1;
 			ReaderMap = new Dictionary<PdfReading.PdfReader, fpavtdyol0gLtAloSk9>();
-			DelegateMap = new Dictionary<PdfObjects.IPdfObjectProvider, FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA>();
+			DelegateMap = new Dictionary<PdfObjects.IPdfObjectProvider, Mappers.MappedItem>();
 			NextDelegateId = 1;
 			ReferenceMap = new Dictionary<yHEC2e3oupgwjR5R84E, Codes.SymbolCode>();
 			NextReferenceId = 1;
@@ -154,7 +154,7 @@ namespace App.Archive {
 			FormatVersion = 2.5f;
 			Revision = 1;
 			ExtraInfo = new PdfObjects.ElementBase();
-			AliasMap = new Dictionary<FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA, FLcghCkmgyE06CT0AuR.cpuTnEkf5ytdxieXqaA>();
+			AliasMap = new Dictionary<Mappers.MappedItem, Mappers.MappedItem>();
 			SpareInfo = new PdfObjects.ElementBase();
 			CodeCache = new Dictionary<long, Codes.SymbolCode>();
 			KeyMap = new Dictionary<PdfObjects.PageContentBase, PdfObjects.TextStyle>();

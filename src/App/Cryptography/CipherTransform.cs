@@ -5,7 +5,7 @@ namespace App.Cryptography
 {
     internal class CipherTransform
     {
-        protected emjTXfokoVLmYH0jWSU.BlockCipherTransform cipher;
+        protected BlockCipherTransform cipher;
 
         protected App.Cipher.CipherStream decryptor;
 
@@ -35,8 +35,8 @@ namespace App.Cryptography
             }
             else
             {
-                this.cipher = new emjTXfokoVLmYH0jWSU.BlockCipherTransform();
-                this.cipher.MtBwsQ5Y1aj(key, offset, length);
+                this.cipher = new BlockCipherTransform();
+                this.cipher.SetKey(key, offset, length);
             }
         }
 
@@ -73,7 +73,7 @@ namespace App.Cryptography
                 return null;
             }
             byte[] output = new byte[length];
-            this.cipher.DHDwsjiyL7Y(data, offset, length, output, 0);
+            this.cipher.ProcessBytes(data, offset, length, output, 0);
             return output;
         }
 
