@@ -1,4 +1,3 @@
-using OYDHGTPnQ5wGWvYXC1m;
 
 namespace Codecs
 {

@@ -1,4 +1,3 @@
-using HoLwEt1PObxOTLHmxlr;
 using Segments;
 
 namespace Converters

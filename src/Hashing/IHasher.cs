@@ -1,4 +1,3 @@
-using HZMCyDXdC91Om5yKbA0;
 
 namespace Hashing
 {

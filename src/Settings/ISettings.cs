@@ -1,4 +1,3 @@
-using HoLwEt1PObxOTLHmxlr;
 using Keys;
 
 namespace Settings
