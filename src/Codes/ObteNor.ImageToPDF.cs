@@ -840,7 +840,7 @@ namespace Codes {
                         // fail for fields that passed the type check above, but the value can
                         // still be null if the field was never assigned above.
                         SymbolCode value = (SymbolCode)field.GetValue(null);
-                        // The key is the symbol's ToString() text, passed through WWXy27dy7hO, so
+                        // The key is the symbol's ToString() text, passed through GetKey, so
                         // a lookup must pass its name through the same call to find the entry. The
                         // indexer overwrites an existing key instead of throwing. Two symbols
                         // whose texts map to the same key therefore leave one entry, and the last

@@ -5,7 +5,7 @@ namespace Compression
 {
     /// <summary>
     /// Writes zlib data (what /FlateDecode reads) to the inner stream: a header, the deflated
-    /// bytes and an Adler-32 trailer, which z9EpUmWi5vH writes. The inner stream stays open.
+    /// bytes and an Adler-32 trailer, which Finish writes. The inner stream stays open.
     /// </summary>
     internal class CompressedStream : Stream
     {

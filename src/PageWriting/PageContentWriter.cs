@@ -22,8 +22,8 @@ namespace PageWriting
           Geometry.IndexOptions options)
         {
             Bootstrap.Bootstrapper.Initialize();
-            // The stream handed to the writes below: the compressor over oy7mK57Nke, or oy7mK57Nke
-            // itself.
+            // The stream handed to the writes below: the compressor over contentStream, or
+            // contentStream itself.
             Stream output = null;
             contentStream = new MemoryStream(); 
             if (Configuration.IndexContext.CompressContent)
@@ -113,7 +113,7 @@ namespace PageWriting
                 ((Compression.CompressedStream)output).Finish();
             }
 
-            // Length is read from oy7mK57Nke after the compressor is finished, so it counts the
+            // Length is read from contentStream after the compressor is finished, so it counts the
             // bytes as stored; reading it before the finish would miss output still held by the
             // compressor.
             SetEntry(Codes.SymbolCode.GEdyB0hNE8k, new Metrics.IntegerToken(contentStream.Length));

@@ -187,7 +187,7 @@ namespace PathTraversal {
 
             protected internal virtual bool MoveToSelf() {
                 state = 1;
-                // The root (no parent) is never yielded itself, and with option OJ7yjCWfkPV set
+                // The root (no parent) is never yielded itself, and with option IsJustLeafNodes set
                 // neither is any node whose HasChildren check holds; walking then goes straight on
                 // to the children.
                 if (node.Parent != null) {

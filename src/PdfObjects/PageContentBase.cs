@@ -4,7 +4,7 @@ using Codes;
 namespace PdfObjects
 {
     /// <summary>
-    /// A PDF stream: its dictionary, then its bytes, from OESmCXviej or else from oy7mK57Nke.
+    /// A PDF stream: its dictionary, then its bytes, from rawBytes or else from contentStream.
     /// </summary>
     internal class PageContentBase : ElementBase
     {

@@ -337,6 +337,6 @@ namespace PdfReading
         public virtual void PqDwYUD5CMJ() { throw new System.NotSupportedException(); }
         public virtual void KDfwYQQ77lh(bool value) { throw new System.NotSupportedException(); }
         public virtual void a6gwYRS1woO() { throw new System.NotSupportedException(); }
-        public virtual Serialization.Hd8FjMeWm2FGDwqpRkt ElOwgCuot4H() { throw new System.NotSupportedException(); }
+        public virtual Serialization.FieldSet GetFieldSet() { throw new System.NotSupportedException(); }
     }
 }

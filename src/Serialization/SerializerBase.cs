@@ -8,9 +8,9 @@ namespace Serialization
         protected SerializerBase(System.IO.Stream stream) { }
         protected Dictionary<PdfReader, FieldMap> mGE4mkfI8b = new Dictionary<PdfReader, FieldMap>();
         protected Dictionary<PdfReader, FieldMap> QpX4lrGpvU = new Dictionary<PdfReader, FieldMap>();
-        protected List<Hd8FjMeWm2FGDwqpRkt> gHg4FGQZLy = new List<Hd8FjMeWm2FGDwqpRkt>();
+        protected List<FieldSet> fieldSets = new List<FieldSet>();
         protected virtual void jmbwqtYsm34(PdfReader reader) { throw new System.NotSupportedException(); }
         internal abstract void InitializeFields();
-        protected virtual void NaS4c6BEBB(IDictionary<string, Hd8FjMeWm2FGDwqpRkt.FieldDescriptor> fields) { throw new System.NotSupportedException(); }
+        protected virtual void NaS4c6BEBB(IDictionary<string, FieldSet.FieldDescriptor> fields) { throw new System.NotSupportedException(); }
     }
 }

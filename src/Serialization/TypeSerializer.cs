@@ -40,7 +40,7 @@ namespace Serialization
             // same key.
             mGE4mkfI8b[reader] = new FieldMap();
             QpX4lrGpvU[reader] = new FieldMap();
-            gHg4FGQZLy.Add(reader.ElOwgCuot4H());
+            fieldSets.Add(reader.GetFieldSet());
             jmbwqtYsm34(reader);
         }
 
@@ -49,9 +49,9 @@ namespace Serialization
         {
             // Fields are passed on in the order the readers were registered, one document at a
             // time.
-            for (int i = 0; i < gHg4FGQZLy.Count; i++)
+            for (int i = 0; i < fieldSets.Count; i++)
             {
-                IDictionary<string, Hd8FjMeWm2FGDwqpRkt.FieldDescriptor> fields = gHg4FGQZLy[i].Fields;
+                IDictionary<string, FieldSet.FieldDescriptor> fields = fieldSets[i].Fields;
                 NaS4c6BEBB(fields);
             }
         }

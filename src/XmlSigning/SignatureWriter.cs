@@ -5,7 +5,7 @@ namespace XmlSigning
         private ImageRoute certificate;
         public virtual XmlSigning.SignatureContext GetContext() { throw new System.NotSupportedException(); }
         public virtual void Close() { throw new System.NotSupportedException(); }
-        /// <summary>Sets the signer certificate that evcwmB8wDD7 gives back.</summary>
+        /// <summary>Sets the signer certificate that GetCertificate gives back.</summary>
         public virtual void SetCertificate(ImageRoute certificate) { this.certificate = certificate; }
         public virtual ImageRoute GetCertificate() { return certificate; }
         public virtual System.DateTime GetSigningTime() { throw new System.NotSupportedException(); }

@@ -1,6 +1,6 @@
 namespace Xmp
 {
-    /// <summary>A list of path keys (NavigationEnumerator: X7wweHExJ8A is the count, oa9wemedrAc the key at an index).</summary>
+    /// <summary>A list of path keys.</summary>
     internal class XmpPath
     {
         private readonly System.Collections.ArrayList keys = new System.Collections.ArrayList();

@@ -192,7 +192,7 @@ namespace App.Archive {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get {
 				// Reads through the base-class context, cast back to the inner type. If that
-				// context is not a KSnW2Bc1dDGwWEdXJgh.y4X1a4cPPpFGUfUPBTe, an
+				// context is not a PdfDocument, an
 				// InvalidCastException is thrown.
 				return ((PdfDocument)(Configuration.IndexContext)document).Info;
 			}
@@ -204,7 +204,7 @@ namespace App.Archive {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
 		public virtual void SetScale(float scale) {
-			// Scale can only be changed while HAGSXNepnX is false. The reader getters below
+			// Scale can only be changed while isOpen is false. The reader getters below
 			// require it to be true, so setting the scale and reading the header or body never
 			// happen in the same state.
 			if (isOpen) {
@@ -215,7 +215,7 @@ namespace App.Archive {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
 		public virtual Shapes.DrawingContext GetBodyReader() {
-			// The body reader is only handed out once HAGSXNepnX is true. Otherwise a plain
+			// The body reader is only handed out once isOpen is true. Otherwise a plain
 			// Exception is thrown.
 			if (!isOpen) {
 				throw new Exception(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(27434), new object[0]));
@@ -243,24 +243,24 @@ namespace App.Archive {
 			return Options;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void WriteEntries(SortedDictionary<string, PdfDocument.MOhdVFcSlkcaQpXEVFL> desto) {
-			PdfDocument.MOhdVFcSlkcaQpXEVFL entry;
+		internal void WriteEntries(SortedDictionary<string, PdfDocument.Entry> desto) {
+			PdfDocument.Entry entry;
 			PdfObjects.HR9YyLm78G2Gw2CeWJ1 key;
 			foreach (string name in desto.Keys) {
 				entry = desto[name];
-				key = entry.M4Y30VSLy4F;
+				key = entry.Key;
 				// A missing token is created on demand and stored on the entry, so later calls for
 				// the same entry reuse it instead of creating another.
-				if (entry.zdZ30632htf == null) {
-					entry.zdZ30632htf = CreateToken();
+				if (entry.Reference == null) {
+					entry.Reference = CreateToken();
 				}
 				// Without an explicit key, the entry is written under a named token: a fixed
 				// prefix from the string table followed by the dictionary name. Two entries with
 				// the same name would get the same token name.
 				if (key == null) {
-					WriteValue(new PdfObjects.NamedToken(Resources.StringTable.GetString(27486) + name), entry.zdZ30632htf);
+					WriteValue(new PdfObjects.NamedToken(Resources.StringTable.GetString(27486) + name), entry.Reference);
 				} else {
-					WriteValue((PdfObjects.Token)key, entry.zdZ30632htf);
+					WriteValue((PdfObjects.Token)key, entry.Reference);
 				}
 			}
 		}

@@ -64,10 +64,10 @@ namespace App.Archive
             this.options = options;
         }
 
-        internal class MOhdVFcSlkcaQpXEVFL
+        internal class Entry
         {
-            public PdfObjects.HR9YyLm78G2Gw2CeWJ1 M4Y30VSLy4F;
-            public PdfObjects.TextStyle zdZ30632htf;
+            public PdfObjects.HR9YyLm78G2Gw2CeWJ1 Key;
+            public PdfObjects.TextStyle Reference;
         }
     }
 }

@@ -181,8 +181,9 @@ namespace App.Rendering {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void SaveState(DrawingContext b) {
 			b.SaveState();
-			// The new state is taken after B5EwtZX3WqQ is called on the context, and every later
-			// RestoreState pop calls HWNwt5MyU36 once, so each push here needs one matching pop.
+			// The new state is taken after SaveState is called on the context, and every later
+			// pop in RestoreState calls the context's RestoreState once, so each push here needs
+			// one matching pop.
 			RenderState h = new RenderState(this);
 			SavedStates.Push(h);
 		}
@@ -202,7 +203,7 @@ namespace App.Rendering {
 				return;
 			}
 			RenderState n = null;
-			// Pops l entries and calls HWNwt5MyU36 once per pop, so the drawing context and this
+			// Pops l entries and calls the context's RestoreState once per pop, so the context and this
 			// stack stay in step; only the last popped state, the deepest one reached, is copied
 			// back.
 			while (l-- != 0) {
@@ -374,7 +375,7 @@ namespace App.Rendering {
 		[SpecialName]
 		public virtual void Hide(DrawingContext b) {
 			// The context is called only when visibility actually changes, so calling Hide twice
-			// sends a single XV6wttVYwfk(0).
+			// sends a single SetVisibility(0).
 			if (ActiveFlag != 0) {
 				ActiveFlag = 0;
 				b.SetVisibility(0);
