@@ -1087,6 +1087,6 @@ internal class Writer
     qualifierNames[2] = Resources.StringTable.GetString(43378);
     qualifierNames[3] = Resources.StringTable.GetString(43394);
     qualifierNames[4] = Resources.StringTable.GetString(43416);
-    RdfAttrQualifiers = new StringSet((IEnumerable)qualifierNames);
+    RdfAttrQualifiers = new StringSet(qualifierNames);
   }
 }

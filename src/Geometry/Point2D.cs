@@ -20,7 +20,7 @@ namespace Geometry
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool Equals(object other)
 		{
-			if (other == (object)this)
+			if (other == this)
 			{
 				return true;
 			}
@@ -89,19 +89,19 @@ namespace Geometry
 		public Point2D(Point2D other)
 		{
 			Bootstrap.Bootstrapper.Initialize();
-			((PointBase)this).SetPosition(other.X, other.Y);
+			SetPosition(other.X, other.Y);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void CopyFrom(Point2D other)
 		{
-			((PointBase)this).SetPosition(other.X, other.Y);
+			SetPosition(other.X, other.Y);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void SetPosition(int x, int y)
 		{
-			((PointBase)this).SetPosition((double)x, (double)y);
+			SetPosition((double)x, (double)y);
 		}
 
 		/// <summary>
@@ -124,7 +124,7 @@ namespace Geometry
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void Place(double x, double y)
 		{
-			((PointBase)this).SetPosition(x, y);
+			SetPosition(x, y);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace Numbers
         /// </summary>
         public static string Format(float value)
         {
-            return ((decimal)System.Math.Round((double)value, 4)).ToString("0.####", CultureInfo.InvariantCulture);
+            return ((decimal)System.Math.Round(value, 4)).ToString("0.####", CultureInfo.InvariantCulture);
         }
     }
 }

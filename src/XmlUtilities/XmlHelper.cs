@@ -366,7 +366,7 @@ private static bool IsNameStartChar(char c)
         {
             // Characters up to 255 use the precomputed table, and the range checks below handle
             // everything from 256 up.
-            if (c <= 255 && (XmlHelper.nameStartChars[(int)c]))
+            if (c <= 255 && (XmlHelper.nameStartChars[c]))
             {
                 return true;
             }
@@ -379,7 +379,7 @@ private static bool IsNameStartChar(char c)
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 private static bool IsNameChar(char c)
         {
-            if (c <= 255 && (XmlHelper.nameChars[(int)c]))
+            if (c <= 255 && (XmlHelper.nameChars[c]))
             {
                 return true;
             }
@@ -406,7 +406,7 @@ private static void InitializeCharTables()
                 c = (char)(c + 1))
             {
                 // Entries are ':', 'A'-'Z', '_', 'a'-'z' and 192 to 255, except 215 and 247.
-                XmlHelper.nameStartChars[(int)c]
+                XmlHelper.nameStartChars[c]
                     = c == 58
                     || 65 <= c && c <= 90
                     || c == 95
@@ -415,8 +415,8 @@ private static void InitializeCharTables()
                     || 216 <= c && c <= 246
                     || 248 <= c;
                 // Adds '-', '.', the digits and 183 to the start set.
-                XmlHelper.nameChars[(int)c]
-                    = XmlHelper.nameStartChars[(int)c]
+                XmlHelper.nameChars[c]
+                    = XmlHelper.nameStartChars[c]
                     || c == 45
                     || c == 46
                     || 48 <= c && c <= 57

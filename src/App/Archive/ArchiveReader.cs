@@ -126,7 +126,7 @@ namespace App.Archive {
 			Tracker = new rl0Nail92LcuTfTN6WG(this);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected ArchiveReader(PdfDocument inner, Stream stream) : base((Configuration.IndexContext)inner, stream) {
+		protected ArchiveReader(PdfDocument inner, Stream stream) : base(inner, stream) {
 			Bootstrap.Bootstrapper.Initialize();
 			Items = new List<PdfObjects.TextStyle>();
 			NextId = 1;
@@ -192,9 +192,8 @@ namespace App.Archive {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get {
 				// Reads through the base-class context, cast back to the inner type. If that
-				// context is not a PdfDocument, an
-				// InvalidCastException is thrown.
-				return ((PdfDocument)(Configuration.IndexContext)document).Info;
+				// context is not a PdfDocument, an InvalidCastException is thrown.
+				return ((PdfDocument)document).Info;
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -260,7 +259,7 @@ namespace App.Archive {
 				if (key == null) {
 					WriteValue(new PdfObjects.NamedToken(Resources.StringTable.GetString(27486) + name), entry.Reference);
 				} else {
-					WriteValue((PdfObjects.Token)key, entry.Reference);
+					WriteValue(key, entry.Reference);
 				}
 			}
 		}

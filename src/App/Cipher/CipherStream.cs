@@ -21,7 +21,7 @@ namespace App.Cipher
             _transform = new TransformStream(mode);
 
             KeyMaterial keyMaterial = new KeyMaterial(key);
-            CipherParameters parameters = new CipherParameters((IKeySource)keyMaterial, iv);
+            CipherParameters parameters = new CipherParameters(keyMaterial, iv);
 
             _transform.Init(forEncryption, parameters);
         }
