@@ -52,7 +52,7 @@ namespace Codec {
 
 		public virtual StateFlag[] GetImages() {
 			// A fresh array holds the default StateFlag, so only the None entry is offered.
-			StateFlag[] flags = new StateFlag[1]; return flags;
+			return new StateFlag[1];
 		}
 
 		public virtual void Load(byte[] data) { }
@@ -95,7 +95,7 @@ namespace Codec {
 
 		public virtual IStreamWrapper GetStreamWrapper() {
 			// Only the None state is accepted; any other negotiated flag throws.
-			StateFlag current = state; if (current == StateFlag.None) { return new NullTerminator(); } throw new InvalidOpcodeException(ErrorCode.InternalError);
+			if (state == StateFlag.None) { return new NullTerminator(); } throw new InvalidOpcodeException(ErrorCode.InternalError);
 		}
 
 		public virtual Transform GetPipe() {

@@ -182,14 +182,11 @@ namespace Indexing
 		{
 			IndexEntry result = new IndexEntry(content);
 			string prefix = Resources.StringTable.GetString(158122);
-			long id = this.nextId;
-			this.nextId = id + 1L;
 			// Tag is the prefix followed by the counter, e.g. prefix plus 0, then prefix plus 1.
-			string tag = prefix + id;
+			string tag = prefix + this.nextId++;
 			result.nLmwarO2Wnd(tag);
 			result.XUIwaeBJUNl(tag);
-			Occurrence item = new Occurrence(word, document, section, tag, this);
-			this.occurrences.Add(item);
+			this.occurrences.Add(new Occurrence(word, document, section, tag, this));
 			return result;
 		}
 
@@ -211,13 +208,10 @@ namespace Indexing
 		public virtual void AddEntry(IndexEntry entry, string word, string document, string section)
 		{
 			string prefix = Resources.StringTable.GetString(158122);
-			long id = this.nextId;
-			this.nextId = id + 1L;
-			string tag = prefix + id;
+			string tag = prefix + this.nextId++;
 			entry.nLmwarO2Wnd(tag);
 			entry.XUIwaeBJUNl(tag);
-			Occurrence item = new Occurrence(word, document, section, tag, this);
-			this.occurrences.Add(item);
+			this.occurrences.Add(new Occurrence(word, document, section, tag, this));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -117,7 +117,6 @@ namespace App.Rendering {
 				return;
 			}
 			int n;
-			Brush o, p, v;
 			switch (l.Type) {
 				case 2:
 					// The current element fields are replaced by the rendered one, so later
@@ -125,12 +124,10 @@ namespace App.Rendering {
 					ShapeElement = (ShapeElement)l;
 					n = ShapeElement.Style;
 					if (n == 0) {
-						o = ShapeElement.Color;
-						h.SetFillColor(o);
+						h.SetFillColor(ShapeElement.Color);
 						break;
 					} else if (n == 2) {
-						p = ForegroundBrush;
-						h.SetFillColor(p);
+						h.SetFillColor(ForegroundBrush);
 						break;
 					}
 					break;
@@ -140,8 +137,7 @@ namespace App.Rendering {
 					// A text style of 5 changes nothing on the context, and the stored TextElement
 					// is still replaced.
 					if (n != 5) {
-						v = TextElement.Color;
-						h.SetStrokeColor(v);
+						h.SetStrokeColor(TextElement.Color);
 						// The width uses the same ScaleX / Scale factor as ToUnitsX; Math.Abs
 						// keeps it positive when ScaleX is negative.
 						h.SetLineWidth(Math.Abs(TextElement.GetLineWidth() * ScaleX / Scale));
@@ -184,8 +180,7 @@ namespace App.Rendering {
 			// The new state is taken after SaveState is called on the context, and every later
 			// pop in RestoreState calls the context's RestoreState once, so each push here needs
 			// one matching pop.
-			RenderState h = new RenderState(this);
-			SavedStates.Push(h);
+			SavedStates.Push(new RenderState(this));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
