@@ -37,7 +37,7 @@ namespace PdfReading
         /// <summary>Inserts a blank page before page <paramref name="pageNumber"/>, at the end when it is past the last page.</summary>
         public virtual void InsertPageBefore(int pageNumber, IndexOptions pageSize)
         {
-            TextStyle page = writer.CreateToken();
+            TextStyle page = writer.CreateReference();
             reader.InsertPage(pageNumber, page);
             newPages[page] = pageSize;
             contents[page] = new DrawingContext(writer);
@@ -87,7 +87,7 @@ namespace PdfReading
                 trailer.SetEntry(new SymbolCode(key), reader.Trailer.GetEntry(new SymbolCode(key)));
             }
             trailer.SetEntry(new SymbolCode("Prev"), new IntegerToken(reader.StartXref));
-            writer.Writer.WriteCrossReference(trailer, false);
+            writer.Body.WriteCrossReference(trailer, false);
             update.WriteTo(output);
             output.Close();
         }

@@ -4,7 +4,7 @@ using System.Linq;
 namespace Xmp
 {
     /// <summary>
-    /// A node of the XMP tree (Writer.cs calls it XmpNode): name, value, parent, children and
+    /// A node of the XMP tree: name, value, parent, children and
     /// qualifiers.
     /// </summary>
     internal class XmpNode

@@ -32,7 +32,7 @@ namespace ObteNor.ImageToPDF.Tests
             MemoryStream output = new MemoryStream();
             ArchiveReader writer = ArchiveReader.Open(doc, output);
             doc.Open();
-            draw(doc, writer.GetBodyReader());
+            draw(doc, writer.GetBodyContent());
             doc.Close();
             return output.ToArray();
         }

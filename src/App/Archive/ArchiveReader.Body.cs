@@ -8,7 +8,7 @@ using Metrics;
 
 namespace App.Archive {
 	/// <summary>
-	/// The writing half: the body that numbers and writes the objects, the pages in Items, the
+	/// Writing: the body that numbers and writes the objects, the pages in Items, the
 	/// images each written once, and the page tree, catalog, cross-reference table and trailer on
 	/// Close.
 	/// </summary>
@@ -24,7 +24,7 @@ namespace App.Archive {
 			ArchiveReader writer = new ArchiveReader();
 			writer.os = stream;
 			writer.isOpen = true;
-			writer.Writer = new PdfBody(writer, stream, offset, firstNumber);
+			writer.Body = new PdfBody(writer, stream, offset, firstNumber);
 			return writer;
 		}
 
@@ -33,16 +33,16 @@ namespace App.Archive {
 			base.Open();
 			byte[] header = GetIsoBytes("%PDF-1.4\n%\u00e2\u00e3\u00cf\u00d3\n");
 			os.Write(header, 0, header.Length);
-			Writer = new PdfBody(this, os, header.Length, 1);
-			pageTreeRoot = CreateToken();
+			Body = new PdfBody(this, os, header.Length, 1);
+			pageTreeRoot = CreateReference();
 		}
 
-		/// <summary>Writes what the body reader holds as the next page, of the given size.</summary>
+		/// <summary>Writes what the body content holds as the next page, of the given size.</summary>
 		internal virtual void AddPage(IndexOptions size) {
-			TextStyle page = CreateToken();
-			WritePage(page, pageTreeRoot, size, BodyReader);
+			TextStyle page = CreateReference();
+			WritePage(page, pageTreeRoot, size, BodyContent);
 			Items.Add(page);
-			ResetReaders();
+			ResetContents();
 		}
 
 		/// <summary>Writes a page whose content and resources are what was drawn on the context.</summary>
@@ -89,7 +89,7 @@ namespace App.Archive {
 			ElementBase trailer = new ElementBase();
 			trailer.SetEntry(new SymbolCode("Root"), WriteValue(catalog).GetIndirectReference());
 			trailer.SetEntry(new SymbolCode("Info"), WriteValue(Info).GetIndirectReference());
-			Writer.WriteCrossReference(trailer, true);
+			Body.WriteCrossReference(trailer, true);
 			base.Close();
 		}
 

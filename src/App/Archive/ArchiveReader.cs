@@ -6,9 +6,9 @@ namespace App.Archive {
 	internal partial class ArchiveReader : TextEncoder, KZSdM6kyXXYgGTv6HI4, VHBVQrkBxahKsEI41nN, Sinks.ISink, cZNXjUvKfWErUILwl1a, zOdV8ukwCpgcbW4sBld, Counters.ICounterBase, xI5dUGvOZJcZUU91pTb, oLhHcFvnUcdOc4jbfAI {
 		protected static aglHbyBPyf7rLMdMfMs DefaultNode;
 		protected internal PdfDocument Inner;
-		protected Shapes.DrawingContext BodyReader;
-		protected Shapes.DrawingContext HeaderReader;
-		protected internal PdfBody Writer;
+		protected Shapes.DrawingContext BodyContent;
+		protected Shapes.DrawingContext HeaderContent;
+		protected internal PdfBody Body;
 		protected LosA1AU3Jc1n2TFgFes Options;
 		protected internal PdfObjects.ElementBase PendingKey;
 		protected rl0Nail92LcuTfTN6WG Tracker;
@@ -161,10 +161,10 @@ namespace App.Archive {
 			Context = CreateContext();
 			Tracker = new rl0Nail92LcuTfTN6WG(this);
 			Inner = inner;
-			// The header reader is built from this instance, and the body reader is derived from
-			// it. The header reader must therefore exist first, and the two stay paired.
-			HeaderReader = new Shapes.DrawingContext(this);
-			BodyReader = HeaderReader.CreateEmpty();
+			// The header content is built from this instance, and the body content is derived from
+			// it. The header content must therefore exist first, and the two stay paired.
+			HeaderContent = new Shapes.DrawingContext(this);
+			BodyContent = HeaderContent.CreateEmpty();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static ArchiveReader Open(Configuration.IndexContext context, Stream stream) {
@@ -203,9 +203,9 @@ namespace App.Archive {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
 		public virtual void SetScale(float scale) {
-			// Scale can only be changed while isOpen is false. The reader getters below
-			// require it to be true, so setting the scale and reading the header or body never
-			// happen in the same state.
+			// Scale can only be changed while isOpen is false. The content getters below
+			// require it to be true, so setting the scale and taking the header or body content
+			// never happen in the same state.
 			if (isOpen) {
 				throw new Exceptions.InvalidSegmentException(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(27300), new object[0]));
 			}
@@ -213,28 +213,28 @@ namespace App.Archive {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual Shapes.DrawingContext GetBodyReader() {
-			// The body reader is only handed out once isOpen is true. Otherwise a plain
+		public virtual Shapes.DrawingContext GetBodyContent() {
+			// The body content is only handed out once isOpen is true. Otherwise a plain
 			// Exception is thrown.
 			if (!isOpen) {
 				throw new Exception(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(27434), new object[0]));
 			}
-			return BodyReader;
+			return BodyContent;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual Shapes.DrawingContext GetHeaderReader() {
-			// Same precondition as GetBodyReader, with the same message.
+		public virtual Shapes.DrawingContext GetHeaderContent() {
+			// Same precondition as GetBodyContent, with the same message.
 			if (!isOpen) {
 				throw new Exception(Formatting.MessageFormatter.Format(Resources.StringTable.GetString(27434), new object[0]));
 			}
-			return HeaderReader;
+			return HeaderContent;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void ResetReaders() {
+		internal void ResetContents() {
 			// Resets both readers without checking the state that guards the getters.
-			BodyReader.Reset();
-			HeaderReader.Reset();
+			BodyContent.Reset();
+			HeaderContent.Reset();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
@@ -251,7 +251,7 @@ namespace App.Archive {
 				// A missing token is created on demand and stored on the entry, so later calls for
 				// the same entry reuse it instead of creating another.
 				if (entry.Reference == null) {
-					entry.Reference = CreateToken();
+					entry.Reference = CreateReference();
 				}
 				// Without an explicit key, the entry is written under a named token: a fixed
 				// prefix from the string table followed by the dictionary name. Two entries with
@@ -267,38 +267,38 @@ namespace App.Archive {
 		public virtual PdfObjects.IndirectObject WriteValue(PdfObjects.Token token) {
 			// Every WriteValue overload forwards to Writer and then calls OnValueWritten with the
 			// result. A subclass overriding the hook therefore sees each write exactly once.
-			PdfObjects.IndirectObject result = Writer.Add(token);
+			PdfObjects.IndirectObject result = Body.Add(token);
 			OnValueWritten(result);
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual PdfObjects.IndirectObject WriteValue(PdfObjects.Token token, bool flag) {
-			PdfObjects.IndirectObject result = Writer.Add(token, flag);
+			PdfObjects.IndirectObject result = Body.Add(token, flag);
 			OnValueWritten(result);
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual PdfObjects.IndirectObject WriteValue(PdfObjects.Token token, PdfObjects.TextStyle style) {
-			PdfObjects.IndirectObject result = Writer.Add(token, style);
+			PdfObjects.IndirectObject result = Body.Add(token, style);
 			OnValueWritten(result);
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual PdfObjects.IndirectObject WriteValue(PdfObjects.Token token, PdfObjects.TextStyle style, bool flag) {
-			PdfObjects.IndirectObject result = Writer.Add(token, style, flag);
+			PdfObjects.IndirectObject result = Body.Add(token, style, flag);
 			OnValueWritten(result);
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual PdfObjects.IndirectObject WriteValue(PdfObjects.Token token, int value) {
-			PdfObjects.IndirectObject result = Writer.Add(token, value);
+			PdfObjects.IndirectObject result = Body.Add(token, value);
 			OnValueWritten(result);
 			return result;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual PdfObjects.IndirectObject WriteValue(PdfObjects.Token token, int value, bool flag) {
-			// This overload passes 0 as the extra argument to Writer.Add.
-			PdfObjects.IndirectObject result = Writer.Add(token, value, 0, flag);
+			// This overload passes 0 as the extra argument to Body.Add.
+			PdfObjects.IndirectObject result = Body.Add(token, value, 0, flag);
 			OnValueWritten(result);
 			return result;
 		}
@@ -307,14 +307,14 @@ namespace App.Archive {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
-		public virtual PdfObjects.TextStyle CreateToken() {
-			return Writer.CreateReference();
+		public virtual PdfObjects.TextStyle CreateReference() {
+			return Body.CreateReference();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
 		protected internal virtual int GetDepth() {
 			// The depth is taken from Writer and is not tracked here.
-			return Writer.GetSize();
+			return Body.GetSize();
 		}
 	}
 }

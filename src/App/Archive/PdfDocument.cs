@@ -38,7 +38,7 @@ namespace App.Archive
 
         public override void NewPage()
         {
-            if (writer.GetBodyReader().Size > 0)
+            if (writer.GetBodyContent().Size > 0)
             {
                 writer.AddPage(currentPageSize);
             }

@@ -37,7 +37,7 @@ namespace ObteNor.ImageToPDF
                 // The writer is opened on the document before the document itself is opened, and
                 // the body context is taken only after that.
                 doc.Open();
-                DrawingContext cb = writer.GetBodyReader();
+                DrawingContext cb = writer.GetBodyContent();
                 
                 for (int i = 0; i  < imageFiles.Length; i++)
                 {
@@ -72,7 +72,7 @@ namespace ObteNor.ImageToPDF
                 IndexContext doc = new IndexContext(GetPageSize(_pageSizeType), 0f, 0f, 0f, 0f);
                 ArchiveReader writer = ArchiveReader.Open(doc, outStream);
                 doc.Open();
-                DrawingContext cb = writer.GetBodyReader();
+                DrawingContext cb = writer.GetBodyContent();
                 for (int i = 0; i  < imageFiles.Length; i++)
                 {
                     using Bitmap img = new Bitmap(imageFiles[i]);
@@ -104,7 +104,7 @@ namespace ObteNor.ImageToPDF
                 using FileStream output = new FileStream(outFile, FileMode.Create);
                 ArchiveReader writer = ArchiveReader.Open(doc, output);
                 doc.Open();
-                DrawingContext cb = writer.GetBodyReader();
+                DrawingContext cb = writer.GetBodyContent();
                 
                 for (int i = 0; i  < imageStreams.Length; i++)
                 {
@@ -132,7 +132,7 @@ namespace ObteNor.ImageToPDF
                 IndexContext doc = new IndexContext(GetPageSize(_pageSizeType), 0f, 0f, 0f, 0f);
                 ArchiveReader writer = ArchiveReader.Open(doc, outStream);
                 doc.Open();
-                DrawingContext cb = writer.GetBodyReader();
+                DrawingContext cb = writer.GetBodyContent();
                 for (int i = 0; i  < imageStreams.Length; i++)
                 {
                     using Bitmap img = new Bitmap(imageStreams[i]);
