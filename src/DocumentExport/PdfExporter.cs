@@ -27,28 +27,28 @@ namespace DocumentExport
 		/// Each boolean switch stores one of the two shared BooleanToken values rather than a new
 		/// token.
 		/// </summary>
-		public virtual void EmbedFonts(bool b) { SetEntry(Codes.SymbolCode.EmbedFonts, b ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
-		public virtual void CompressStreams(bool b) { SetEntry(Codes.SymbolCode.CompressStreams, b ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
+		public virtual void EmbedFonts(bool value) { SetEntry(Codes.SymbolCode.EmbedFonts, value ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
+		public virtual void CompressStreams(bool value) { SetEntry(Codes.SymbolCode.CompressStreams, value ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
 		/// <summary>
 		/// Any nonzero value is stored as 1, so orientation only ever holds 0 or 1; for example 2
 		/// and -1 both become 1.
 		/// </summary>
-		public virtual void Orientation(int b) { SetEntry(Codes.SymbolCode.Orientation, new Metrics.IntegerToken(b == 0 ? 0 : 1)); }
+		public virtual void Orientation(int value) { SetEntry(Codes.SymbolCode.Orientation, new Metrics.IntegerToken(value == 0 ? 0 : 1)); }
 		/// <summary>
 		/// The float margin is wrapped in an IntegerToken, as Scale is below.
 		/// </summary>
-		public virtual void Margin(float b) { SetEntry(Codes.SymbolCode.Margin, new Metrics.IntegerToken(b)); }
-		public virtual void Scale(float b) { SetEntry(Codes.SymbolCode.Scale, new Metrics.IntegerToken(b)); }
-		public virtual void Grayscale(bool b) { SetEntry(Codes.SymbolCode.Grayscale, b ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
-		public virtual void Bookmarks(bool b) { SetEntry(Codes.SymbolCode.Bookmarks, b ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
-		public virtual void Font(Codes.SymbolCode b) { SetEntry(Codes.SymbolCode.Font, b); }
-		public virtual void Watermark(Codes.SymbolCode b) { SetEntry(Codes.SymbolCode.Watermark, b); }
+		public virtual void Margin(float value) { SetEntry(Codes.SymbolCode.Margin, new Metrics.IntegerToken(value)); }
+		public virtual void Scale(float value) { SetEntry(Codes.SymbolCode.Scale, new Metrics.IntegerToken(value)); }
+		public virtual void Grayscale(bool value) { SetEntry(Codes.SymbolCode.Grayscale, value ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
+		public virtual void Bookmarks(bool value) { SetEntry(Codes.SymbolCode.Bookmarks, value ? PdfObjects.BooleanToken.True : PdfObjects.BooleanToken.False); }
+		public virtual void Font(Codes.SymbolCode value) { SetEntry(Codes.SymbolCode.Font, value); }
+		public virtual void Watermark(Codes.SymbolCode value) { SetEntry(Codes.SymbolCode.Watermark, value); }
 
 		/// <summary>
 		/// Attaches this exporter to the archive reader with tag 6 before the base class writes, so
 		/// the base ToPdf runs with the reader already linked to these settings.
 		/// </summary>
-		public override void ToPdf(App.Archive.ArchiveReader b, Stream h) { App.Archive.ArchiveReader.Attach(b, 6, this); base.ToPdf(b, h); }
+		public override void ToPdf(App.Archive.ArchiveReader writer, Stream os) { App.Archive.ArchiveReader.Attach(writer, 6, this); base.ToPdf(writer, os); }
 	}
 
 }

@@ -7,9 +7,9 @@ namespace SessionState {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [System.Runtime.CompilerServices.SpecialName]
-    public virtual void ScopeName(string b) {
+    public virtual void ScopeName(string name) {
       // Records the scope name in the shared bag, creating the bag first when absent.
-      GetStateBag().ScopeName(b);
+      GetStateBag().ScopeName(name);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

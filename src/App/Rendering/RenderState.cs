@@ -58,125 +58,125 @@ namespace App.Rendering {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public RenderState(RenderState b) {
-			// Defaults are set first, but CopyFrom then overwrites every one of them from b.
+		public RenderState(RenderState other) {
+			// Defaults are set first, but CopyFrom then overwrites every one of them from other.
 			ForegroundBrush = Brush.DefaultForeground;
 			BackgroundBrush = Brush.DefaultBackground;
 			Alignment = DefaultAlignment;
 			Style = DefaultStyle;
 			ActiveFlag = 1;
-			CopyFrom(b);
+			CopyFrom(other);
 		}
 
-		/// <summary>Copies all members from b.</summary>
+		/// <summary>Copies all members from other.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void CopyFrom(RenderState b) {
+		public virtual void CopyFrom(RenderState other) {
 			// SavedStates, Elements and the three element objects are shared references, not
 			// copies, so a saved state and the live state use the same stack and element list.
-			SavedStates = b.SavedStates;
-			Elements = b.Elements;
-			Origin = b.Origin;
-			TextElement = b.TextElement;
-			ShapeElement = b.ShapeElement;
-			ImageElement = b.ImageElement;
-			ForegroundBrush = b.ForegroundBrush;
-			BackgroundBrush = b.BackgroundBrush;
-			Alignment = b.Alignment;
-			Style = b.Style;
-			TextAlignment = b.TextAlignment;
-			ActiveFlag = b.ActiveFlag;
-			OffsetX = b.OffsetX;
-			OffsetY = b.OffsetY;
-			Scale = b.Scale;
-			Extent = b.Extent;
-			ScaleX = b.ScaleX;
-			ScaleY = b.ScaleY;
+			SavedStates = other.SavedStates;
+			Elements = other.Elements;
+			Origin = other.Origin;
+			TextElement = other.TextElement;
+			ShapeElement = other.ShapeElement;
+			ImageElement = other.ImageElement;
+			ForegroundBrush = other.ForegroundBrush;
+			BackgroundBrush = other.BackgroundBrush;
+			Alignment = other.Alignment;
+			Style = other.Style;
+			TextAlignment = other.TextAlignment;
+			ActiveFlag = other.ActiveFlag;
+			OffsetX = other.OffsetX;
+			OffsetY = other.OffsetY;
+			Scale = other.Scale;
+			Extent = other.Extent;
+			ScaleX = other.ScaleX;
+			ScaleY = other.ScaleY;
 		}
 
 		/// <summary>Stores an element in the first free slot, or appends it.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void AddElement(Element2 b) {
+		public virtual void AddElement(Element2 element) {
 			// Slots freed by RemoveElementAt are reused first, so indexes held for other elements
 			// stay valid.
-			for (int h = 0; h < Elements.Count; h++) {
-				if (Elements[h] == null) {
-					Elements[h] = b;
+			for (int i = 0; i < Elements.Count; i++) {
+				if (Elements[i] == null) {
+					Elements[i] = element;
 					return;
 				}
 			}
-			Elements.Add(b);
+			Elements.Add(element);
 		}
 
-		/// <summary>Applies the element stored at index b to the drawing context.</summary>
+		/// <summary>Applies the element stored at index to the drawing context.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void RenderElement(int b, DrawingContext h) {
+		public virtual void RenderElement(int index, DrawingContext context) {
 			// An index past the end of Elements throws; a freed slot is skipped without error.
-			Element2 l = Elements[b];
-			if (l == null) {
+			Element2 element = Elements[index];
+			if (element == null) {
 				return;
 			}
-			int n;
-			switch (l.Type) {
+			int style;
+			switch (element.Type) {
 				case 2:
 					// The current element fields are replaced by the rendered one, so later
 					// getters return the most recently rendered element of each type.
-					ShapeElement = (ShapeElement)l;
-					n = ShapeElement.Style;
-					if (n == 0) {
-						h.SetFillColor(ShapeElement.Color);
+					ShapeElement = (ShapeElement)element;
+					style = ShapeElement.Style;
+					if (style == 0) {
+						context.SetFillColor(ShapeElement.Color);
 						break;
-					} else if (n == 2) {
-						h.SetFillColor(ForegroundBrush);
+					} else if (style == 2) {
+						context.SetFillColor(ForegroundBrush);
 						break;
 					}
 					break;
 				case 1:
-					TextElement = (TextElement)l;
-					n = TextElement.Style;
+					TextElement = (TextElement)element;
+					style = TextElement.Style;
 					// A text style of 5 changes nothing on the context, and the stored TextElement
 					// is still replaced.
-					if (n != 5) {
-						h.SetStrokeColor(TextElement.Color);
+					if (style != 5) {
+						context.SetStrokeColor(TextElement.Color);
 						// The width uses the same ScaleX / Scale factor as ToUnitsX; Math.Abs
 						// keeps it positive when ScaleX is negative.
-						h.SetLineWidth(Math.Abs(TextElement.GetLineWidth() * ScaleX / Scale));
-						switch (n) {
+						context.SetLineWidth(Math.Abs(TextElement.GetLineWidth() * ScaleX / Scale));
+						switch (style) {
 							case 1:
-								h.SetLineDash(18f, 6f, 0f);
+								context.SetLineDash(18f, 6f, 0f);
 								break;
 							case 3:
-								h.SetLiteral(StringTable.GetString(91968));
+								context.SetLiteral(StringTable.GetString(91968));
 								break;
 							case 4:
-								h.SetLiteral(StringTable.GetString(91998));
+								context.SetLiteral(StringTable.GetString(91998));
 								break;
 							case 2:
-								h.SetLineDash(3f, 0f);
+								context.SetLineDash(3f, 0f);
 								break;
 							default:
-								h.SetLineDash(0f);
+								context.SetLineDash(0f);
 								break;
 						}
 					}
 					break;
 				case 3:
-					ImageElement = (ImageElement)l;
+					ImageElement = (ImageElement)element;
 					break;
 			}
 		}
 
-		/// <summary>Frees the element slot at index b.</summary>
+		/// <summary>Frees the element slot at index.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void RemoveElementAt(int b) {
+		public virtual void RemoveElementAt(int index) {
 			// The slot is set to null rather than removed, so the list never shrinks and later
 			// indexes do not shift.
-			Elements[b] = null;
+			Elements[index] = null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void SaveState(DrawingContext b) {
-			b.SaveState();
+		public virtual void SaveState(DrawingContext context) {
+			context.SaveState();
 			// The new state is taken after SaveState is called on the context, and every later
 			// pop in RestoreState calls the context's RestoreState once, so each push here needs
 			// one matching pop.
@@ -184,97 +184,97 @@ namespace App.Rendering {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void RestoreState(int b, DrawingContext h) {
-			int l;
-			// A negative b pops -b saved states, capped at the stack depth. A b of zero or more
-			// pops down to b entries, so with 5 saved states a b of 2 pops 3 and a b of 7 pops
-			// none.
-			if (b < 0) {
-				l = Math.Min(-b, SavedStates.Count);
+		public virtual void RestoreState(int depth, DrawingContext context) {
+			int count;
+			// A negative depth pops -depth saved states, capped at the stack depth. A depth of zero
+			// or more pops down to depth entries, so with 5 saved states a depth of 2 pops 3 and a
+			// depth of 7 pops none.
+			if (depth < 0) {
+				count = Math.Min(-depth, SavedStates.Count);
 			} else {
-				l = Math.Max(SavedStates.Count - b, 0);
+				count = Math.Max(SavedStates.Count - depth, 0);
 			}
-			if (l == 0) {
+			if (count == 0) {
 				return;
 			}
-			RenderState n = null;
-			// Pops l entries and calls the context's RestoreState once per pop, so the context and this
+			RenderState state = null;
+			// Pops count entries and calls the context's RestoreState once per pop, so the context and this
 			// stack stay in step; only the last popped state, the deepest one reached, is copied
 			// back.
-			while (l-- != 0) {
-				h.RestoreState();
-				n = SavedStates.Pop();
+			while (count-- != 0) {
+				context.RestoreState();
+				state = SavedStates.Pop();
 			}
-			CopyFrom(n);
+			CopyFrom(state);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void UnwindAll(DrawingContext b) {
-			int h = SavedStates.Count;
-			while (h-- > 0) {
-				b.RestoreState();
+		public virtual void UnwindAll(DrawingContext context) {
+			int count = SavedStates.Count;
+			while (count-- > 0) {
+				context.RestoreState();
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual float ToUnitsX(int b) {
+		public virtual float ToUnitsX(int x) {
 			// Subtracts the offset, then scales by ScaleX / Scale. With OffsetX 100, ScaleX 72 and
 			// Scale 10, an x of 150 gives 50 * 72 / 10 = 360. A Scale of zero gives infinity or
 			// NaN, because the division is done in float.
-			return ((float)b - (float)OffsetX) * ScaleX / Scale;
+			return ((float)x - (float)OffsetX) * ScaleX / Scale;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual float ToUnitsY(int b) {
+		public virtual float ToUnitsY(int y) {
 			// Flips the vertical axis: y equal to OffsetY maps to ScaleY, and y equal to OffsetY +
 			// Extent maps to 0. With OffsetY 0, Extent 200 and ScaleY 100, a y of 50 gives (1 -
 			// 0.25) * 100 = 75.
-			return (1f - ((float)b - (float)OffsetY) / Extent) * ScaleY;
+			return (1f - ((float)y - (float)OffsetY) / Extent) * ScaleY;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetScaleX(float b) {
-			ScaleX = b;
+		public virtual void SetScaleX(float value) {
+			ScaleX = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetScaleY(float b) {
-			ScaleY = b;
+		public virtual void SetScaleY(float value) {
+			ScaleY = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetOffsetX(int b) {
-			OffsetX = b;
+		public virtual void SetOffsetX(int value) {
+			OffsetX = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetOffsetY(int b) {
-			OffsetY = b;
+		public virtual void SetOffsetY(int value) {
+			OffsetY = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetScale(int b) {
-			Scale = b;
+		public virtual void SetScale(int value) {
+			Scale = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetExtent(int b) {
-			Extent = b;
+		public virtual void SetExtent(int value) {
+			Extent = value;
 		}
 
 		/// <summary>Adjusts an angle for inverted vertical and horizontal scales.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual float AdjustAngle(float b) {
+		public virtual float AdjustAngle(float angle) {
 			// A negative ScaleY mirrors the angle across the horizontal axis, and a negative
 			// ScaleX mirrors it across the vertical axis as pi minus the angle, in radians.
-			float h = ScaleY < 0.0f ? -b : b;
-			return (float)(ScaleX < 0.0f ? Math.PI - h : h);
+			float adjusted = ScaleY < 0.0f ? -angle : angle;
+			return (float)(ScaleX < 0.0f ? Math.PI - adjusted : adjusted);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,8 +285,8 @@ namespace App.Rendering {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetOrigin(Point b) {
-			Origin = b;
+		public virtual void SetOrigin(Point value) {
+			Origin = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -315,8 +315,8 @@ namespace App.Rendering {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetForegroundBrush(Brush b) {
-			ForegroundBrush = b;
+		public virtual void SetForegroundBrush(Brush value) {
+			ForegroundBrush = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -327,8 +327,8 @@ namespace App.Rendering {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetBackgroundBrush(Brush b) {
-			BackgroundBrush = b;
+		public virtual void SetBackgroundBrush(Brush value) {
+			BackgroundBrush = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -339,8 +339,8 @@ namespace App.Rendering {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetAlignment(int b) {
-			Alignment = b;
+		public virtual void SetAlignment(int value) {
+			Alignment = value;
 		}
 
 		public virtual int TextAlign {
@@ -362,27 +362,27 @@ namespace App.Rendering {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetStyle(int b) {
-			Style = b;
+		public virtual void SetStyle(int value) {
+			Style = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void Hide(DrawingContext b) {
+		public virtual void Hide(DrawingContext context) {
 			// The context is called only when visibility actually changes, so calling Hide twice
 			// sends a single SetVisibility(0).
 			if (ActiveFlag != 0) {
 				ActiveFlag = 0;
-				b.SetVisibility(0);
+				context.SetVisibility(0);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void Show(DrawingContext b) {
+		public virtual void Show(DrawingContext context) {
 			if (ActiveFlag == 0) {
 				ActiveFlag = 1;
-				b.SetVisibility(1);
+				context.SetVisibility(1);
 			}
 		}
 
